@@ -1,0 +1,14 @@
+using AssetManager.DAL;
+
+namespace AssetManager.BLL
+{
+    /// <summary>
+    /// No connection string is set here, unlike the sibling classes.
+    /// </summary>
+    public class FieldTemplates : _FieldTemplates
+    {
+        public FieldTemplates()
+        {
+        }
+    }
+}

@@ -1,0 +1,13 @@
+using AssetManager.DAL;
+using TelreRo.Common.DAL;
+
+namespace AssetManager.BLL
+{
+    public class LabelVendors : _LABELVENDORS
+    {
+        public LabelVendors()
+        {
+            this.ConnectionString = TelreRoDatabase.ConnectionString;
+        }
+    }
+}

@@ -1,0 +1,11 @@
+using AssetManager.DAL;
+
+namespace AssetManager.BLL
+{
+    public class MRUValues : _MRUValues
+    {
+        public MRUValues()
+        {
+        }
+    }
+}
