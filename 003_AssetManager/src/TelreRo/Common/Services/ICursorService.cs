@@ -1,0 +1,11 @@
+namespace TelreRo.Common.Services
+{
+    /// <summary>
+    /// Switches the mouse cursor while work is in progress.
+    /// </summary>
+    public interface ICursorService
+    {
+        void SetWaitCursor();
+        void SetDefaultCursor();
+    }
+}

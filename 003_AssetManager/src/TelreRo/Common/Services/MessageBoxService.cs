@@ -1,0 +1,35 @@
+using System.Windows.Forms;
+
+namespace TelreRo.Common.Services
+{
+    /// <summary>
+    /// Shows messages and questions in the standard message box.
+    /// </summary>
+    public class MessageBoxService : IMessageBoxService
+    {
+        public void ShowInformation(string text, string caption)
+        {
+            MessageBox.Show(text, caption, MessageBoxButtons.OK, MessageBoxIcon.Information);
+        }
+
+        public void ShowError(string text, string caption)
+        {
+            MessageBox.Show(text, caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+        }
+
+        public DialogResult ShowYesNoQuestion(string text, string caption)
+        {
+            return MessageBox.Show(text, caption, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+        }
+
+        public DialogResult ShowYesNoWarning(string text, string caption)
+        {
+            return MessageBox.Show(text, caption, MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
+        }
+
+        public DialogResult ShowYesNoCancelQuestion(string text, string caption)
+        {
+            return MessageBox.Show(text, caption, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+        }
+    }
+}
