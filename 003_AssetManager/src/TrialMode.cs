@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using AssetManager.Userinterface.Forms;
 using AssetManager;
 using AssetManager.UserControls;
 using AssetManager.BLL;

@@ -3,7 +3,7 @@ using System;
 namespace TelreRo.Common
 {
     /// <summary>
-    /// Carries one piece of text, such as a web address or an e-mail address, with an event.
+    /// Carries a piece of text, such as a URL or an e-mail address, with an event.
     /// </summary>
     public class TextEventArgs : EventArgs
     {
@@ -12,6 +12,6 @@ namespace TelreRo.Common
             Text = text;
         }
 
-        public string Text { get; }
+        public string Text { get; private set; }
     }
 }

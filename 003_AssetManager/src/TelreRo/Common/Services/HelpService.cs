@@ -29,7 +29,7 @@ namespace TelreRo.Common.Services
 
             if (string.IsNullOrEmpty(topic) && !string.IsNullOrEmpty(selectedTab))
             {
-                topic = selectedTab + ".htm";
+                topic = selectedTab.Replace("tabPage", string.Empty) + ".htm";
             }
 
             if (Environment.OSVersion.Platform == PlatformID.Win32NT && !string.IsNullOrEmpty(topic))

@@ -7,7 +7,7 @@ namespace TelreRo.Common.Services
     {
         /// <summary>
         /// Opens the help at the given topic; with no topic, at the topic named after the selected
-        /// tab, if any.
+        /// tab (tab page "tabPageVendors" gives topic "Vendors.htm"), if any.
         /// </summary>
         void OpenHelp(string topic, string selectedTab);
     }
