@@ -1,0 +1,110 @@
+namespace AssetManager
+{
+	partial class MainForm
+	{
+		private System.ComponentModel.IContainer components = null;
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && (components != null))
+			{
+				components.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+
+		private void InitializeComponent()
+		{
+			this.kryptonPanel1 = new Krypton.Toolkit.KryptonPanel();
+			this.tabControlMain = new System.Windows.Forms.TabControl();
+			this.tabPageAssets = new System.Windows.Forms.TabPage();
+			this.tabPagePersonnel = new System.Windows.Forms.TabPage();
+			this.tabPageVendors = new System.Windows.Forms.TabPage();
+			this.tabPageReports = new System.Windows.Forms.TabPage();
+			this.statusStrip1 = new System.Windows.Forms.StatusStrip();
+			this.toolStripStatusLabelRowCount = new System.Windows.Forms.ToolStripStatusLabel();
+			this.toolStripStatusLabelLoadTime = new System.Windows.Forms.ToolStripStatusLabel();
+			this.kryptonPanel1.SuspendLayout();
+			this.tabControlMain.SuspendLayout();
+			this.statusStrip1.SuspendLayout();
+			this.SuspendLayout();
+			// 
+			// kryptonPanel1
+			// 
+			this.kryptonPanel1.Controls.Add(this.tabControlMain);
+			this.kryptonPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.kryptonPanel1.Name = "kryptonPanel1";
+			this.kryptonPanel1.Padding = new System.Windows.Forms.Padding(4);
+			// 
+			// tabControlMain
+			// 
+			this.tabControlMain.Controls.Add(this.tabPageAssets);
+			this.tabControlMain.Controls.Add(this.tabPagePersonnel);
+			this.tabControlMain.Controls.Add(this.tabPageVendors);
+			this.tabControlMain.Controls.Add(this.tabPageReports);
+			this.tabControlMain.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.tabControlMain.Name = "tabControlMain";
+			this.tabControlMain.SelectedIndex = 0;
+			// 
+			// tabPageAssets
+			// 
+			this.tabPageAssets.Name = "tabPageAssets";
+			this.tabPageAssets.Text = "Assets";
+			// 
+			// tabPagePersonnel
+			// 
+			this.tabPagePersonnel.Name = "tabPagePersonnel";
+			this.tabPagePersonnel.Text = "Personnel";
+			// 
+			// tabPageVendors
+			// 
+			this.tabPageVendors.Name = "tabPageVendors";
+			this.tabPageVendors.Text = "Vendors";
+			// 
+			// tabPageReports
+			// 
+			this.tabPageReports.Name = "tabPageReports";
+			this.tabPageReports.Text = "Reports";
+			// 
+			// statusStrip1
+			// 
+			this.statusStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+			this.toolStripStatusLabelRowCount,
+			this.toolStripStatusLabelLoadTime});
+			this.statusStrip1.Name = "statusStrip1";
+			// 
+			// toolStripStatusLabelRowCount
+			// 
+			this.toolStripStatusLabelRowCount.Name = "toolStripStatusLabelRowCount";
+			// 
+			// toolStripStatusLabelLoadTime
+			// 
+			this.toolStripStatusLabelLoadTime.Name = "toolStripStatusLabelLoadTime";
+			// 
+			// MainForm
+			// 
+			this.ClientSize = new System.Drawing.Size(1000, 700);
+			this.Controls.Add(this.kryptonPanel1);
+			this.Controls.Add(this.statusStrip1);
+			this.Name = "MainForm";
+			this.Shown += new System.EventHandler(this.MainForm_Shown);
+			this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.MainForm_FormClosing);
+			this.kryptonPanel1.ResumeLayout(false);
+			this.tabControlMain.ResumeLayout(false);
+			this.statusStrip1.ResumeLayout(false);
+			this.statusStrip1.PerformLayout();
+			this.ResumeLayout(false);
+			this.PerformLayout();
+		}
+
+		private Krypton.Toolkit.KryptonPanel kryptonPanel1;
+		private System.Windows.Forms.TabControl tabControlMain;
+		private System.Windows.Forms.TabPage tabPageAssets;
+		private System.Windows.Forms.TabPage tabPagePersonnel;
+		private System.Windows.Forms.TabPage tabPageVendors;
+		private System.Windows.Forms.TabPage tabPageReports;
+		private System.Windows.Forms.StatusStrip statusStrip1;
+		private System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabelRowCount;
+		private System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabelLoadTime;
+	}
+}

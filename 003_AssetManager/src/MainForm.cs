@@ -1,0 +1,66 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using TelreRo.Common;
+
+namespace AssetManager
+{
+	/// <summary>
+	/// The main window: one tab per list view, and a status bar for the row count and load time of
+	/// the current list.
+	/// </summary>
+	public partial class MainForm : Krypton.Toolkit.KryptonForm
+	{
+		public MainForm()
+		{
+			InitializeComponent();
+			Text = Application.ProductName;
+			TabPage selectedTab = tabControlMain.TabPages[AppSettings.Default.MainWindowSelectedTab];
+			if (selectedTab != null)
+				tabControlMain.SelectedTab = selectedTab;
+			if (AppSettings.Default.MainWindowSize.Width > 0)
+			{
+				StartPosition = FormStartPosition.Manual;
+				Location = AppSettings.Default.MainWindowLocation;
+				Size = AppSettings.Default.MainWindowSize;
+			}
+			if (AppSettings.Default.MainWindowState != FormWindowState.Minimized)
+				WindowState = AppSettings.Default.MainWindowState;
+		}
+
+		/// <summary>
+		/// The name of the selected tab page; the help topics are chosen by it.
+		/// </summary>
+		public string SelectedTabName
+		{
+			get { return tabControlMain.SelectedTab?.Name; }
+		}
+
+		public bool FormIsShown { get; private set; }
+
+		/// <summary>
+		/// Shows the row count of the current list and the seconds it took to load.
+		/// </summary>
+		public void SetStatusText(int rowCount, double loadTime)
+		{
+			toolStripStatusLabelRowCount.Text = rowCount + (rowCount == 1 ? " item" : " items");
+			toolStripStatusLabelLoadTime.Text = "Loaded in " + loadTime.ToString("0.00") + " seconds";
+		}
+
+		private void MainForm_Shown(object sender, EventArgs e)
+		{
+			FormIsShown = true;
+		}
+
+		private void MainForm_FormClosing(object sender, FormClosingEventArgs e)
+		{
+			AppSettings.Default.MainWindowSelectedTab = SelectedTabName;
+			AppSettings.Default.MainWindowState = WindowState;
+			if (WindowState == FormWindowState.Normal)
+			{
+				AppSettings.Default.MainWindowLocation = Location;
+				AppSettings.Default.MainWindowSize = Size;
+			}
+		}
+	}
+}

@@ -1,0 +1,62 @@
+using System;
+using System.Threading;
+using System.Windows.Forms;
+using AssetManager.BLL;
+using BLL.DataUpdates;
+using TelreRo.Common;
+using TelreRo.Common.DAL;
+
+namespace AssetManager
+{
+	/// <summary>
+	/// Starts the program: settings, the database (created on the first start), the data updates
+	/// around a schema upgrade, the security mode and the main window.
+	/// </summary>
+	static class Program
+	{
+		/// <summary>
+		/// The main window, once it has been created.
+		/// </summary>
+		public static MainForm MainForm { get; private set; }
+
+		[STAThread]
+		static void Main()
+		{
+			Application.EnableVisualStyles();
+			Application.SetCompatibleTextRenderingDefault(false);
+			Application.ThreadException += (sender, e) => HandleUnhandledException(e.Exception);
+			AppDomain.CurrentDomain.UnhandledException += (sender, e) => HandleUnhandledException(e.ExceptionObject as Exception);
+
+			OpenDatabase();
+			DatabaseSecurity.Initialize();
+
+			MainForm = new MainForm();
+			Application.Run(MainForm);
+			AppSettings.Default.Save();
+		}
+
+		/// <summary>
+		/// Opens the database named in the settings, creating it on the first start, and brings an
+		/// older database up to the current schema with the data updates before and after.
+		/// </summary>
+		public static void OpenDatabase()
+		{
+			TelreRoDatabase.OpenOrCreate();
+			int originalSchemaVersion = SchemaVersion.DatabaseVersion;
+			if (originalSchemaVersion < TelreRoDatabase.CurrentSchemaVersion)
+			{
+				DataUpdateManager.ApplyRequiredPreDdlUpdates();
+				TelreRoDatabase.UpgradeSchema();
+				DataUpdateManager.ApplyRequiredPostDdlUpdates(originalSchemaVersion);
+			}
+		}
+
+		/// <summary>
+		/// Tells the user about an error that nothing else handled.
+		/// </summary>
+		public static void HandleUnhandledException(Exception e)
+		{
+			MessageBox.Show(e?.ToString(), Application.ProductName + " - Unexpected Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+		}
+	}
+}
