@@ -64,8 +64,8 @@ namespace AssetManager
 			// 
 			// kryptonHeader1
 			// 
-			this.kryptonHeader1.HeaderStyle = ComponentFactory.Krypton.Toolkit.HeaderStyle.Primary;
-			this.kryptonHeader1.PaletteMode = ComponentFactory.Krypton.Toolkit.PaletteMode.Global;
+			this.kryptonHeader1.HeaderStyle = Krypton.Toolkit.HeaderStyle.Primary;
+			this.kryptonHeader1.PaletteMode = Krypton.Toolkit.PaletteMode.Global;
 			this.kryptonHeader1.Size = new System.Drawing.Size(311, 50);
 			this.kryptonHeader1.Text = " Create a new personnel group";
 			this.kryptonHeader1.Values.Description = " ";

@@ -7,10 +7,10 @@ namespace AssetManager
         /// </summary>
         private System.ComponentModel.IContainer components = null;
 
-        private ComponentFactory.Krypton.Toolkit.KryptonManager kryptonManager;
-        private ComponentFactory.Krypton.Toolkit.KryptonPanel kryptonPanel;
-        private ComponentFactory.Krypton.Toolkit.KryptonButton kryptonButtonAllData;
-        private ComponentFactory.Krypton.Toolkit.KryptonButton kryptonButtonSelectedData;
+        private Krypton.Toolkit.KryptonManager kryptonManager;
+        private Krypton.Toolkit.KryptonPanel kryptonPanel;
+        private Krypton.Toolkit.KryptonButton kryptonButtonAllData;
+        private Krypton.Toolkit.KryptonButton kryptonButtonSelectedData;
 
 
         /// <summary>
@@ -35,10 +35,10 @@ namespace AssetManager
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            this.kryptonManager = new ComponentFactory.Krypton.Toolkit.KryptonManager(this.components);
-            this.kryptonPanel = new ComponentFactory.Krypton.Toolkit.KryptonPanel();
-            this.kryptonButtonSelectedData = new ComponentFactory.Krypton.Toolkit.KryptonButton();
-            this.kryptonButtonAllData = new ComponentFactory.Krypton.Toolkit.KryptonButton();
+            this.kryptonManager = new Krypton.Toolkit.KryptonManager(this.components);
+            this.kryptonPanel = new Krypton.Toolkit.KryptonPanel();
+            this.kryptonButtonSelectedData = new Krypton.Toolkit.KryptonButton();
+            this.kryptonButtonAllData = new Krypton.Toolkit.KryptonButton();
             ((System.ComponentModel.ISupportInitialize)(this.kryptonPanel)).BeginInit();
             this.kryptonPanel.SuspendLayout();
             this.SuspendLayout();

@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Forms;
-using ComponentFactory.Krypton.Toolkit;
+using Krypton.Toolkit;
 
 namespace AssetManager
 {

@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using ComponentFactory.Krypton.Toolkit;
+using Krypton.Toolkit;
 using TelreRo.Common.Forms;
 using AssetManager.BLL;
 using AssetManager.DAL;
@@ -55,27 +55,27 @@ namespace AssetManager
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(SheetFeedBarcodeReportOptions));
             this.comboBoxLabelTemplate = new System.Windows.Forms.ComboBox();
-            this.kryptonLabel1 = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
+            this.kryptonLabel1 = new Krypton.Toolkit.KryptonLabel();
             this.kryptonButtonPageSetup = new KryptonButton();
-            this.kryptonLabel2 = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
+            this.kryptonLabel2 = new Krypton.Toolkit.KryptonLabel();
             this.comboBoxLabelVendor = new System.Windows.Forms.ComboBox();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
-            this.kryptonLabelTopMargin = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
-            this.kryptonLabelLeftMargin = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
-            this.kryptonLabel9 = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
-            this.kryptonLabel10 = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
-            this.kryptonLabelColumns = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
-            this.kryptonLabelVerticalSpacing = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
-            this.kryptonLabelHorizontalSpacing = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
-            this.kryptonLabelSize = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
-            this.kryptonLabel6 = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
-            this.kryptonLabel5 = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
-            this.kryptonLabel4 = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
-            this.kryptonLabel3 = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
-            this.kryptonButtonDelete = new ComponentFactory.Krypton.Toolkit.KryptonButton();
-            this.kryptonButtonEditTemplate = new ComponentFactory.Krypton.Toolkit.KryptonButton();
-            this.kryptonButtonNewTemplate = new ComponentFactory.Krypton.Toolkit.KryptonButton();
-            this.kryptonCheckBoxDisplayDescription = new ComponentFactory.Krypton.Toolkit.KryptonCheckBox();
+            this.kryptonLabelTopMargin = new Krypton.Toolkit.KryptonLabel();
+            this.kryptonLabelLeftMargin = new Krypton.Toolkit.KryptonLabel();
+            this.kryptonLabel9 = new Krypton.Toolkit.KryptonLabel();
+            this.kryptonLabel10 = new Krypton.Toolkit.KryptonLabel();
+            this.kryptonLabelColumns = new Krypton.Toolkit.KryptonLabel();
+            this.kryptonLabelVerticalSpacing = new Krypton.Toolkit.KryptonLabel();
+            this.kryptonLabelHorizontalSpacing = new Krypton.Toolkit.KryptonLabel();
+            this.kryptonLabelSize = new Krypton.Toolkit.KryptonLabel();
+            this.kryptonLabel6 = new Krypton.Toolkit.KryptonLabel();
+            this.kryptonLabel5 = new Krypton.Toolkit.KryptonLabel();
+            this.kryptonLabel4 = new Krypton.Toolkit.KryptonLabel();
+            this.kryptonLabel3 = new Krypton.Toolkit.KryptonLabel();
+            this.kryptonButtonDelete = new Krypton.Toolkit.KryptonButton();
+            this.kryptonButtonEditTemplate = new Krypton.Toolkit.KryptonButton();
+            this.kryptonButtonNewTemplate = new Krypton.Toolkit.KryptonButton();
+            this.kryptonCheckBoxDisplayDescription = new Krypton.Toolkit.KryptonCheckBox();
             this.groupBoxActions = new System.Windows.Forms.GroupBox();
             this.panelMiddle.SuspendLayout();
             this.groupBox1.SuspendLayout();
@@ -123,7 +123,7 @@ namespace AssetManager
             // 
             // kryptonHeader1
             // 
-            this.kryptonHeader1.HeaderStyle = ComponentFactory.Krypton.Toolkit.HeaderStyle.Primary;
+            this.kryptonHeader1.HeaderStyle = Krypton.Toolkit.HeaderStyle.Primary;
             this.kryptonHeader1.Size = new System.Drawing.Size(503, 50);
             this.kryptonHeader1.Text = "Barcode Label Options";
             this.kryptonHeader1.Values.Description = "";

@@ -50,8 +50,8 @@ namespace AssetManager
 			// kryptonHeader1
 			// 
 			this.kryptonHeader1.DirtyPaletteCounter = 22;
-			this.kryptonHeader1.HeaderStyle = ComponentFactory.Krypton.Toolkit.HeaderStyle.Primary;
-			this.kryptonHeader1.PaletteMode = ComponentFactory.Krypton.Toolkit.PaletteMode.Global;
+			this.kryptonHeader1.HeaderStyle = Krypton.Toolkit.HeaderStyle.Primary;
+			this.kryptonHeader1.PaletteMode = Krypton.Toolkit.PaletteMode.Global;
 			this.kryptonHeader1.Text = " Trial Mode";
 			this.kryptonHeader1.Values.Description = " ";
 			this.kryptonHeader1.Values.Heading = " Trial Mode";

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 using AssetManager;
 
-using ComponentFactory.Krypton.Toolkit;
+using Krypton.Toolkit;
 
 using TelreRo.UI.Controls;
 using TelreRo.Common;

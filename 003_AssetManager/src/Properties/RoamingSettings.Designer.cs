@@ -236,9 +236,9 @@ namespace AssetManager.Properties {
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Configuration.SettingsManageabilityAttribute(global::System.Configuration.SettingsManageability.Roaming)]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        public global::ComponentFactory.Krypton.Toolkit.PaletteModeManager KryptonPalette {
+        public global::Krypton.Toolkit.PaletteModeManager KryptonPalette {
             get {
-                return ((global::ComponentFactory.Krypton.Toolkit.PaletteModeManager)(this["KryptonPalette"]));
+                return ((global::Krypton.Toolkit.PaletteModeManager)(this["KryptonPalette"]));
             }
             set {
                 this["KryptonPalette"] = value;
