@@ -84,11 +84,12 @@ namespace BLL
         }
 
         /// <summary>
-        /// Only Firebird databases are checked. For other database types, and for change types
-        /// without a case, ReloadFlag keeps its previous value.
+        /// Only shared (server) databases are checked, as other users change their data; for the
+        /// embedded database, and for change types without a case, ReloadFlag keeps its previous
+        /// value.
         /// </summary>
         public static void SetReloadFlag(AppDataChangeType dataChangeType) {
-            if (TelreRoDatabase.DbType != DatabaseType.FireBird)
+            if (TelreRoDatabase.DbType == DatabaseType.FirebirdEmbedded)
                 return;
 
             switch (dataChangeType) { 

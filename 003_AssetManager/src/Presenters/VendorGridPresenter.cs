@@ -185,7 +185,7 @@ namespace AssetManager.Presenters
             Cursor.Current = Cursors.WaitCursor;
             try
             {
-                int[] ids = Utilities.ConvertDataGridViewSelectedRowCollectionToIntArray(selRows, "VendorID");
+                int[] ids = AMUtilities.ConvertDataGridViewSelectedRowCollectionToIntArray(selRows, "VendorID");
 
                 Vendors oldVendors = new Vendors();
                 Vendors newVendors = new Vendors();

@@ -5,7 +5,6 @@ namespace AssetManager.BLL
 {
 	public static partial class KeyData
 	{
-        private static Hashtable encryptedKeyDates;
         /// <summary>
         /// Keeps the first date recorded for a key; a later call with the same encrypted value is
         /// ignored rather than throwing.

@@ -16,6 +16,12 @@ namespace AssetManager.BLL
             loadData();
         }
 
+        /// <summary>
+        /// Fills the table through addKeyDate. Its body is in a part of this class that is not in
+        /// the source; without that part the call does nothing and the table stays empty.
+        /// </summary>
+        static partial void loadData();
+
         public static Hashtable EncryptedKeyDates
         {
             get { return encryptedKeyDates; }

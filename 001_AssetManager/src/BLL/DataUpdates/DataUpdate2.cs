@@ -13,10 +13,10 @@ namespace BLL.DataUpdates
 		{
 			try
 			{
-				UpdatePickListSortValues((int)PickList.IDs.Conditions);
-				UpdatePickListSortValues((int)PickList.IDs.Locations);
-				UpdatePickListSortValues((int)PickList.IDs.AssetTypes);
-				UpdatePickListSortValues((int)PickList.IDs.SoftwareApplications);
+				UpdatePickListSortValues((int)PickList.IDs.AssetStatus);
+				UpdatePickListSortValues((int)PickList.IDs.AssetCondition);
+				UpdatePickListSortValues((int)PickList.IDs.PersonnelJobTitle);
+				UpdatePickListSortValues((int)PickList.IDs.ServiceType);
 			}
 			catch (Exception ex)
 			{
