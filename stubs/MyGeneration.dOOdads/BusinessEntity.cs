@@ -200,7 +200,7 @@ namespace MyGeneration.dOOdads
 		}
 
 		/// <summary>Loads the row whose primary key has the value.</summary>
-		protected bool LoadByPrimaryKey(object key)
+		protected bool LoadByKey(object key)
 		{
 			return this.LoadFromCommand(command =>
 			{
