@@ -200,9 +200,19 @@ namespace AssetManager.DAL
 			get { return this.GetColumnAsString(ColumnNames.AssetGroup_ID); }
 		}
 
+		public string s_CheckOutDate
+		{
+			get { return this.GetColumnAsString(ColumnNames.CheckOutDate); }
+		}
+
 		public string s_DateCreated
 		{
 			get { return this.GetColumnAsString(ColumnNames.DateCreated); }
+		}
+
+		public string s_DueDate
+		{
+			get { return this.GetColumnAsString(ColumnNames.DueDate); }
 		}
 
 		public string s_LoanAgreement_ID

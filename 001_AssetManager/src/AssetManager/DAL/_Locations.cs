@@ -20,6 +20,12 @@ namespace AssetManager.DAL
 			get { return new WhereClause(this, false); }
 		}
 
+		public virtual string LocationBarcode
+		{
+			get { return this.GetColumn<string>(ColumnNames.LocationBarcode); }
+			set { this.SetColumn(ColumnNames.LocationBarcode, value); }
+		}
+
 		public virtual int LocationID
 		{
 			get { return this.GetColumn<int>(ColumnNames.LocationID); }
