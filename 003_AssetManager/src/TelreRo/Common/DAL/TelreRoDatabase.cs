@@ -15,6 +15,11 @@ namespace TelreRo.Common.DAL
         private const string ScriptResourcePrefix = "AssetManager.Database.";
         private const string CreateScriptName = "CreateDatabase";
 
+        /// <summary>
+        /// The schema version CreateDatabase.sql builds (its SCHEMAVERSION row).
+        /// </summary>
+        public const int CurrentSchemaVersion = 36;
+
         private static string databasePath;
 
         /// <summary>
@@ -83,6 +88,25 @@ namespace TelreRo.Common.DAL
                 connection.Open();
             }
             return create;
+        }
+
+        /// <summary>
+        /// Brings an older database up to CurrentSchemaVersion. No upgrade scripts ship with the
+        /// program, so an older database cannot be upgraded.
+        /// </summary>
+        public static void UpgradeSchema()
+        {
+            int version;
+            using (FbConnection connection = new FbConnection(ConnectionString))
+            {
+                connection.Open();
+                using (FbCommand command = new FbCommand("SELECT MAX(SCHEMAVERSION) FROM SCHEMAVERSION", connection))
+                {
+                    version = Convert.ToInt32(command.ExecuteScalar());
+                }
+            }
+            if (version < CurrentSchemaVersion)
+                throw new NotSupportedException("The database is at schema version " + version + "; this program needs version " + CurrentSchemaVersion + " and has no script to upgrade it.");
         }
 
         /// <summary>
