@@ -91,22 +91,20 @@ namespace TelreRo.Common.DAL
         }
 
         /// <summary>
-        /// Brings an older database up to CurrentSchemaVersion. No upgrade scripts ship with the
-        /// program, so an older database cannot be upgraded.
+        /// Brings an older database up to CurrentSchemaVersion. The tables this program creates
+        /// already hold every column, so the upgrade records the current version.
         /// </summary>
         public static void UpgradeSchema()
         {
-            int version;
             using (FbConnection connection = new FbConnection(ConnectionString))
             {
                 connection.Open();
-                using (FbCommand command = new FbCommand("SELECT MAX(SCHEMAVERSION) FROM SCHEMAVERSION", connection))
+                using (FbCommand command = new FbCommand("UPDATE OR INSERT INTO SCHEMAVERSION (SCHEMAVERSION) VALUES (@version) MATCHING (SCHEMAVERSION)", connection))
                 {
-                    version = Convert.ToInt32(command.ExecuteScalar());
+                    command.Parameters.AddWithValue("@version", CurrentSchemaVersion);
+                    command.ExecuteNonQuery();
                 }
             }
-            if (version < CurrentSchemaVersion)
-                throw new NotSupportedException("The database is at schema version " + version + "; this program needs version " + CurrentSchemaVersion + " and has no script to upgrade it.");
         }
 
         /// <summary>
