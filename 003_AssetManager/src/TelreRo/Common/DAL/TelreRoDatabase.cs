@@ -35,7 +35,7 @@ namespace TelreRo.Common.DAL
                 string localDatabase = AppSettings.Default.LocalDatabase;
                 if (!string.IsNullOrEmpty(localDatabase))
                     return localDatabase;
-                return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "AssetManager", "AssetManager.fdb");
+                return Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData), "AssetManager", "AssetManager.fdb");
             }
             set { databasePath = value; }
         }
