@@ -16,14 +16,6 @@ using TelreRo.Common.Forms;
 
 using BLL.Entities;
 using TimeStamps = BLL.TimeStamps;
-using Label = AssetManager.BLL.Label;
-using Manufacturer = AssetManager.BLL.Manufacturer;
-using Model = AssetManager.BLL.Model;
-using Option = AssetManager.BLL.Option;
-using Vendor = AssetManager.BLL.Vendor;
-using AssetManager.BLL.Core;
-using AssetManager.BLL.Utils;
-using TelreRo.Common.DAL.DataAccess.Controls;
 using AssetManager.Forms;
 using AssetManager.Factories;
 

@@ -1,3 +1,5 @@
+using System;
+using System.Windows.Forms;
 using AssetManager.BLL;
 using AssetManager.Common;
 using AssetManager.DAL;

@@ -211,11 +211,12 @@ namespace AssetManager.UserControls
 
 		public virtual void ExportData()
 		{
-			// Two binding shapes are handled: a BindingSource wrapping a dOOdads entity, or a
-			// plain DataView. Any other data source exports nothing.
-			if (((DataGridView)this.GridView).DataSource is BindingSource)
+			// Two binding shapes are handled: a BindingSource wrapping a DataView (the rows the grid
+			// shows are exported) or a dOOdads entity, or a plain DataView. Any other data source
+			// exports nothing.
+			if (((DataGridView)this.GridView).DataSource is BindingSource bindingSource)
 			{
-				new TelreRo.Common.Export("Win").ExportDetails(((MyGeneration.dOOdads.BusinessEntity)((BindingSource)((DataGridView)this.GridView).DataSource).DataSource).DefaultView.Table, Export.ExportFormat.CSV);
+				new TelreRo.Common.Export("Win").ExportDetails(bindingSource.List is DataView shownRows ? shownRows.ToTable() : ((MyGeneration.dOOdads.BusinessEntity)bindingSource.DataSource).DefaultView.Table, Export.ExportFormat.CSV);
 			}
 			if (((DataGridView)this.GridView).DataSource is DataView)
 			{

@@ -2,6 +2,7 @@ using BLL.Entities;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Windows.Forms;
 
 namespace AssetManager.Presenters.Support
 {
