@@ -93,6 +93,14 @@ namespace AssetManager.Presenters
             var selectedKeys = AMUtilities.ConvertDataGridViewSelectedRowCollectionToIntArray(
                 args, 
                 "VendorID");
+            // Copies are new vendors, so the trial limit applies to them as to a new vendor.
+            var trialManagerService = new TrialManagerServiceFactory().GetTrialManagerService();
+            if (!new LicenseManagerFactory().GetLicenseManagerService().IsLicensed() &&
+                trialManagerService.TrialLimitReached(Vendors.TotalRecordCount + selectedKeys.Length - 1))
+            {
+                trialManagerService.ShowTrialForm();
+                return;
+            }
             // Selected rows are reduced to their VendorID values first, so CopyRecords works on
             // database keys rather than grid rows.
             CopyRecords(selectedKeys, 1, false, false);
