@@ -3,12 +3,13 @@ using AssetManager.DAL;
 namespace AssetManager.BLL
 {
     /// <summary>
-    /// No connection string is set in this constructor.
+    /// Sets only the shared connection string.
     /// </summary>
     public class UserGrids : DAL._UserGrids
     {
         public UserGrids()
         {
+            this.ConnectionString = TelreRo.Common.DAL.TelreRoDatabase.ConnectionString;
         }
     }
 }
