@@ -20,6 +20,12 @@ namespace AssetManager.DAL
 			get { return new WhereClause(this, false); }
 		}
 
+		public virtual int FieldID
+		{
+			get { return this.GetColumn<int>(ColumnNames.FieldID); }
+			set { this.SetColumn(ColumnNames.FieldID, value); }
+		}
+
 		public virtual string FIELDTYPE
 		{
 			get { return this.GetColumn<string>(ColumnNames.FIELDTYPE); }
@@ -97,6 +103,11 @@ namespace AssetManager.DAL
 			public WhereParameter FieldID
 			{
 				get { return this.Get(ColumnNames.FieldID); }
+			}
+
+			public WhereParameter RecordType
+			{
+				get { return this.Get(ColumnNames.RecordType); }
 			}
 		}
 	}

@@ -9,5 +9,21 @@ namespace AssetManager.DAL
 		protected _UserGrids() : base("UserGrids", "UserGridID")
 		{
 		}
+
+		public virtual bool LoadByPrimaryKey(int UserGridID)
+		{
+			return this.LoadByKey(UserGridID);
+		}
+
+		public virtual string GridName
+		{
+			get { return this.GetColumn<string>(ColumnNames.GridName); }
+			set { this.SetColumn(ColumnNames.GridName, value); }
+		}
+
+		public class ColumnNames
+		{
+			public const string GridName = "GridName";
+		}
 	}
 }
