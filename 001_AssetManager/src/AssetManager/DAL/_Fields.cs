@@ -20,12 +20,6 @@ namespace AssetManager.DAL
 			get { return new WhereClause(this, false); }
 		}
 
-		public virtual int FieldID
-		{
-			get { return this.GetColumn<int>(ColumnNames.FieldID); }
-			set { this.SetColumn(ColumnNames.FieldID, value); }
-		}
-
 		public virtual string FIELDTYPE
 		{
 			get { return this.GetColumn<string>(ColumnNames.FIELDTYPE); }
@@ -36,6 +30,12 @@ namespace AssetManager.DAL
 		{
 			get { return this.GetColumn<string>(ColumnNames.FOREIGNKEY); }
 			set { this.SetColumn(ColumnNames.FOREIGNKEY, value); }
+		}
+
+		public virtual int FieldID
+		{
+			get { return this.GetColumn<int>(ColumnNames.FieldID); }
+			set { this.SetColumn(ColumnNames.FieldID, value); }
 		}
 
 		public virtual string FieldLabel
