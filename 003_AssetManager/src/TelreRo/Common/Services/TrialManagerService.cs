@@ -1,7 +1,7 @@
 namespace TelreRo.Common.Services
 {
     /// <summary>
-    /// Applies the trial limit and shows the trial notice (<see cref="AssetManager.TrialMode"/>).
+    /// Applies the trial limit and shows the trial notice (<see cref="global::AssetManager.TrialMode"/>).
     /// </summary>
     public class TrialManagerService : ITrialManagerService
     {
@@ -19,7 +19,7 @@ namespace TelreRo.Common.Services
 
         public void ShowTrialForm()
         {
-            using (var trialMode = new AssetManager.TrialMode())
+            using (var trialMode = new global::AssetManager.TrialMode())
             {
                 trialMode.ShowDialog();
             }
