@@ -32,6 +32,12 @@ namespace AssetManager.DAL
 			set { this.SetColumn(ColumnNames.FOREIGNKEY, value); }
 		}
 
+		public virtual int FieldID
+		{
+			get { return this.GetColumn<int>(ColumnNames.FieldID); }
+			set { this.SetColumn(ColumnNames.FieldID, value); }
+		}
+
 		public virtual string FieldLabel
 		{
 			get { return this.GetColumn<string>(ColumnNames.FieldLabel); }
@@ -97,6 +103,11 @@ namespace AssetManager.DAL
 			public WhereParameter FieldID
 			{
 				get { return this.Get(ColumnNames.FieldID); }
+			}
+
+			public WhereParameter RecordType
+			{
+				get { return this.Get(ColumnNames.RecordType); }
 			}
 		}
 	}
