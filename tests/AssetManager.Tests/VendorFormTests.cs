@@ -8,22 +8,17 @@ using AssetManager.Factories;
 using AssetManager.Forms;
 using AssetManager.Interfaces;
 using AssetManager.Presenters;
-using TelreRo.Common.DAL;
 using TelreRo.Common.Services;
 using Xunit;
 
 namespace AssetManager.Tests
 {
-	[Collection("Database")]
 	public class VendorFormTests : IDisposable
 	{
-		private readonly string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+		private readonly string folder = Path.GetDirectoryName(TestDatabase.CreateFresh());
 
 		public VendorFormTests()
 		{
-			Directory.CreateDirectory(folder);
-			TelreRoDatabase.DatabasePath = Path.Combine(folder, "vendors.fdb");
-			TelreRoDatabase.OpenOrCreate();
 			DatabaseSecurity.Initialize();
 		}
 
