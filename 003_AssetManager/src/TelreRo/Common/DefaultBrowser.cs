@@ -11,7 +11,7 @@ namespace TelreRo.Common
     {
         public static void Open(string urlOrPath)
         {
-            if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+            if (System.Environment.OSVersion.Platform == PlatformID.Win32NT)
             {
                 Process.Start(new ProcessStartInfo(urlOrPath) { UseShellExecute = true });
             }

@@ -32,7 +32,7 @@ namespace TelreRo.Common.Services
                 topic = selectedTab.Replace("tabPage", string.Empty) + ".htm";
             }
 
-            if (Environment.OSVersion.Platform == PlatformID.Win32NT && !string.IsNullOrEmpty(topic))
+            if (System.Environment.OSVersion.Platform == PlatformID.Win32NT && !string.IsNullOrEmpty(topic))
             {
                 Help.ShowHelp(null, helpFile, HelpNavigator.Topic, topic);
             }
