@@ -21,13 +21,11 @@ namespace AssetManager
 			this.tabPagePersonnel = new System.Windows.Forms.TabPage();
 			this.tabPageVendors = new System.Windows.Forms.TabPage();
 			this.tabPageReports = new System.Windows.Forms.TabPage();
-			this.vendorsControl = new AssetManager.UserControls.VendorsView();
 			this.statusStrip1 = new System.Windows.Forms.StatusStrip();
 			this.toolStripStatusLabelRowCount = new System.Windows.Forms.ToolStripStatusLabel();
 			this.toolStripStatusLabelLoadTime = new System.Windows.Forms.ToolStripStatusLabel();
 			this.kryptonPanel1.SuspendLayout();
 			this.tabControlMain.SuspendLayout();
-			this.tabPageVendors.SuspendLayout();
 			this.statusStrip1.SuspendLayout();
 			this.SuspendLayout();
 			// 
@@ -60,14 +58,8 @@ namespace AssetManager
 			// 
 			// tabPageVendors
 			// 
-			this.tabPageVendors.Controls.Add(this.vendorsControl);
 			this.tabPageVendors.Name = "tabPageVendors";
 			this.tabPageVendors.Text = "Vendors";
-			// 
-			// vendorsControl
-			// 
-			this.vendorsControl.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.vendorsControl.Name = "vendorsControl";
 			// 
 			// tabPageReports
 			// 
@@ -95,12 +87,10 @@ namespace AssetManager
 			this.Controls.Add(this.kryptonPanel1);
 			this.Controls.Add(this.statusStrip1);
 			this.Name = "MainForm";
-			this.Load += new System.EventHandler(this.MainForm_Load);
 			this.Shown += new System.EventHandler(this.MainForm_Shown);
 			this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.MainForm_FormClosing);
 			this.kryptonPanel1.ResumeLayout(false);
 			this.tabControlMain.ResumeLayout(false);
-			this.tabPageVendors.ResumeLayout(false);
 			this.statusStrip1.ResumeLayout(false);
 			this.statusStrip1.PerformLayout();
 			this.ResumeLayout(false);
@@ -113,7 +103,6 @@ namespace AssetManager
 		private System.Windows.Forms.TabPage tabPagePersonnel;
 		private System.Windows.Forms.TabPage tabPageVendors;
 		private System.Windows.Forms.TabPage tabPageReports;
-		private AssetManager.UserControls.VendorsView vendorsControl;
 		private System.Windows.Forms.StatusStrip statusStrip1;
 		private System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabelRowCount;
 		private System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabelLoadTime;

@@ -1,8 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using AssetManager.Factories;
-using AssetManager.Presenters;
 using TelreRo.Common;
 
 namespace AssetManager
@@ -41,26 +39,12 @@ namespace AssetManager
 		public bool FormIsShown { get; private set; }
 
 		/// <summary>
-		/// The presenter of the vendors tab.
-		/// </summary>
-		public VendorListViewPresenter VendorListPresenter { get; private set; }
-
-		/// <summary>
 		/// Shows the row count of the current list and the seconds it took to load.
 		/// </summary>
 		public void SetStatusText(int rowCount, double loadTime)
 		{
 			toolStripStatusLabelRowCount.Text = rowCount + (rowCount == 1 ? " item" : " items");
 			toolStripStatusLabelLoadTime.Text = "Loaded in " + loadTime.ToString("0.00") + " seconds";
-		}
-
-		/// <summary>
-		/// The list presenters find their views through Program.MainForm, which is set by now.
-		/// </summary>
-		private void MainForm_Load(object sender, EventArgs e)
-		{
-			VendorListPresenter = new VendorsListPresenterFactory().CreateNewVendorsListPresenter();
-			VendorListPresenter.RefreshData(this, EventArgs.Empty);
 		}
 
 		private void MainForm_Shown(object sender, EventArgs e)
