@@ -1,5 +1,4 @@
 using BLL.Entities;
-using DevExpress.XtraReports.UI;
 using System;
 using System.Windows.Forms;
 using AssetManager.Forms;

@@ -16,7 +16,7 @@ namespace AssetManager
 		private static bool _showForm;
 		private static AllAssetsFieldsView _assets;
 		private static PersonnelDataView _persons;
-		private static VendorsView _vendors;
+		private static Vendors _vendors;
         private static ServiceAgreements _serviceagreements;
 		private static bool _searchAssetsOnly;
 		private static bool _returnExactMatchOnBarcode;
@@ -303,7 +303,7 @@ namespace AssetManager
 				_persons.Filter = PersonSearchFilter(textToSearch);
 				matchingPersonsCount = _persons.RowCount;
 				
-				_vendors = new VendorsView();
+				_vendors = new Vendors();
 				_vendors.LoadAllWithoutNotes();
 				_vendors.Filter = VendorSearchFilter(textToSearch);
 				matchingVendorsCount = _vendors.RowCount;

@@ -5,9 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using AssetManager.BLL;
 using AssetManager.DAL;
-using AssetManager.Extensions;
 using AssetManager.Presenters;
-using AssetManager.UserControls.UserControlInterfaces;
 using BLL.Entities;
 using KrField = global::Krypton.Toolkit.KryptonComboBox;
 using KrLabel = global::Krypton.Toolkit.KryptonLabel;
@@ -16,7 +14,6 @@ using KrTextBox = global::Krypton.Toolkit.KryptonTextBox;
 using MyGeneration.dOOdads;
 using TelreRo.Common;
 using TelreRo.Common.Extensions;
-using TelreRo.Common.Forms.Messageboxes;
 using Krypton.Toolkit;
 using TelreRo.Common.Services;
 

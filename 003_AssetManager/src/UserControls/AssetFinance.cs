@@ -3,11 +3,8 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using TelreRo.Common.Application;
 using BLL.Depreciation;
 using BLL.Entities;
-using AssetManager.Events;
-using DAL;
 
 namespace AssetManager.UserControls
 {

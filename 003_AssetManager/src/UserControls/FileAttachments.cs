@@ -6,8 +6,6 @@ using System.Collections;
 using System.ComponentModel;
 using MyGeneration.dOOdads;
 using MyGeneration;
-using DevExpress.XtraReports;
-using DevExpress.XtraReports.UI;
 using TelreRo.Common.Services;
 using TelreRo.Common.Forms;
 using TelreRo.Common;

@@ -30,7 +30,7 @@ namespace AssetManager.UserControls
         private System.ComponentModel.IContainer components;
         private Panel panel1;
         private PictureBox pictureBox;
-        private FileAttachments files;
+        private AssetManager.BLL.FileAttachments files;
         private string recordtype;
         private int recordnumber;
 
@@ -82,7 +82,7 @@ namespace AssetManager.UserControls
         /// <summary>
         /// Gets file attachments that are loaded into the manager.
         /// </summary>
-        public FileAttachments Files
+        public AssetManager.BLL.FileAttachments Files
         {
             get
             {
@@ -99,7 +99,7 @@ namespace AssetManager.UserControls
         {
             if (files == null)
             {
-                files = new FileAttachments();
+                files = new AssetManager.BLL.FileAttachments();
             }
             // An existing row is marked deleted rather than removed, so the next Save also deletes
             // the old picture; the control holds one picture per record.
@@ -152,7 +152,7 @@ namespace AssetManager.UserControls
         /// Loads the image from byte array into the picture box.
         /// </summary>
         /// <param name="filesToLoad">The file attachments BLL object</param>
-        private void loadFiles(FileAttachments filesToLoad)
+        private void loadFiles(AssetManager.BLL.FileAttachments filesToLoad)
         {
             // With no rows the picture box keeps whatever image it already had.
             if (filesToLoad.RowCount > 0)
@@ -185,7 +185,7 @@ namespace AssetManager.UserControls
         public void Build()
         {
             // A fresh collection discards any unsaved picture chosen since the last Build.
-            this.files = new FileAttachments();
+            this.files = new AssetManager.BLL.FileAttachments();
             this.files.Where.Record_ID.Value = this.RecordNumber;
             this.files.Where.Record_ID.Operator = WhereParameter.Operand.Equal;
             this.files.Where.RecordType.Conjuction = WhereParameter.Conj.And;
@@ -216,7 +216,7 @@ namespace AssetManager.UserControls
             }
 
             // Otherwise, the picture needs to be removed.
-            this.files = new FileAttachments();
+            this.files = new AssetManager.BLL.FileAttachments();
             this.files.Where.Record_ID.Value = this.RecordNumber;
             this.files.Where.Record_ID.Operator = WhereParameter.Operand.Equal;
             this.files.Where.RecordType.Conjuction = WhereParameter.Conj.And;

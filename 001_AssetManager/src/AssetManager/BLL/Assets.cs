@@ -9,7 +9,7 @@ namespace AssetManager.BLL
 	/// Asset business object: keeps asset numbers unique, can generate them, and blocks saves for
 	/// read-only users.
 	/// </summary>
-	public class Assets : DAL._Assets
+	public class Assets : DAL._Assets, global::BLL.Entities.IAssetsEntity
 	{
 		private bool setDefaultsWhenGroupChanges = true;
 
@@ -271,6 +271,28 @@ namespace AssetManager.BLL
 					return person;
 				}
 				return null;
+			}
+		}
+
+		/// <summary>
+		/// The custodian with only the columns of the display name loaded, or null when the asset
+		/// has no custodian.
+		/// </summary>
+		public Personnel CustodianForDisplayNameOnly
+		{
+			get
+			{
+				if (this.IsColumnNull("Custodian_Personnel_ID"))
+				{
+					return null;
+				}
+				Personnel person = new Personnel();
+				person.Query.AddResultColumn("PersonnelID");
+				person.Query.AddResultColumn("FirstName");
+				person.Query.AddResultColumn("LastName");
+				person.Where.PersonnelID.Value = this.Custodian_Personnel_ID;
+				person.Query.Load();
+				return person;
 			}
 		}
 

@@ -34,4 +34,15 @@ namespace TelreRo.Common
         {
         }
     }
+
+    /// <summary>
+    /// Raised when a drive has less free space than the file to be written needs.
+    /// </summary>
+    public class NotEnoughDiskSpaceException : ApplicationException
+    {
+        public NotEnoughDiskSpaceException(string message)
+            : base(message)
+        {
+        }
+    }
 }
