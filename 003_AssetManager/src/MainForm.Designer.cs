@@ -15,6 +15,11 @@ namespace AssetManager
 
 		private void InitializeComponent()
 		{
+			this.menuStripMain = new System.Windows.Forms.MenuStrip();
+			this.toolStripMenuItemTools = new System.Windows.Forms.ToolStripMenuItem();
+			this.toolStripMenuItemOverdueReminder = new System.Windows.Forms.ToolStripMenuItem();
+			this.toolStripMenuItemHelp = new System.Windows.Forms.ToolStripMenuItem();
+			this.toolStripMenuItemHelpContents = new System.Windows.Forms.ToolStripMenuItem();
 			this.kryptonPanel1 = new Krypton.Toolkit.KryptonPanel();
 			this.tabControlMain = new System.Windows.Forms.TabControl();
 			this.tabPageAssets = new System.Windows.Forms.TabPage();
@@ -24,10 +29,44 @@ namespace AssetManager
 			this.statusStrip1 = new System.Windows.Forms.StatusStrip();
 			this.toolStripStatusLabelRowCount = new System.Windows.Forms.ToolStripStatusLabel();
 			this.toolStripStatusLabelLoadTime = new System.Windows.Forms.ToolStripStatusLabel();
+			this.menuStripMain.SuspendLayout();
 			this.kryptonPanel1.SuspendLayout();
 			this.tabControlMain.SuspendLayout();
 			this.statusStrip1.SuspendLayout();
 			this.SuspendLayout();
+			// 
+			// menuStripMain
+			// 
+			this.menuStripMain.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+			this.toolStripMenuItemTools,
+			this.toolStripMenuItemHelp});
+			this.menuStripMain.Name = "menuStripMain";
+			// 
+			// toolStripMenuItemTools
+			// 
+			this.toolStripMenuItemTools.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+			this.toolStripMenuItemOverdueReminder});
+			this.toolStripMenuItemTools.Name = "toolStripMenuItemTools";
+			this.toolStripMenuItemTools.Text = "&Tools";
+			// 
+			// toolStripMenuItemOverdueReminder
+			// 
+			this.toolStripMenuItemOverdueReminder.Name = "toolStripMenuItemOverdueReminder";
+			this.toolStripMenuItemOverdueReminder.Text = "Send &Overdue Check-Out Reminder";
+			this.toolStripMenuItemOverdueReminder.Click += new System.EventHandler(this.toolStripMenuItemOverdueReminder_Click);
+			// 
+			// toolStripMenuItemHelp
+			// 
+			this.toolStripMenuItemHelp.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+			this.toolStripMenuItemHelpContents});
+			this.toolStripMenuItemHelp.Name = "toolStripMenuItemHelp";
+			this.toolStripMenuItemHelp.Text = "&Help";
+			// 
+			// toolStripMenuItemHelpContents
+			// 
+			this.toolStripMenuItemHelpContents.Name = "toolStripMenuItemHelpContents";
+			this.toolStripMenuItemHelpContents.Text = "&Contents";
+			this.toolStripMenuItemHelpContents.Click += new System.EventHandler(this.toolStripMenuItemHelpContents_Click);
 			// 
 			// kryptonPanel1
 			// 
@@ -86,9 +125,13 @@ namespace AssetManager
 			this.ClientSize = new System.Drawing.Size(1000, 700);
 			this.Controls.Add(this.kryptonPanel1);
 			this.Controls.Add(this.statusStrip1);
+			this.Controls.Add(this.menuStripMain);
+			this.MainMenuStrip = this.menuStripMain;
 			this.Name = "MainForm";
 			this.Shown += new System.EventHandler(this.MainForm_Shown);
 			this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.MainForm_FormClosing);
+			this.menuStripMain.ResumeLayout(false);
+			this.menuStripMain.PerformLayout();
 			this.kryptonPanel1.ResumeLayout(false);
 			this.tabControlMain.ResumeLayout(false);
 			this.statusStrip1.ResumeLayout(false);
@@ -97,6 +140,11 @@ namespace AssetManager
 			this.PerformLayout();
 		}
 
+		private System.Windows.Forms.MenuStrip menuStripMain;
+		private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemTools;
+		private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemOverdueReminder;
+		private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemHelp;
+		private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemHelpContents;
 		private Krypton.Toolkit.KryptonPanel kryptonPanel1;
 		private System.Windows.Forms.TabControl tabControlMain;
 		private System.Windows.Forms.TabPage tabPageAssets;

@@ -47,6 +47,16 @@ namespace AssetManager
 			toolStripStatusLabelLoadTime.Text = "Loaded in " + loadTime.ToString("0.00") + " seconds";
 		}
 
+		private void toolStripMenuItemOverdueReminder_Click(object sender, EventArgs e)
+		{
+			new global::BLL.OverdueCheckOutReminder().Send();
+		}
+
+		private void toolStripMenuItemHelpContents_Click(object sender, EventArgs e)
+		{
+			Program.OpenHelp(string.Empty);
+		}
+
 		private void MainForm_Shown(object sender, EventArgs e)
 		{
 			FormIsShown = true;

@@ -2,6 +2,7 @@ using System;
 using System.Threading;
 using System.Windows.Forms;
 using AssetManager.BLL;
+using AssetManager.Factories;
 using BLL.DataUpdates;
 using TelreRo.Common;
 using TelreRo.Common.DAL;
@@ -49,6 +50,14 @@ namespace AssetManager
 				TelreRoDatabase.UpgradeSchema();
 				DataUpdateManager.ApplyRequiredPostDdlUpdates(originalSchemaVersion);
 			}
+		}
+
+		/// <summary>
+		/// Opens the user guide at the topic; an empty topic opens its contents.
+		/// </summary>
+		public static void OpenHelp(string topic)
+		{
+			new HelpServiceFactory().CreateAssetManagerHelpService().OpenHelp(topic, null);
 		}
 
 		/// <summary>
