@@ -603,10 +603,17 @@ namespace AssetManager.BLL
 			}
 		}
 		
+		/// <summary>
+		/// A missing recovery period reads as 5, as in the asset view's depreciation inputs.
+		/// </summary>
 		public override decimal RECOVERYPERIOD
 		{
 			get
 			{
+				if (this.IsColumnNull("RECOVERYPERIOD"))
+				{
+					return 5;
+				}
 				return base.RECOVERYPERIOD;
 			}
 			set

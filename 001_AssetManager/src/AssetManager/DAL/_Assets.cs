@@ -63,6 +63,12 @@ namespace AssetManager.DAL
 			set { this.SetColumn(ColumnNames.AutoBarcode, value); }
 		}
 
+		public virtual string Brand
+		{
+			get { return this.GetColumn<string>(ColumnNames.Brand); }
+			set { this.SetColumn(ColumnNames.Brand, value); }
+		}
+
 		public virtual DateTime CheckOutDate
 		{
 			get { return this.GetColumn<DateTime>(ColumnNames.CheckOutDate); }
@@ -153,6 +159,18 @@ namespace AssetManager.DAL
 			set { this.SetColumn(ColumnNames.Location_ID, value); }
 		}
 
+		public virtual string Manufacturer
+		{
+			get { return this.GetColumn<string>(ColumnNames.Manufacturer); }
+			set { this.SetColumn(ColumnNames.Manufacturer, value); }
+		}
+
+		public virtual string Model
+		{
+			get { return this.GetColumn<string>(ColumnNames.Model); }
+			set { this.SetColumn(ColumnNames.Model, value); }
+		}
+
 		public virtual DateTime NextServiceDueDate
 		{
 			get { return this.GetColumn<DateTime>(ColumnNames.NextServiceDueDate); }
@@ -171,6 +189,12 @@ namespace AssetManager.DAL
 			set { this.SetColumn(ColumnNames.PurchasePrice, value); }
 		}
 
+		public virtual string PurchaseOrderNumber
+		{
+			get { return this.GetColumn<string>(ColumnNames.PurchaseOrderNumber); }
+			set { this.SetColumn(ColumnNames.PurchaseOrderNumber, value); }
+		}
+
 		public virtual decimal RECOVERYPERIOD
 		{
 			get { return this.GetColumn<decimal>(ColumnNames.RECOVERYPERIOD); }
@@ -181,6 +205,12 @@ namespace AssetManager.DAL
 		{
 			get { return this.GetColumn<decimal>(ColumnNames.ScrapValue); }
 			set { this.SetColumn(ColumnNames.ScrapValue, value); }
+		}
+
+		public virtual string SerialNumber
+		{
+			get { return this.GetColumn<string>(ColumnNames.SerialNumber); }
+			set { this.SetColumn(ColumnNames.SerialNumber, value); }
 		}
 
 		public virtual int Status_ID
@@ -234,6 +264,7 @@ namespace AssetManager.DAL
 			public const string AssetID = "AssetID";
 			public const string AssetName = "AssetName";
 			public const string AutoBarcode = "AutoBarcode";
+			public const string Brand = "Brand";
 			public const string CheckOutDate = "CheckOutDate";
 			public const string Condition_ID = "Condition_ID";
 			public const string CurrentValue = "CurrentValue";
@@ -249,11 +280,15 @@ namespace AssetManager.DAL
 			public const string IsCheckedOut = "IsCheckedOut";
 			public const string LoanAgreement_ID = "LoanAgreement_ID";
 			public const string Location_ID = "Location_ID";
+			public const string Manufacturer = "Manufacturer";
+			public const string Model = "Model";
 			public const string NextServiceDueDate = "NextServiceDueDate";
 			public const string Notes = "Notes";
 			public const string PurchasePrice = "PurchasePrice";
+			public const string PurchaseOrderNumber = "PurchaseOrderNumber";
 			public const string RECOVERYPERIOD = "RECOVERYPERIOD";
 			public const string ScrapValue = "ScrapValue";
+			public const string SerialNumber = "SerialNumber";
 			public const string Status_ID = "Status_ID";
 			public const string Vendor_ID = "Vendor_ID";
 		}

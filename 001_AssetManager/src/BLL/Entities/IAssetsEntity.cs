@@ -23,6 +23,7 @@ namespace BLL.Entities
         DateTime LastAudited { get; }
         string DisplayNameAndNumber { get; }
         DataRowState RowState { get; }
+        DataView DefaultView { get; }
         bool IsColumnNull(string column);
         void SetColumnNull(string column);
         void Save();

@@ -1,0 +1,107 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using AssetManager.BLL;
+using AssetManager.Factories;
+using AssetManager.Forms;
+using AssetManager.Interfaces;
+using AssetManager.Presenters;
+using TelreRo.Common.Services;
+using Xunit;
+
+namespace AssetManager.Tests
+{
+	public class AssetFormTests : IDisposable
+	{
+		private readonly int typeId;
+		private readonly int locationId;
+
+		public AssetFormTests()
+		{
+			TestDatabase.CreateFresh();
+			DatabaseSecurity.Initialize();
+			var type = new AssetGroups();
+			type.AddNew();
+			type.AssetGroupName = "Computers";
+			type.Save();
+			typeId = type.AssetGroupID;
+			var location = new Locations();
+			location.AddNew();
+			location.LocationName = "Office";
+			location.Save();
+			locationId = location.LocationID;
+		}
+
+		public void Dispose()
+		{
+			foreach (Form form in Application.OpenForms.OfType<AssetForm>().ToList())
+				form.Dispose();
+		}
+
+		[Fact]
+		public void NewAssetIsSavedWithAnAutomaticNumberItsTypeLocationAndNotes()
+		{
+			IFormPresenter presenter = new AssetFormPresenterFactory().CreateFormPresenter(-1);
+			int savedId = 0;
+			presenter.FormSaved += (sender, e) => savedId = e.RecordId;
+			presenter.OpenForm(null);
+			AssetForm form = Application.OpenForms.OfType<AssetForm>().Single();
+			Enter(form, "textBoxDescription", "Text", "Laptop");
+			Enter(form, "comboBoxAssetType", "SelectedValue", typeId);
+			Enter(form, "comboBoxLocation", "SelectedValue", locationId);
+			form.AssetControl.TabControlAssetForm.SelectedTab = form.AssetControl.NotesTab;
+			form.AssetControl.RichTextBoxControl.Text = "Spare charger in the drawer";
+			((Button)Find(form, "buttonSave")).PerformClick();
+
+			var asset = new Assets();
+			Assert.True(asset.LoadByPrimaryKey(savedId));
+			Assert.Equal("AST" + savedId.ToString().PadLeft(7, '0'), asset.AssetBarcode);
+			Assert.Equal("Laptop", asset.AssetName);
+			Assert.Equal(typeId, asset.AssetGroup_ID);
+			Assert.Equal(locationId, asset.Location_ID);
+			Assert.Contains("Spare charger in the drawer", asset.ADDITIONALNOTES);
+		}
+
+		[Fact]
+		public void AssetWithoutALocationIsNotSaved()
+		{
+			var messages = new RecordedMessages();
+			var form = new AssetForm();
+			new AssetFormPresenter(-1, form, new HelpServiceFactory().CreateAssetManagerHelpService(), new CursorService(), messages,
+				new LicenseManagerFactory().GetLicenseManagerService(), new TrialManagerServiceFactory().GetTrialManagerService(),
+				new Services.MainFormService()).OpenForm(null);
+			Enter(form, "textBoxDescription", "Text", "Laptop");
+			Enter(form, "comboBoxAssetType", "SelectedValue", typeId);
+			((Button)Find(form, "buttonSave")).PerformClick();
+
+			Assert.Equal("Missing location", messages.Caption);
+			Assert.Equal(0, Assets.TotalRecordCount);
+		}
+
+		/// <summary>
+		/// Sets a control's value as the user would and lets its binding write it to the asset, as
+		/// leaving the control does.
+		/// </summary>
+		private static void Enter(Form form, string name, string property, object value)
+		{
+			Control control = Find(form, name);
+			control.GetType().GetProperty(property).SetValue(control, value);
+			control.DataBindings[property].WriteValue();
+		}
+
+		private static Control Find(Form form, string name)
+		{
+			return form.Controls.Find(name, true).Single();
+		}
+
+		private class RecordedMessages : MessageBoxService, IMessageBoxService
+		{
+			public string Caption;
+
+			void IMessageBoxService.ShowInformation(string text, string caption)
+			{
+				Caption = caption;
+			}
+		}
+	}
+}
