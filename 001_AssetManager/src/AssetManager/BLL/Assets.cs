@@ -275,8 +275,8 @@ namespace AssetManager.BLL
 		}
 
 		/// <summary>
-		/// The custodian with only the columns of the display name loaded, or null when the asset
-		/// has no custodian.
+		/// The custodian with only the columns of the display name and number, so the notes are
+		/// not read; null when the asset has none or the person is gone.
 		/// </summary>
 		public Personnel CustodianForDisplayNameOnly
 		{
@@ -287,12 +287,12 @@ namespace AssetManager.BLL
 					return null;
 				}
 				Personnel person = new Personnel();
-				person.Query.AddResultColumn("PersonnelID");
-				person.Query.AddResultColumn("FirstName");
-				person.Query.AddResultColumn("LastName");
+				person.Query.AddResultColumn(Personnel.ColumnNames.PersonnelID);
+				person.Query.AddResultColumn(Personnel.ColumnNames.FirstName);
+				person.Query.AddResultColumn(Personnel.ColumnNames.LastName);
+				person.Query.AddResultColumn(Personnel.ColumnNames.PersonnelBarcode);
 				person.Where.PersonnelID.Value = this.Custodian_Personnel_ID;
-				person.Query.Load();
-				return person;
+				return person.Query.Load() ? person : null;
 			}
 		}
 
