@@ -18,6 +18,7 @@ namespace AssetManager.Forms
         {
             this.assetControl = new AssetManager.UserControls.Asset();
             this.panelButtons = new Krypton.Toolkit.KryptonPanel();
+            this.buttonCheckInOut = new Krypton.Toolkit.KryptonButton();
             this.buttonSave = new Krypton.Toolkit.KryptonButton();
             this.buttonSaveAndClose = new Krypton.Toolkit.KryptonButton();
             this.buttonClose = new Krypton.Toolkit.KryptonButton();
@@ -36,6 +37,7 @@ namespace AssetManager.Forms
             // 
             // panelButtons
             // 
+            this.panelButtons.Controls.Add(this.buttonCheckInOut);
             this.panelButtons.Controls.Add(this.buttonSave);
             this.panelButtons.Controls.Add(this.buttonSaveAndClose);
             this.panelButtons.Controls.Add(this.buttonClose);
@@ -45,6 +47,15 @@ namespace AssetManager.Forms
             this.panelButtons.Name = "panelButtons";
             this.panelButtons.Size = new System.Drawing.Size(610, 40);
             this.panelButtons.TabIndex = 1;
+            // 
+            // buttonCheckInOut
+            // 
+            this.buttonCheckInOut.Location = new System.Drawing.Point(8, 8);
+            this.buttonCheckInOut.Name = "buttonCheckInOut";
+            this.buttonCheckInOut.Size = new System.Drawing.Size(110, 25);
+            this.buttonCheckInOut.TabIndex = 4;
+            this.buttonCheckInOut.Values.Text = "Check Out / In";
+            this.buttonCheckInOut.Click += new System.EventHandler(this.buttonCheckInOut_Click);
             // 
             // buttonSave
             // 
@@ -107,6 +118,7 @@ namespace AssetManager.Forms
 
         private AssetManager.UserControls.Asset assetControl;
         private Krypton.Toolkit.KryptonPanel panelButtons;
+        private Krypton.Toolkit.KryptonButton buttonCheckInOut;
         private Krypton.Toolkit.KryptonButton buttonSave;
         private Krypton.Toolkit.KryptonButton buttonSaveAndClose;
         private Krypton.Toolkit.KryptonButton buttonClose;

@@ -133,6 +133,11 @@ namespace AssetManager.Forms
             SaveAndCloseClicked?.Invoke(this, e);
         }
 
+        private void buttonCheckInOut_Click(object sender, EventArgs e)
+        {
+            BeginCheckInOrCheckOut();
+        }
+
         private void buttonClose_Click(object sender, EventArgs e)
         {
             Close();

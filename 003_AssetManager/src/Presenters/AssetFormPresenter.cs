@@ -12,7 +12,7 @@ namespace AssetManager.Presenters
 {
     /// <summary>
     /// Opens an asset, new or existing, in the asset form, fills its pick lists and saves it with
-    /// its notes, files and picture. An asset needs a type and a location; a type, location or
+    /// its notes, files and picture, and starts its check-out or check-in. An asset needs a type and a location; a type, location or
     /// vendor typed into its list that is not there yet is added when the user agrees. In trial mode
     /// no asset is added past the trial limit.
     /// </summary>
@@ -52,6 +52,8 @@ namespace AssetManager.Presenters
             assetForm.OpenHelpClicked += assetForm_OpenHelpClicked;
             assetForm.KeyDownClicked += assetForm_KeyDownClicked;
             assetForm.AssetFormClosing += assetForm_AssetFormClosing;
+            assetForm.BeginCheckOut += assetForm_BeginCheckOut;
+            assetForm.BeginCheckIn += assetForm_BeginCheckIn;
             assetForm.AssetControl.NotesTabSelected += assetControl_NotesTabSelected;
             assetForm.AssetControl.NewAssetTypeEntered += assetControl_NewAssetTypeEntered;
             assetForm.AssetControl.NewAssetLocationEntered += assetControl_NewAssetLocationEntered;
@@ -254,6 +256,47 @@ namespace AssetManager.Presenters
                 }
             }
             FormClosing?.Invoke(this, e);
+        }
+
+        /// <summary>
+        /// Checks the asset out in the check-out form, once it is saved; the form and the list
+        /// show the check-out when it is done.
+        /// </summary>
+        private void assetForm_BeginCheckOut(object sender, EventArgs e)
+        {
+            if ((assetForm.IsDirty || asset.RowState == System.Data.DataRowState.Added) && !saveAsset())
+            {
+                return;
+            }
+            var checkOutFormPresenter = new CheckOutFormPresenter(new[] { asset.AssetID });
+            checkOutFormPresenter.CheckOutComplete += (completedAsset, args) =>
+            {
+                assetForm.AssetControl.UpdateCheckOutFields();
+                assetForm.AssetControl.RefreshAssetHistoryDataSource(string.Empty);
+            };
+            mainFormService.AssetListPresenter.AddCheckOutCompleteListener(checkOutFormPresenter);
+            checkOutFormPresenter.OpenNew();
+            checkOutFormPresenter.CheckOutForm.PrepareForBadgeScan();
+        }
+
+        /// <summary>
+        /// Checks the asset in in the check-in form, once its changes are saved; the form and the
+        /// list show the check-in when it is done.
+        /// </summary>
+        private void assetForm_BeginCheckIn(object sender, EventArgs e)
+        {
+            if (assetForm.IsDirty && !saveAsset())
+            {
+                return;
+            }
+            var checkInFormPresenter = new CheckInFormPresenter(new[] { asset.AssetID });
+            checkInFormPresenter.CheckInComplete += (completedAsset, args) =>
+            {
+                assetForm.AssetControl.UpdateCheckInFields();
+                assetForm.AssetControl.RefreshAssetHistoryDataSource(string.Empty);
+            };
+            mainFormService.AssetListPresenter.AddCheckInCompleteListener(checkInFormPresenter);
+            checkInFormPresenter.OpenNew();
         }
 
         /// <summary>
