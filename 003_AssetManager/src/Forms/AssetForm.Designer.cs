@@ -32,7 +32,7 @@ namespace AssetManager.Forms
             this.assetControl.Dock = System.Windows.Forms.DockStyle.Fill;
             this.assetControl.Location = new System.Drawing.Point(0, 0);
             this.assetControl.Name = "assetControl";
-            this.assetControl.Size = new System.Drawing.Size(610, 470);
+            this.assetControl.Size = new System.Drawing.Size(690, 490);
             this.assetControl.TabIndex = 0;
             // 
             // panelButtons
@@ -43,9 +43,9 @@ namespace AssetManager.Forms
             this.panelButtons.Controls.Add(this.buttonClose);
             this.panelButtons.Controls.Add(this.buttonHelp);
             this.panelButtons.Dock = System.Windows.Forms.DockStyle.Bottom;
-            this.panelButtons.Location = new System.Drawing.Point(0, 470);
+            this.panelButtons.Location = new System.Drawing.Point(0, 490);
             this.panelButtons.Name = "panelButtons";
-            this.panelButtons.Size = new System.Drawing.Size(610, 40);
+            this.panelButtons.Size = new System.Drawing.Size(690, 40);
             this.panelButtons.TabIndex = 1;
             // 
             // buttonCheckInOut
@@ -60,7 +60,7 @@ namespace AssetManager.Forms
             // buttonSave
             // 
             this.buttonSave.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.buttonSave.Location = new System.Drawing.Point(236, 8);
+            this.buttonSave.Location = new System.Drawing.Point(316, 8);
             this.buttonSave.Name = "buttonSave";
             this.buttonSave.Size = new System.Drawing.Size(85, 25);
             this.buttonSave.TabIndex = 0;
@@ -70,7 +70,7 @@ namespace AssetManager.Forms
             // buttonSaveAndClose
             // 
             this.buttonSaveAndClose.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.buttonSaveAndClose.Location = new System.Drawing.Point(327, 8);
+            this.buttonSaveAndClose.Location = new System.Drawing.Point(407, 8);
             this.buttonSaveAndClose.Name = "buttonSaveAndClose";
             this.buttonSaveAndClose.Size = new System.Drawing.Size(95, 25);
             this.buttonSaveAndClose.TabIndex = 1;
@@ -80,7 +80,7 @@ namespace AssetManager.Forms
             // buttonClose
             // 
             this.buttonClose.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.buttonClose.Location = new System.Drawing.Point(428, 8);
+            this.buttonClose.Location = new System.Drawing.Point(508, 8);
             this.buttonClose.Name = "buttonClose";
             this.buttonClose.Size = new System.Drawing.Size(85, 25);
             this.buttonClose.TabIndex = 2;
@@ -90,7 +90,7 @@ namespace AssetManager.Forms
             // buttonHelp
             // 
             this.buttonHelp.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.buttonHelp.Location = new System.Drawing.Point(519, 8);
+            this.buttonHelp.Location = new System.Drawing.Point(599, 8);
             this.buttonHelp.Name = "buttonHelp";
             this.buttonHelp.Size = new System.Drawing.Size(85, 25);
             this.buttonHelp.TabIndex = 3;
@@ -101,7 +101,7 @@ namespace AssetManager.Forms
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(610, 510);
+            this.ClientSize = new System.Drawing.Size(690, 530);
             this.Controls.Add(this.assetControl);
             this.Controls.Add(this.panelButtons);
             this.KeyPreview = true;
