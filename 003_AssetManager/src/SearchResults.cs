@@ -9,8 +9,9 @@ namespace AssetManager
 {
 	/// <summary>
 	/// The results of a search over assets, persons, vendors and service agreements, one line per
-	/// record; opening a line opens the record's form. Searcher keeps one instance, so closing the
-	/// window only hides it.
+	/// record; opening a line opens the record's form, or, for a search made by the check-in form,
+	/// adds the asset to its list. Searcher keeps one instance, so closing the window only hides
+	/// it.
 	/// </summary>
 	public partial class SearchResults : KryptonForm
 	{
@@ -18,6 +19,18 @@ namespace AssetManager
 		{
 			InitializeComponent();
 		}
+
+		/// <summary>
+		/// The check-in form that searched, for the AddToCheckInList mode.
+		/// </summary>
+		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+		public CheckInForm CheckInForm { get; set; }
+
+		/// <summary>
+		/// With AddToCheckInList an opened asset goes to the check-in form's list.
+		/// </summary>
+		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+		public CheckInOutMode CheckInOutMode { get; set; }
 
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
 		public string SearchString
@@ -67,6 +80,11 @@ namespace AssetManager
 			}
 			ListViewItem item = listViewResults.SelectedItems[0];
 			int recordId = (int)item.Tag;
+			if (item.Text == "Assets" && CheckInOutMode == CheckInOutMode.AddToCheckInList && CheckInForm != null)
+			{
+				CheckInForm.AddAsset(recordId);
+				return;
+			}
 			switch (item.Text)
 			{
 				case "Assets":
