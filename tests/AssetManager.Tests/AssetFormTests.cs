@@ -78,6 +78,37 @@ namespace AssetManager.Tests
 			Assert.Equal(0, Assets.TotalRecordCount);
 		}
 
+		[Fact]
+		public void EleventhAssetShowsTheTrialNoticeAndOpensNoForm()
+		{
+			for (int i = 0; i < 10; i++)
+			{
+				var asset = new Assets();
+				asset.AddNew();
+				asset.AssetName = "Asset " + i;
+				asset.AssetGroup_ID = typeId;
+				asset.Location_ID = locationId;
+				asset.Save();
+			}
+			bool noticeShown = false;
+			var timer = new Timer { Interval = 200 };
+			timer.Tick += (sender, e) =>
+			{
+				foreach (TrialMode notice in Application.OpenForms.OfType<TrialMode>().ToList())
+				{
+					noticeShown = true;
+					notice.Close();
+				}
+			};
+			timer.Start();
+			new AssetFormPresenterFactory().CreateFormPresenter(-1).OpenForm(null);
+			timer.Stop();
+
+			Assert.True(noticeShown);
+			Assert.Empty(Application.OpenForms.OfType<AssetForm>());
+			Assert.Equal(10, Assets.TotalRecordCount);
+		}
+
 		/// <summary>
 		/// Sets a control's value as the user would and lets its binding write it to the asset, as
 		/// leaving the control does.
