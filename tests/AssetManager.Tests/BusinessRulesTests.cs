@@ -1,0 +1,216 @@
+using System;
+using System.Collections;
+using System.Data;
+using System.Linq;
+using AssetManager.BLL;
+using BLL;
+using TelreRo.Common.DAL;
+using Xunit;
+
+namespace AssetManager.Tests
+{
+	public class BusinessRulesTests : DatabaseTest
+	{
+		[Fact]
+		public void NewRecordsAreNumberedAndADuplicateNumberIsRefused()
+		{
+			Assets asset = SaveAsset("Laptop");
+			Personnel person = SavePerson("Lee");
+			Vendors vendor = saveVendor(v => v.VendorName = "Acme");
+			Assert.Equal("AST" + asset.AssetID.ToString("0000000"), asset.AssetBarcode);
+			Assert.Equal("PSN" + person.PersonnelID.ToString("0000000"), person.PersonnelBarcode);
+			Assert.Equal("VND" + vendor.VendorID.ToString("0000000"), vendor.VendorNumber);
+
+			Assert.Throws<InvalidAssetNumberException>(() => SaveAsset("Copy", a => { a.AutoBarcode = false; a.AssetBarcode = asset.AssetBarcode; }));
+			Assert.Throws<InvalidPersonnelNumberException>(() => SavePerson("Twin", p => { p.AutoBarcode = false; p.PersonnelBarcode = person.PersonnelBarcode; }));
+			Assert.Throws<InvalidVendorNumberException>(() => saveVendor(v => { v.AutoBarcode = false; v.VendorNumber = vendor.VendorNumber; }));
+		}
+
+		[Fact]
+		public void MovingAnAssetWritesAMoveEntryToItsHistory()
+		{
+			int store = saveLocation("Store", 0).LocationID;
+			Assets asset = SaveAsset("Printer", a => a.Location_ID = store);
+			asset.Location_ID = saveLocation("Office", 0).LocationID;
+			asset.Save();
+
+			AssetHistory history = new AssetHistory();
+			history.Where.Asset_ID.Value = asset.AssetID;
+			history.Query.Load();
+			Assert.Equal(1, history.RowCount);
+			Assert.Equal(new[] { "Move", "Store", "Office" }, new[] { history.EntryType, history.OldValue, history.NewValue });
+		}
+
+		[Fact]
+		public void ASaveIsRefusedInReadOnlyMode()
+		{
+			DatabaseSecurity.Mode = SecurityMode.ReadOnly;
+			Assert.Throws<AuthorizationFailedException>(() => AnsweringNo(() => SaveAsset("Phone")));
+			Assert.Equal(0, Assets.TotalRecordCount);
+		}
+
+		[Fact]
+		public void ALoopInTheLocationAssetTypeOrPersonnelGroupTreeIsRefused()
+		{
+			Locations building = saveLocation("Building", 0);
+			building.ParentLocation_ID = saveLocation("Floor", building.LocationID).LocationID;
+			Assert.Throws<RecursiveLocationException>(() => building.Save());
+
+			AssetGroups tools = saveAssetType("Tools", 0);
+			tools.ParentAssetGroup_ID = saveAssetType("Drills", tools.AssetGroupID).AssetGroupID;
+			Assert.Throws<RecursiveAssetGroupException>(() => tools.Save());
+
+			PersonnelGroups staff = savePersonnelGroup("Staff", 0);
+			staff.ParentPersonnelGroup_ID = savePersonnelGroup("Drivers", staff.PersonnelGroupID).PersonnelGroupID;
+			Assert.Throws<RecursivePersonnelGroupException>(() => staff.Save());
+		}
+
+		[Fact]
+		public void CheckingInAllAssetsOfAPersonReturnsThemAndWritesTheirHistory()
+		{
+			Personnel person = SavePerson("Lee");
+			int available = PickListValues.PickListDataSource((int)PickList.IDs.AssetStatus, false).PickListValueID;
+			checkOut("Drill", person, DateTime.Today);
+			Assets saw = checkOut("Saw", person, DateTime.Today);
+
+			person.CheckInAllCheckedOutAssets("Returned", available);
+
+			Assert.Equal(0, person.CheckedOutAssets().RowCount);
+			saw.LoadByPrimaryKey(saw.AssetID);
+			Assert.Equal(available, saw.Status_ID);
+			Assert.False(saw.DueDateIsNotNull);
+			AssetHistory history = new AssetHistory();
+			history.Where.EntryType.Value = "CheckIn";
+			history.Query.Load();
+			Assert.Equal(2, history.RowCount);
+			Assert.Equal("Returned", history.Comments);
+		}
+
+		[Fact]
+		public void SavingAServiceEntryGivesTheAssetItsEarliestNextServiceDueDate()
+		{
+			Assets asset = SaveAsset("Forklift");
+			saveService(asset.AssetID, "Oil change", new DateTime(2030, 3, 1));
+			saveService(asset.AssetID, "Inspection", new DateTime(2030, 2, 1));
+
+			asset.LoadByPrimaryKey(asset.AssetID);
+			Assert.Equal(new DateTime(2030, 2, 1), asset.NextServiceDueDate);
+		}
+
+		[Theory]
+		[InlineData("Assets", "Assets", "NOTESTEXT1")]
+		[InlineData("Asset History", "AssetHistory", "ASSETID")]
+		[InlineData("Personnel", "Personnel", "NOTES")]
+		[InlineData("Vendors", "Vendors", "Notes")]
+		[InlineData("Completed Service", "CompletedService", "SERVICEID")]
+		public void TheExportDataSourceGivesEachRecordTypeWithDatesAsText(string recordType, string tableName, string removedColumn)
+		{
+			SaveAsset("Scanner", a => a.NULLABLEDATEPURCHASED = new DateTime(2021, 5, 4));
+			ExportDataSource export = new ExportDataSource(TelreRoDatabase.ConnectionString);
+			export.SelectedRecordType = recordType;
+			export.GetData();
+
+			Assert.Equal(tableName, export.DataSource.TableName);
+			Assert.False(export.DataSource.Columns.Contains(removedColumn));
+			Assert.DoesNotContain(export.DataSource.Columns.Cast<DataColumn>(), column => column.DataType == typeof(DateTime));
+		}
+
+		[Fact]
+		public void AnImportTemplatesFieldMappingIsSavedAndReadBack()
+		{
+			ImportTemplates template = new ImportTemplates();
+			template.Where.TemplateName.Value = "Assets";
+			template.Query.Load();
+			int id = template.ImportTemplateID;
+			ImportTemplateItems.SaveFieldMapping(new ArrayList { "Name", "Tag" }, new ArrayList { field("AssetName"), field("AssetBarcode") }, id);
+			ImportTemplateItems.SaveFieldMapping(new ArrayList { "Name", "Serial" }, new ArrayList { field("AssetName"), field("SerialNumber") }, id);
+
+			ImportTemplateItems items = new ImportTemplateItems();
+			items.Where.ImportTemplate_ID.Value = id;
+			items.Query.Load();
+			items.Sort = "ImportFieldName";
+			Assert.Equal(new[] { "Name>AssetName", "Serial>SerialNumber" },
+				items.DefaultView.Cast<DataRowView>().Select(row => row["ImportFieldName"] + ">" + row["SystemFieldName"]));
+		}
+
+		[Fact]
+		public void TheOverdueReminderIsAddressedToTheCustodiansOfOverdueAssets()
+		{
+			Personnel late = SavePerson("Late", p => p.EmailAddress = "late@example.com");
+			checkOut("Drill", late, DateTime.Today.AddDays(-1));
+			checkOut("Saw", late, DateTime.Today);
+			checkOut("Ladder", SavePerson("Early", p => p.EmailAddress = "early@example.com"), DateTime.Today.AddDays(7));
+			checkOut("Tape", SavePerson("NoMail"), DateTime.Today.AddDays(-3));
+
+			OverdueCheckOutReminder reminder = new OverdueCheckOutReminder();
+			string mail = SentMail(reminder.Send);
+			Assert.StartsWith("mailto:late@example.com?", mail);
+			Assert.Contains("Tape", Uri.UnescapeDataString(mail));
+			Assert.DoesNotContain("early@example.com", mail);
+		}
+
+		private static Assets checkOut(string name, Personnel custodian, DateTime dueDate)
+		{
+			return SaveAsset(name, a =>
+			{
+				a.Custodian_Personnel_ID = custodian.PersonnelID;
+				a.IsCheckedOut = "true";
+				a.DueDate = dueDate;
+			});
+		}
+
+		private static DestinationFieldInfo field(string name)
+		{
+			return new DestinationFieldInfo { FieldName = name };
+		}
+
+		private static void saveService(int assetId, string description, DateTime nextDueDate)
+		{
+			Service service = new Service();
+			service.AddNew();
+			service.Asset_ID = assetId;
+			service.Description = description;
+			service.NextDueDate = nextDueDate;
+			service.Save();
+		}
+
+		private static Vendors saveVendor(Action<Vendors> fill)
+		{
+			Vendors vendor = new Vendors();
+			vendor.AddNew();
+			fill(vendor);
+			vendor.Save();
+			return vendor;
+		}
+
+		private static Locations saveLocation(string name, int parentId)
+		{
+			Locations location = new Locations();
+			location.AddNew();
+			location.LocationName = name;
+			location.ParentLocation_ID = parentId;
+			location.Save();
+			return location;
+		}
+
+		private static AssetGroups saveAssetType(string name, int parentId)
+		{
+			AssetGroups type = new AssetGroups();
+			type.AddNew();
+			type.AssetGroupName = name;
+			type.ParentAssetGroup_ID = parentId;
+			type.Save();
+			return type;
+		}
+
+		private static PersonnelGroups savePersonnelGroup(string name, int parentId)
+		{
+			PersonnelGroups group = new PersonnelGroups();
+			group.AddNew();
+			group.PersonnelGroupName = name;
+			group.ParentPersonnelGroup_ID = parentId;
+			group.Save();
+			return group;
+		}
+	}
+}
