@@ -1,7 +1,10 @@
 using System;
 using System.Collections;
 using System.Data;
+using System.Diagnostics;
+using System.IO;
 using System.Linq;
+using System.Threading;
 using AssetManager.BLL;
 using BLL;
 using TelreRo.Common.DAL;
@@ -142,11 +145,37 @@ namespace AssetManager.Tests
 			checkOut("Ladder", SavePerson("Early", p => p.EmailAddress = "early@example.com"), DateTime.Today.AddDays(7));
 			checkOut("Tape", SavePerson("NoMail"), DateTime.Today.AddDays(-3));
 
-			OverdueCheckOutReminder reminder = new OverdueCheckOutReminder();
-			string mail = SentMail(reminder.Send);
+			string mail = this.opened(new OverdueCheckOutReminder().Send);
 			Assert.StartsWith("mailto:late@example.com?", mail);
 			Assert.Contains("Tape", Uri.UnescapeDataString(mail));
 			Assert.DoesNotContain("early@example.com", mail);
+		}
+
+		/// <summary>
+		/// Runs the action with the platform's opener (xdg-open) replaced by a script that records
+		/// the link it is handed, and returns that link.
+		/// </summary>
+		private string opened(Action action)
+		{
+			string record = Path.Combine(this.Folder, "opened.txt");
+			string opener = Path.Combine(this.Folder, "xdg-open");
+			File.WriteAllText(opener, "#!/bin/sh\nprintf '%s' \"$1\" > \"" + record + ".part\" && mv \"" + record + ".part\" \"" + record + "\"\n");
+			Process.Start("chmod", "+x \"" + opener + "\"").WaitForExit();
+			string path = Environment.GetEnvironmentVariable("PATH");
+			Environment.SetEnvironmentVariable("PATH", this.Folder + ":" + path);
+			try
+			{
+				action();
+			}
+			finally
+			{
+				Environment.SetEnvironmentVariable("PATH", path);
+			}
+			for (int wait = 0; wait < 50 && !File.Exists(record); wait++)
+			{
+				Thread.Sleep(100);
+			}
+			return File.ReadAllText(record);
 		}
 
 		private static Assets checkOut(string name, Personnel custodian, DateTime dueDate)

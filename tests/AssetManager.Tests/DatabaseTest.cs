@@ -1,33 +1,29 @@
 using System;
 using System.IO;
+using System.Linq;
+using System.Windows.Forms;
 using AssetManager.BLL;
-using TelreRo.Common.DAL;
-using Xunit;
-
-// The business classes share static state (the database, the security mode, cached pick lists).
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace AssetManager.Tests
 {
 	/// <summary>
-	/// Gives each test a fresh database file in a temporary folder, made by the program's own
-	/// create-database code, and opens it in Modify mode.
+	/// Gives each test a fresh database file in a temporary folder (TestDatabase), opened in
+	/// Modify mode, and removes the folder afterwards.
 	/// </summary>
 	public abstract class DatabaseTest : IDisposable
 	{
-		private readonly string folder = Path.Combine(Path.GetTempPath(), "AssetManagerTests", Guid.NewGuid().ToString("N"));
+		protected readonly string Folder;
 
 		protected DatabaseTest()
 		{
-			Directory.CreateDirectory(this.folder);
-			TelreRoDatabase.OpenOrCreate(Path.Combine(this.folder, "AssetManager.fdb"));
+			this.Folder = Path.GetDirectoryName(TestDatabase.CreateFresh());
 			DatabaseSecurity.Mode = SecurityMode.Modify;
 		}
 
 		public void Dispose()
 		{
 			FirebirdSql.Data.FirebirdClient.FbConnection.ClearAllPools();
-			Directory.Delete(this.folder, true);
+			Directory.Delete(this.Folder, true);
 		}
 
 		protected static Assets SaveAsset(string name, Action<Assets> fill = null)
@@ -49,6 +45,25 @@ namespace AssetManager.Tests
 			fill?.Invoke(person);
 			person.Save();
 			return person;
+		}
+
+		/// <summary>
+		/// Runs the action, answering No to every question box it shows.
+		/// </summary>
+		protected static void AnsweringNo(Action action)
+		{
+			using (Timer timer = new Timer { Interval = 200 })
+			{
+				timer.Tick += (sender, e) =>
+				{
+					foreach (Form box in Application.OpenForms.Cast<Form>().Where(form => form.Modal).ToList())
+					{
+						box.DialogResult = DialogResult.No;
+					}
+				};
+				timer.Start();
+				action();
+			}
 		}
 	}
 }
