@@ -42,13 +42,11 @@ namespace AssetManager.Tests
 			DataTable annual = DepreciationCalculator.GetAnnualDepreciationSchedule(-1);
 			Assert.Equal(new DateTime(2020, 6, 30), annual.Rows[0]["EndDate"]);
 			Assert.Equal((decimal)firstYear, Math.Round((decimal)annual.Rows[0]["Depreciation"], 2));
-			Assert.Equal(200m, Math.Round((decimal)annual.Rows[annual.Rows.Count - 1]["EndBookValue"], 2));
+			Assert.Equal(new[] { 200m, 1000m }, closingValues(annual));
 
 			DepreciationCalculator.ClearDepreciationTable();
 			DataTable monthly = DepreciationCalculator.GetMonthlyDepreciationSchedule(-1);
-			DataRow last = monthly.Rows[monthly.Rows.Count - 1];
-			Assert.Equal(200m, Math.Round((decimal)last["EndBookValue"], 2));
-			Assert.Equal(1000m, Math.Round((decimal)last["AccumulatedDepreciation"], 2));
+			Assert.Equal(new[] { 200m, 1000m }, closingValues(monthly));
 			Assert.All(monthly.Rows.Cast<DataRow>(), row => Assert.Equal(1, ((DateTime)row["EndDate"]).AddDays(1).Day));
 		}
 
@@ -69,6 +67,15 @@ namespace AssetManager.Tests
 			DataRow vanMarch = monthly.Select("ASSETNAME = 'Van'").Last();
 			Assert.Equal(new DateTime(2022, 3, 31), vanMarch["EndDate"]);
 			Assert.Equal(416.67m, Math.Round((decimal)vanMarch["AccumulatedDepreciation"], 2));
+		}
+
+		/// <summary>
+		/// The book value and the accumulated depreciation at the end of the schedule.
+		/// </summary>
+		private static decimal[] closingValues(DataTable schedule)
+		{
+			DataRow last = schedule.Rows[schedule.Rows.Count - 1];
+			return new[] { Math.Round((decimal)last["EndBookValue"], 2), Math.Round((decimal)last["AccumulatedDepreciation"], 2) };
 		}
 
 		private static void saveDepreciatedAsset(string name, string method)
