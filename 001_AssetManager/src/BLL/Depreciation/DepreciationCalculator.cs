@@ -214,14 +214,13 @@ namespace BLL.Depreciation
                 {
                     depreciation = GetDepreciation(beginBookValue);
 
-                    accumulatedDepreciation = accumulatedDepreciation + depreciation;
-
                     monthCount = GetMonthDifference(beginDate, tempDate);
 
                     // A year that would reach or go below salvage is not written here; the loop
                     // exits and the closing row takes the remainder.
                     if (beginBookValue - depreciation > SalvageValue)
                     {
+                        accumulatedDepreciation = accumulatedDepreciation + depreciation;
                         endBookValue = beginBookValue - depreciation;
 
                         tableRow = AnnualDepreciationTable.NewRow();
@@ -261,7 +260,7 @@ namespace BLL.Depreciation
                     depreciation = beginBookValue - SalvageValue;
                     accumulatedDepreciation = accumulatedDepreciation + depreciation;
 
-                    monthCount = GetMonthDifference(beginDate, DepreciationPeriodEndDate);
+                    monthCount = GetMonthDifference(beginDate, endDate);
 
                     tableRow = AnnualDepreciationTable.NewRow();
                     tableRow["AssetID"] = assetId;
