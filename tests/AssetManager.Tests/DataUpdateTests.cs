@@ -29,7 +29,7 @@ namespace AssetManager.Tests
 			DataUpdateManager.ApplyRequiredPreDdlUpdates();
 			DataUpdateManager.ApplyRequiredPostDdlUpdates(13);
 
-			service.LoadByPrimaryKey(service.ServiceID);
+			service.LoadAll();
 			Assert.True(service.IsColumnNull("CompletionDate"));
 			Assert.Equal(0f, service.PartsCost);
 			pump.LoadByPrimaryKey(pump.AssetID);
