@@ -50,9 +50,6 @@ namespace TelreRo.Common.DAL
                 builder.ClientLibrary = "libfbclient.so.2";
                 builder.UserID = "SYSDBA";
                 builder.Charset = "UTF8";
-                // The pool's clean-up thread closing idle embedded connections deadlocks with
-                // the engine under Mono; an embedded attachment is cheap to open.
-                builder.Pooling = false;
                 return builder.ToString();
             }
         }
