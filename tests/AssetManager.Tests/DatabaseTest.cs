@@ -22,7 +22,6 @@ namespace AssetManager.Tests
 
 		public void Dispose()
 		{
-			FirebirdSql.Data.FirebirdClient.FbConnection.ClearAllPools();
 			Directory.Delete(this.Folder, true);
 		}
 
