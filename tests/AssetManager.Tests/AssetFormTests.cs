@@ -11,15 +11,13 @@ using Xunit;
 
 namespace AssetManager.Tests
 {
-	public class AssetFormTests : IDisposable
+	public class AssetFormTests : DatabaseTest, IDisposable
 	{
 		private readonly int typeId;
 		private readonly int locationId;
 
 		public AssetFormTests()
 		{
-			TestDatabase.CreateFresh();
-			DatabaseSecurity.Initialize();
 			var type = new AssetGroups();
 			type.AddNew();
 			type.AssetGroupName = "Computers";
@@ -32,10 +30,11 @@ namespace AssetManager.Tests
 			locationId = location.LocationID;
 		}
 
-		public void Dispose()
+		void IDisposable.Dispose()
 		{
 			foreach (Form form in Application.OpenForms.OfType<AssetForm>().ToList())
 				form.Dispose();
+			Dispose();
 		}
 
 		[Fact]
@@ -82,14 +81,7 @@ namespace AssetManager.Tests
 		public void EleventhAssetShowsTheTrialNoticeAndOpensNoForm()
 		{
 			for (int i = 0; i < 10; i++)
-			{
-				var asset = new Assets();
-				asset.AddNew();
-				asset.AssetName = "Asset " + i;
-				asset.AssetGroup_ID = typeId;
-				asset.Location_ID = locationId;
-				asset.Save();
-			}
+				SaveAsset("Asset " + i);
 			bool noticeShown = false;
 			var timer = new Timer { Interval = 200 };
 			timer.Tick += (sender, e) =>
