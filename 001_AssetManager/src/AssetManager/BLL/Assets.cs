@@ -274,6 +274,28 @@ namespace AssetManager.BLL
 			}
 		}
 
+		/// <summary>
+		/// The custodian with only the columns of the display name and number, so the notes are
+		/// not read; null when the asset has none or the person is gone.
+		/// </summary>
+		public Personnel CustodianForDisplayNameOnly
+		{
+			get
+			{
+				if (this.IsColumnNull("Custodian_Personnel_ID"))
+				{
+					return null;
+				}
+				Personnel person = new Personnel();
+				person.Query.AddResultColumn(Personnel.ColumnNames.PersonnelID);
+				person.Query.AddResultColumn(Personnel.ColumnNames.FirstName);
+				person.Query.AddResultColumn(Personnel.ColumnNames.LastName);
+				person.Query.AddResultColumn(Personnel.ColumnNames.PersonnelBarcode);
+				person.Where.PersonnelID.Value = this.Custodian_Personnel_ID;
+				return person.Query.Load() ? person : null;
+			}
+		}
+
 		public override decimal CurrentValue
 		{
 			get

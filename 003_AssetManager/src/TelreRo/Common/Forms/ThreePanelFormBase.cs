@@ -1,0 +1,17 @@
+using Krypton.Toolkit;
+
+namespace TelreRo.Common.Forms
+{
+    /// <summary>
+    /// Dialog template: a header at the top, the dialog's own controls in the middle panel, and
+    /// along the bottom a panel for extra buttons on the left and OK and Cancel in the panel on
+    /// the right. Subclasses fill the protected controls in their designer code.
+    /// </summary>
+    public partial class ThreePanelFormBase : KryptonForm
+    {
+        public ThreePanelFormBase()
+        {
+            InitializeComponent();
+        }
+    }
+}
