@@ -1,9 +1,7 @@
 using System;
 using System.Windows.Forms;
 using TelreRo.Common.Forms;
-using TelreRo.Common.Logging;
 using AssetManager.BLL;
-using AssetManager.Printing.BLL;
 using TelreRo.Common;
 using Krypton.Toolkit;
 using BLL;
