@@ -1,0 +1,82 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using AssetManager.BLL;
+using AssetManager.Presenters;
+using Xunit;
+
+namespace AssetManager.Tests
+{
+	public class CheckInOutTests : IDisposable
+	{
+		public CheckInOutTests()
+		{
+			TestDatabase.CreateFresh();
+			DatabaseSecurity.Initialize();
+		}
+
+		public void Dispose()
+		{
+			foreach (Form form in Application.OpenForms.OfType<CheckOutForm>().ToList())
+				form.Dispose();
+		}
+
+		private static Assets AddAsset(string name)
+		{
+			var asset = new Assets();
+			asset.AddNew();
+			asset.AssetName = name;
+			asset.Save();
+			return asset;
+		}
+
+		private static Personnel AddPerson(string firstName, string lastName)
+		{
+			var person = new Personnel();
+			person.AddNew();
+			person.FirstName = firstName;
+			person.LastName = lastName;
+			person.Save();
+			return person;
+		}
+
+		private static Control Find(Form form, string name)
+		{
+			return form.Controls.Find(name, true).Single();
+		}
+
+		[Fact]
+		public void AssetsScannedAfterTheBadgeAreCheckedOutToThatPersonAndLogged()
+		{
+			Personnel person = AddPerson("Ann", "Lee");
+			Assets laptop = AddAsset("Laptop");
+			var presenter = new CheckOutFormPresenter(new int[0]);
+			var completed = new List<int>();
+			presenter.CheckOutComplete += (sender, e) => completed.Add((int)sender);
+			presenter.OpenNew();
+			CheckOutForm form = presenter.CheckOutForm;
+
+			Find(form, "textBoxBadge").Text = person.PersonnelBarcode;
+			((Button)Find(form, "buttonFindPerson")).PerformClick();
+			Find(form, "textBoxAddItem").Text = laptop.AssetBarcode;
+			((Button)Find(form, "buttonAddItem")).PerformClick();
+			form.DueDate = new DateTime(2030, 1, 31);
+			form.Comments = "For the site visit";
+			((Button)Find(form, "buttonOk")).PerformClick();
+
+			Assert.Equal(new[] { laptop.AssetID }, completed);
+			var asset = new Assets();
+			asset.LoadByPrimaryKey(laptop.AssetID);
+			Assert.Equal("true", asset.IsCheckedOut);
+			Assert.Equal(person.PersonnelID, asset.Custodian_Personnel_ID);
+			Assert.Equal(new DateTime(2030, 1, 31), asset.DueDate);
+			var history = new AssetHistory();
+			history.Where.Asset_ID.Value = laptop.AssetID;
+			history.Where.EntryType.Value = "CheckOut";
+			Assert.True(history.Query.Load());
+			Assert.Equal(person.PersonnelID, history.Personnel_ID);
+			Assert.Equal("For the site visit", history.Comments);
+		}
+	}
+}
