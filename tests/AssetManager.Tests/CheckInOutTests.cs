@@ -18,7 +18,7 @@ namespace AssetManager.Tests
 
 		public void Dispose()
 		{
-			foreach (Form form in Application.OpenForms.OfType<CheckOutForm>().ToList())
+			foreach (Form form in Application.OpenForms.OfType<Form>().Where(form => form is CheckOutForm || form is CheckInForm).ToList())
 				form.Dispose();
 		}
 
@@ -77,6 +77,45 @@ namespace AssetManager.Tests
 			Assert.True(history.Query.Load());
 			Assert.Equal(person.PersonnelID, history.Personnel_ID);
 			Assert.Equal("For the site visit", history.Comments);
+		}
+
+		[Fact]
+		public void CheckInClearsTheCustodianSetsStatusAndLocationAndLogsTheComments()
+		{
+			Personnel person = AddPerson("Ann", "Lee");
+			Assets laptop = AddAsset("Laptop");
+			laptop.IsCheckedOut = "true";
+			laptop.Custodian_Personnel_ID = person.PersonnelID;
+			laptop.CheckOutDate = DateTime.Now;
+			laptop.Save();
+			var store = new Locations();
+			store.AddNew();
+			store.LocationName = "Store room";
+			store.Save();
+			var presenter = new CheckInFormPresenter(new[] { laptop.AssetID });
+			var completed = new List<int>();
+			presenter.CheckInComplete += (sender, e) => completed.Add((int)sender);
+			presenter.OpenNew();
+			CheckInForm form = presenter.CheckInForm;
+
+			form.StatusSelection.Text = "In Storage";
+			form.LocationSelection.SelectedValue = store.LocationID;
+			form.Comments = "Screen cracked";
+			((Button)Find(form, "buttonOk")).PerformClick();
+
+			Assert.Equal(new[] { laptop.AssetID }, completed);
+			var asset = new Assets();
+			asset.LoadByPrimaryKey(laptop.AssetID);
+			Assert.Equal("false", asset.IsCheckedOut);
+			Assert.True(asset.IsColumnNull("Custodian_Personnel_ID"));
+			Assert.Equal(3, asset.Status_ID);
+			Assert.Equal(store.LocationID, asset.Location_ID);
+			var history = new AssetHistory();
+			history.Where.Asset_ID.Value = laptop.AssetID;
+			history.Where.EntryType.Value = "CheckIn";
+			Assert.True(history.Query.Load());
+			Assert.Equal(person.PersonnelID, history.Personnel_ID);
+			Assert.Equal("Screen cracked", history.Comments);
 		}
 	}
 }
