@@ -4,8 +4,6 @@ using TelreRo.Common;
 using TelreRo.Common.Csv;
 using TelreRo.Common.Forms.Controls;
 using TelreRo.Common.Services;
-using TelreRo.Data;
-using TelreRo.Data.Interface;
 using System.Collections;
 using AssetManager.BLL;
 using TelreRo.Common.Forms;

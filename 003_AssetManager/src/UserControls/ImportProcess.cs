@@ -6,7 +6,7 @@ using System.ComponentModel;
 using TelreRo.Common;
 using TelreRo.Common.Csv;
 using TelreRo.Common.Services;
-using TelreRo.Forms.MDI;
+using AssetManager.Import;
 
 using AssetManager.BLL;
 
