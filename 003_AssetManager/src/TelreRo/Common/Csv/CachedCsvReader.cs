@@ -169,7 +169,11 @@ namespace TelreRo.Common.Csv
             {
                 int c = this.reader.Peek();
                 if (c < 0)
+                {
+                    // Every record is cached by now, so the file is let go.
+                    this.Dispose();
                     return null;
+                }
                 if (c == '\r' || c == '\n')
                 {
                     this.reader.Read();
