@@ -18,12 +18,15 @@ namespace AssetManager
 		{
 			this.kryptonHeader1 = new Krypton.Toolkit.KryptonHeader();
 			this.labelTitle = new Krypton.Toolkit.KryptonLabel();
+			this.panelBody = new Krypton.Toolkit.KryptonPanel();
 			this.panelMiddle = new Krypton.Toolkit.KryptonPanel();
 			this.panelBottom = new Krypton.Toolkit.KryptonPanel();
 			this.panelBottomLeft = new Krypton.Toolkit.KryptonPanel();
 			this.panelBottomRight = new Krypton.Toolkit.KryptonPanel();
 			this.buttonOk = new Krypton.Toolkit.KryptonButton();
 			this.buttonCancel = new Krypton.Toolkit.KryptonButton();
+			((System.ComponentModel.ISupportInitialize)(this.panelBody)).BeginInit();
+			this.panelBody.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.panelMiddle)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.panelBottom)).BeginInit();
 			this.panelBottom.SuspendLayout();
@@ -50,10 +53,21 @@ namespace AssetManager
 			this.labelTitle.TabIndex = 2;
 			this.labelTitle.Visible = false;
 			// 
+			// panelBody
+			// 
+			// Holds the middle panel, one level below the form: the import wizard's pages reach
+			// their form five parents up.
+			this.panelBody.Controls.Add(this.panelMiddle);
+			this.panelBody.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.panelBody.Location = new System.Drawing.Point(0, 50);
+			this.panelBody.Name = "panelBody";
+			this.panelBody.Size = new System.Drawing.Size(300, 102);
+			this.panelBody.TabIndex = 0;
+			// 
 			// panelMiddle
 			// 
 			this.panelMiddle.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.panelMiddle.Location = new System.Drawing.Point(0, 50);
+			this.panelMiddle.Location = new System.Drawing.Point(0, 0);
 			this.panelMiddle.Name = "panelMiddle";
 			this.panelMiddle.Size = new System.Drawing.Size(300, 102);
 			this.panelMiddle.TabIndex = 0;
@@ -110,7 +124,7 @@ namespace AssetManager
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.CancelButton = this.buttonCancel;
 			this.ClientSize = new System.Drawing.Size(300, 200);
-			this.Controls.Add(this.panelMiddle);
+			this.Controls.Add(this.panelBody);
 			this.Controls.Add(this.panelBottom);
 			this.Controls.Add(this.labelTitle);
 			this.Controls.Add(this.kryptonHeader1);
@@ -118,6 +132,8 @@ namespace AssetManager
 			this.Name = "ThreePanelForm";
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
 			((System.ComponentModel.ISupportInitialize)(this.panelMiddle)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.panelBody)).EndInit();
+			this.panelBody.ResumeLayout(false);
 			((System.ComponentModel.ISupportInitialize)(this.panelBottom)).EndInit();
 			this.panelBottom.ResumeLayout(false);
 			((System.ComponentModel.ISupportInitialize)(this.panelBottomLeft)).EndInit();
@@ -133,6 +149,7 @@ namespace AssetManager
 		protected Krypton.Toolkit.KryptonPanel panelBottomLeft;
 		protected Krypton.Toolkit.KryptonButton buttonOk;
 		protected Krypton.Toolkit.KryptonButton buttonCancel;
+		private Krypton.Toolkit.KryptonPanel panelBody;
 		private Krypton.Toolkit.KryptonPanel panelBottom;
 		private Krypton.Toolkit.KryptonPanel panelBottomRight;
 	}
