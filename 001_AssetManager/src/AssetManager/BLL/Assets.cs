@@ -9,7 +9,7 @@ namespace AssetManager.BLL
 	/// Asset business object: keeps asset numbers unique, can generate them, and blocks saves for
 	/// read-only users.
 	/// </summary>
-	public class Assets : DAL._Assets
+	public class Assets : DAL._Assets, global::BLL.Entities.IAssetsEntity
 	{
 		private bool setDefaultsWhenGroupChanges = true;
 
@@ -603,10 +603,17 @@ namespace AssetManager.BLL
 			}
 		}
 		
+		/// <summary>
+		/// A missing recovery period reads as 5, as in the asset view's depreciation inputs.
+		/// </summary>
 		public override decimal RECOVERYPERIOD
 		{
 			get
 			{
+				if (this.IsColumnNull("RECOVERYPERIOD"))
+				{
+					return 5;
+				}
 				return base.RECOVERYPERIOD;
 			}
 			set
