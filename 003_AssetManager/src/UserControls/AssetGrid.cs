@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using TelreRo.Common.Services;
 using AssetManager.Presenters;
-using DevExpress.Data;
 
 namespace AssetManager.UserControls
 {

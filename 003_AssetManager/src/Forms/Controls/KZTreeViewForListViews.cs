@@ -1,16 +1,53 @@
+using System;
 using System.ComponentModel;
+using System.Data;
 using System.Windows.Forms;
 using AssetManager.Services.DialogServices;
 using BLL.Entities;
+using TelreRo.Common.Forms;
 
 namespace AssetManager.Forms.Controls
 {
 	/// <summary>
 	/// The folder tree beside a list view (asset types, locations or personnel groups). It knows
-	/// which kind of folder it shows and which dialogs edit them.
+	/// which kind of folder it shows and which dialogs edit them. Its context menu asks for a new,
+	/// edited, renamed or deleted folder; the node's Tag holds the folder id (0 for the root) and
+	/// its Name the same id as text.
 	/// </summary>
 	public class KZTreeViewForListViews : TreeView
 	{
+		private readonly ContextMenuStrip contextMenu = new ContextMenuStrip();
+		private readonly ToolStripMenuItem newItemMenu = new ToolStripMenuItem("New item");
+		private readonly ToolStripMenuItem editItemMenu = new ToolStripMenuItem("Edit item");
+		private readonly ToolStripMenuItem renameItemMenu = new ToolStripMenuItem("Rename");
+		private readonly ToolStripMenuItem deleteItemMenu = new ToolStripMenuItem("Delete");
+
+		/// <summary>
+		/// Raised with the node the new folder goes under.
+		/// </summary>
+		public event EventHandler<BeginNewTreeNodeEventArgs> NewItemClicked;
+
+		/// <summary>
+		/// Raised with the node to edit.
+		/// </summary>
+		public event EventHandler<BeginEditTreeNodeEventArgs> EditItemClicked;
+
+		/// <summary>
+		/// Raised with the node to delete.
+		/// </summary>
+		public event EventHandler<BeginDeleteTreeNodeEventArgs> DeleteItemClicked;
+
+		public KZTreeViewForListViews()
+		{
+			newItemMenu.Click += (sender, e) => NewItemClicked?.Invoke(this, new BeginNewTreeNodeEventArgs(SelectedNode ?? Nodes[0]));
+			editItemMenu.Click += (sender, e) => EditItemClicked?.Invoke(this, new BeginEditTreeNodeEventArgs(SelectedNode));
+			renameItemMenu.Click += (sender, e) => SelectedNode?.BeginEdit();
+			deleteItemMenu.Click += (sender, e) => DeleteItemClicked?.Invoke(this, new BeginDeleteTreeNodeEventArgs(SelectedNode));
+			contextMenu.Items.AddRange(new ToolStripItem[] { newItemMenu, editItemMenu, renameItemMenu, deleteItemMenu });
+			contextMenu.Opening += contextMenu_Opening;
+			ContextMenuStrip = contextMenu;
+		}
+
 		/// <summary>
 		/// The kind of folder the tree shows.
 		/// </summary>
@@ -22,5 +59,85 @@ namespace AssetManager.Forms.Controls
 		/// </summary>
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
 		public IHierarchicalDialogService DialogService { get; set; }
+
+		public string NewItemMenuText
+		{
+			get { return newItemMenu.Text; }
+			set { newItemMenu.Text = value; }
+		}
+
+		public string EditItemMenuText
+		{
+			get { return editItemMenu.Text; }
+			set { editItemMenu.Text = value; }
+		}
+
+		public string RenameItemMenuText
+		{
+			get { return renameItemMenu.Text; }
+			set { renameItemMenu.Text = value; }
+		}
+
+		public string DeleteItemMenuText
+		{
+			get { return deleteItemMenu.Text; }
+			set { deleteItemMenu.Text = value; }
+		}
+
+		/// <summary>
+		/// Adds under <paramref name="node"/> (the root when null) a node for each row whose
+		/// <paramref name="parentKey"/> is <paramref name="id"/>, and below each the rows that name
+		/// it as parent. With <paramref name="clearNodes"/> the nodes under it are removed first.
+		/// </summary>
+		public void FillRecursiveTreeView(DataTable dt, TreeNode node, int id, string parentKey, string childKey, string childName, bool clearNodes)
+		{
+			if (node == null)
+			{
+				node = Nodes[0];
+				node.Tag = 0;
+				node.Name = "0";
+			}
+			if (clearNodes)
+			{
+				node.Nodes.Clear();
+			}
+
+			foreach (DataRow row in dt.Rows)
+			{
+				int parentId = row.IsNull(parentKey) ? 0 : Convert.ToInt32(row[parentKey]);
+				int childId = Convert.ToInt32(row[childKey]);
+				// A folder that names itself as parent would be added below itself without end.
+				if (parentId != id || childId == id)
+				{
+					continue;
+				}
+				TreeNode childNode = new TreeNode(Convert.ToString(row[childName])) { Tag = childId, Name = childId.ToString() };
+				node.Nodes.Add(childNode);
+				FillRecursiveTreeView(dt, childNode, childId, parentKey, childKey, childName, false);
+			}
+		}
+
+		/// <summary>
+		/// A right click selects the node under the mouse, so the menu acts on it.
+		/// </summary>
+		protected override void OnNodeMouseClick(TreeNodeMouseClickEventArgs e)
+		{
+			if (e.Button == MouseButtons.Right)
+			{
+				SelectedNode = e.Node;
+			}
+			base.OnNodeMouseClick(e);
+		}
+
+		/// <summary>
+		/// The root can hold new folders but cannot itself be edited, renamed or deleted.
+		/// </summary>
+		private void contextMenu_Opening(object sender, CancelEventArgs e)
+		{
+			bool folderSelected = SelectedNode != null && SelectedNode.Parent != null;
+			editItemMenu.Enabled = folderSelected;
+			renameItemMenu.Enabled = folderSelected && LabelEdit;
+			deleteItemMenu.Enabled = folderSelected;
+		}
 	}
 }
