@@ -17,6 +17,10 @@ namespace AssetManager.Factories
         {
             switch (folderType)
             {
+                case FolderType.Type:
+                    return new AssetGroupsManager();
+                case FolderType.Location:
+                    return new AssetLocationsManager();
                 default:
                     throw new NotSupportedException("There is no folder manager for folder type " + folderType + ".");
             }

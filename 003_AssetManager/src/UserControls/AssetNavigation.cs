@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using AssetManager.BLL;
 using AssetManager.Forms.Controls;
 using BLL.Entities;
 using TelreRo.Common.Forms;
@@ -131,13 +130,9 @@ namespace AssetManager.UserControls
 		/// </summary>
 		public void LoadNavigationNodes()
 		{
-			var assetGroups = new AssetGroups();
-			assetGroups.LoadAll();
-			FillTree(treeViewAssetTypes, assetGroups.DefaultView.Table, "ParentAssetGroup_ID", "AssetGroupID", "AssetGroupName");
-
-			var locations = new Locations();
-			locations.LoadAll();
-			FillTree(treeViewLocations, locations.DefaultView.Table, "ParentLocation_ID", "LocationID", "LocationName");
+			// The views are sorted by name; ToTable keeps that order for the nodes.
+			FillTree(treeViewAssetTypes, new AssetGroupsManager().GetDataInDataView().ToTable(), "ParentAssetGroup_ID", "AssetGroupID", "AssetGroupName");
+			FillTree(treeViewLocations, new AssetLocationsManager().GetDataInDataView().ToTable(), "ParentLocation_ID", "LocationID", "LocationName");
 		}
 
 		/// <summary>

@@ -98,10 +98,8 @@ namespace AssetManager.BLL
         
         private void checkForRecursion(int itemID, int proposedParentID)
         {
-            // Self-parenting throws RecursiveAssetGroupException here, not
-            // RecursiveLocationException.
             if(itemID == proposedParentID)
-                throw new RecursiveAssetGroupException();
+                throw new RecursiveLocationException();
 
             Locations loc = new Locations();
             loc.Where.ParentLocation_ID.Value = itemID;

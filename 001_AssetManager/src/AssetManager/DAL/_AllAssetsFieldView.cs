@@ -198,6 +198,11 @@ namespace AssetManager.DAL
 				get { return this.Get(ColumnNames.ASSETBARCODE); }
 			}
 
+			public WhereParameter ASSETGROUP_ID
+			{
+				get { return this.Get(ColumnNames.ASSETGROUP_ID); }
+			}
+
 			public WhereParameter ASSETID
 			{
 				get { return this.Get(ColumnNames.ASSETID); }
@@ -241,6 +246,11 @@ namespace AssetManager.DAL
 			public WhereParameter LASTAUDITDATE
 			{
 				get { return this.Get(ColumnNames.LASTAUDITDATE); }
+			}
+
+			public WhereParameter LOCATION_ID
+			{
+				get { return this.Get(ColumnNames.LOCATION_ID); }
 			}
 
 			public WhereParameter PURCHASEPRICE
