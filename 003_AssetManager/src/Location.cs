@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Data;
 using System.Windows.Forms;
 using AssetManager.BLL;
 using AssetManager.Presenters;
@@ -56,6 +57,11 @@ namespace AssetManager
                 dt.Query.Load();
             }
           
+            // A location at the top of the tree has parent 0; the first row offers that place.
+            DataRow top = dt.DefaultView.Table.NewRow();
+            top["LocationID"] = 0;
+            top["LocationName"] = "(Top level)";
+            dt.DefaultView.Table.Rows.InsertAt(top, 0);
             comboBoxParentLocation.DataSource = dt.DefaultView;
             comboBoxParentLocation.ValueMember = "LocationID";
             comboBoxParentLocation.DisplayMember = "LocationName";
