@@ -13,6 +13,11 @@ namespace AssetManager.UserControls
 	/// </summary>
 	public partial class AssetNavigation : UserControl
 	{
+		/// <summary>
+		///     The node last reported as selected, in either tree.
+		/// </summary>
+		private TreeNode reportedNode;
+
 		#region Events
 
 		/// <summary>
@@ -160,7 +165,7 @@ namespace AssetManager.UserControls
 			// The hidden tree's selection changes the list only once its tab is shown.
 			if (SelectedGroup == treeViewAssetTypes)
 			{
-				SelectedAssetGroupChanged?.Invoke(sender, e);
+				ReportSelectedNode(treeViewAssetTypes, e);
 			}
 		}
 
@@ -168,7 +173,7 @@ namespace AssetManager.UserControls
 		{
 			if (SelectedGroup == treeViewLocations)
 			{
-				SelectedLocationChanged?.Invoke(sender, e);
+				ReportSelectedNode(treeViewLocations, e);
 			}
 		}
 
@@ -186,15 +191,7 @@ namespace AssetManager.UserControls
 				return;
 			}
 
-			var args = new TreeViewEventArgs(tree.SelectedNode, TreeViewAction.Unknown);
-			if (tree == treeViewAssetTypes)
-			{
-				SelectedAssetGroupChanged?.Invoke(tree, args);
-			}
-			else
-			{
-				SelectedLocationChanged?.Invoke(tree, args);
-			}
+			ReportSelectedNode(tree, new TreeViewEventArgs(tree.SelectedNode, TreeViewAction.Unknown));
 		}
 
 		private void toolStripButtonNewAssetType_Click(object sender, EventArgs e)
@@ -210,6 +207,27 @@ namespace AssetManager.UserControls
 		#endregion
 
 		#region Private Methods
+
+		/// <summary>
+		///     Reports a node once: a tree shown for the first time selects its node again when its
+		///     window is made, and that repeat is not passed on.
+		/// </summary>
+		private void ReportSelectedNode(TreeView tree, TreeViewEventArgs e)
+		{
+			if (e.Node == reportedNode)
+			{
+				return;
+			}
+			reportedNode = e.Node;
+			if (tree == treeViewAssetTypes)
+			{
+				SelectedAssetGroupChanged?.Invoke(tree, e);
+			}
+			else
+			{
+				SelectedLocationChanged?.Invoke(tree, e);
+			}
+		}
 
 		private static void FillTree(KZTreeViewForListViews tree, System.Data.DataTable table, string parentKey, string childKey, string childName)
 		{
