@@ -26,12 +26,14 @@ namespace AssetManager
 			this.tabPagePersonnel = new System.Windows.Forms.TabPage();
 			this.tabPageVendors = new System.Windows.Forms.TabPage();
 			this.tabPageReports = new System.Windows.Forms.TabPage();
+			this.assetsControl = new AssetManager.UserControls.AssetsView();
 			this.statusStrip1 = new System.Windows.Forms.StatusStrip();
 			this.toolStripStatusLabelRowCount = new System.Windows.Forms.ToolStripStatusLabel();
 			this.toolStripStatusLabelLoadTime = new System.Windows.Forms.ToolStripStatusLabel();
 			this.menuStripMain.SuspendLayout();
 			this.kryptonPanel1.SuspendLayout();
 			this.tabControlMain.SuspendLayout();
+			this.tabPageAssets.SuspendLayout();
 			this.statusStrip1.SuspendLayout();
 			this.SuspendLayout();
 			// 
@@ -87,8 +89,14 @@ namespace AssetManager
 			// 
 			// tabPageAssets
 			// 
+			this.tabPageAssets.Controls.Add(this.assetsControl);
 			this.tabPageAssets.Name = "tabPageAssets";
 			this.tabPageAssets.Text = "Assets";
+			// 
+			// assetsControl
+			// 
+			this.assetsControl.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.assetsControl.Name = "assetsControl";
 			// 
 			// tabPagePersonnel
 			// 
@@ -134,6 +142,7 @@ namespace AssetManager
 			this.menuStripMain.PerformLayout();
 			this.kryptonPanel1.ResumeLayout(false);
 			this.tabControlMain.ResumeLayout(false);
+			this.tabPageAssets.ResumeLayout(false);
 			this.statusStrip1.ResumeLayout(false);
 			this.statusStrip1.PerformLayout();
 			this.ResumeLayout(false);
@@ -151,6 +160,7 @@ namespace AssetManager
 		private System.Windows.Forms.TabPage tabPagePersonnel;
 		private System.Windows.Forms.TabPage tabPageVendors;
 		private System.Windows.Forms.TabPage tabPageReports;
+		private AssetManager.UserControls.AssetsView assetsControl;
 		private System.Windows.Forms.StatusStrip statusStrip1;
 		private System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabelRowCount;
 		private System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabelLoadTime;
