@@ -118,5 +118,27 @@ namespace AssetManager.Tests
 			Assert.Equal(office.Id.ToString(), view.NavigationControl.SelectedNodeValue);
 			Assert.Equal(1, locationEvents);
 		}
+
+		[Fact]
+		public void AuditRecordsTheAuditOfEachAssetListed()
+		{
+			int laptops = AddFolder(FolderType.Type, "Laptops").Id;
+			int office = AddFolder(FolderType.Location, "Office").Id;
+			int[] ids = { AddAsset("Laptop A", laptops, office), AddAsset("Laptop B", laptops, office) };
+			using var form = new AuditAsset { AssetNumbers = AssetsManager.GetAssetNumbersByIds(ids) };
+			string[] reported = null;
+			form.AuditRecordCreated += (sender, e) => reported = ((AuditAsset)sender).AssetNumbers;
+			form.Show();
+
+			((Button)form.Controls.Find("buttonOk", true)[0]).PerformClick();
+
+			Assert.Equal(2, reported.Length);
+			foreach (int id in ids)
+			{
+				var asset = new Assets();
+				asset.LoadByPrimaryKey(id);
+				Assert.Equal(System.DateTime.Today, asset.LastAudited.Date);
+			}
+		}
 	}
 }

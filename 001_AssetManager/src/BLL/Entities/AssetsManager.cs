@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using AssetManager.BLL;
 using MyGeneration.dOOdads;
@@ -50,6 +51,30 @@ namespace BLL.Entities
                 }
             }
             return numbers.ToArray();
+        }
+
+        /// <summary>
+        /// Records an audit of the asset with this number: an asset history entry of type Audit,
+        /// which the asset's last audit date is read from.
+        /// </summary>
+        /// <exception cref="MissingAssetException">No asset has this number.</exception>
+        /// <exception cref="AuthorizationFailedException">The database is open read-only.</exception>
+        public static void AddAuditRecord(string assetNumber, DateTime auditDate, string comments)
+        {
+            var asset = new Assets();
+            if (!asset.LoadByBarcode(assetNumber))
+            {
+                throw new MissingAssetException("Asset number '" + assetNumber + "' was not found.");
+            }
+
+            var history = new AssetHistory();
+            history.AddNew();
+            history.Asset_ID = asset.AssetID;
+            history.DateCreated = auditDate;
+            history.EntryType = "Audit";
+            history.Description = "Audit";
+            history.Comments = comments;
+            history.Save();
         }
 
         /// <summary>
