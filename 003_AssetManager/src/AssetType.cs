@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using AssetManager.BLL;
 using AssetManager.Presenters;
 using BLL.Entities;
-using MyGeneration.dOOdads;
 
 namespace AssetManager
 {
@@ -66,17 +65,9 @@ namespace AssetManager
         private void LoadParentAssetTypes()
         {
             var assetGroups = new AssetGroupsRepository();
-            if (AssetGroupId == -1)
-            {
-                assetGroups.LoadAll();
-            }
-            else
-            {
-                assetGroups.Where.AssetGroupID.Value = AssetGroupId;
-                assetGroups.Where.AssetGroupID.Operator = WhereParameter.Operand.NotEqual;
-                assetGroups.Query.Load();
-            }
-
+            assetGroups.LoadAll();
+            // A type cannot sit under itself; its sub-types are refused when it is saved.
+            assetGroups.Filter = "AssetGroupID <> " + AssetGroupId;
             assetGroups.Sort = "AssetGroupName";
             DataTable table = assetGroups.DefaultView.ToTable();
             DataRow top = table.NewRow();
