@@ -140,5 +140,23 @@ namespace AssetManager.Tests
 				Assert.Equal(System.DateTime.Today, asset.LastAudited.Date);
 			}
 		}
+		[Fact]
+		public void LabelOptionsKeepTheChosenTemplateForTheNextPrint()
+		{
+			string chosen;
+			using (var form = new BarcodeReportOptions())
+			{
+				form.Show();
+				var template = (ComboBox)form.Controls.Find("comboBoxLabelTemplate", true)[0];
+				template.SelectedIndex = template.Items.Count - 1;
+				chosen = template.Text;
+				((Button)form.Controls.Find("buttonOk", true)[0]).PerformClick();
+			}
+
+			using (var form = new BarcodeReportOptions())
+			{
+				Assert.Equal(chosen, form.Controls.Find("comboBoxLabelTemplate", true)[0].Text);
+			}
+		}
 	}
 }
