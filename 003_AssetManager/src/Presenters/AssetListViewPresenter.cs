@@ -660,6 +660,15 @@ namespace AssetManager.Presenters
                 }
             }
 
+            // Copies are new assets, so the trial limit applies to them as to a new asset.
+            var trialManagerService = new TrialManagerServiceFactory().GetTrialManagerService();
+            if (!new LicenseManagerFactory().GetLicenseManagerService().IsLicensed() &&
+                trialManagerService.TrialLimitReached(AssetManager.BLL.Assets.TotalRecordCount + totalCopies - 1))
+            {
+                trialManagerService.ShowTrialForm();
+                return;
+            }
+
             CopyRecords(rowDbKeys, numCopies, includePicture, includeFiles);
         }
         #endregion
