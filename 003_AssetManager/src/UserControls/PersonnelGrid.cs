@@ -1,4 +1,3 @@
-using TelreRo.Data;
 using AssetManager.DAL;
 using AssetManager.BLL;
 

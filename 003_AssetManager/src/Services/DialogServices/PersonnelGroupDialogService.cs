@@ -3,7 +3,7 @@ namespace AssetManager.Services.DialogServices
    using System;
    using System.Windows.Forms;
    using TelreRo.Common.Services;
-   using BLL.Entities;
+   using global::BLL.Entities;
 
    /// <summary>
    /// Dialogs for editing and deleting personnel groups, whose counts include subgroups.
