@@ -32,7 +32,7 @@ namespace AssetManager.UserControls
             this.toolStripButtonOpenHistoryRecord = new System.Windows.Forms.ToolStripButton();
             this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
             this.toolStripButtonCompleteHistory = new System.Windows.Forms.ToolStripButton();
-            this.gridBase1 = new AssetManager.GridBase();
+            this.gridBase1 = new AssetManager.UserControls.GridBase();
             this.toolStripViewRecord.SuspendLayout();
             this.SuspendLayout();
             // 
