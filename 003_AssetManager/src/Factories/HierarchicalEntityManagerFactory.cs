@@ -17,6 +17,10 @@ namespace AssetManager.Factories
         {
             switch (folderType)
             {
+                // The personnel list asks for Group, its tree for PersonnelGroup.
+                case FolderType.Group:
+                case FolderType.PersonnelGroup:
+                    return new PersonnelGroupsManager();
                 default:
                     throw new NotSupportedException("There is no folder manager for folder type " + folderType + ".");
             }
