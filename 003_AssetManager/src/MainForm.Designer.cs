@@ -26,12 +26,14 @@ namespace AssetManager
 			this.tabPagePersonnel = new System.Windows.Forms.TabPage();
 			this.tabPageVendors = new System.Windows.Forms.TabPage();
 			this.tabPageReports = new System.Windows.Forms.TabPage();
+			this.personnelControl = new AssetManager.UserControls.PersonnelView();
 			this.statusStrip1 = new System.Windows.Forms.StatusStrip();
 			this.toolStripStatusLabelRowCount = new System.Windows.Forms.ToolStripStatusLabel();
 			this.toolStripStatusLabelLoadTime = new System.Windows.Forms.ToolStripStatusLabel();
 			this.menuStripMain.SuspendLayout();
 			this.kryptonPanel1.SuspendLayout();
 			this.tabControlMain.SuspendLayout();
+			this.tabPagePersonnel.SuspendLayout();
 			this.statusStrip1.SuspendLayout();
 			this.SuspendLayout();
 			// 
@@ -92,8 +94,14 @@ namespace AssetManager
 			// 
 			// tabPagePersonnel
 			// 
+			this.tabPagePersonnel.Controls.Add(this.personnelControl);
 			this.tabPagePersonnel.Name = "tabPagePersonnel";
 			this.tabPagePersonnel.Text = "Personnel";
+			// 
+			// personnelControl
+			// 
+			this.personnelControl.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.personnelControl.Name = "personnelControl";
 			// 
 			// tabPageVendors
 			// 
@@ -134,6 +142,7 @@ namespace AssetManager
 			this.menuStripMain.PerformLayout();
 			this.kryptonPanel1.ResumeLayout(false);
 			this.tabControlMain.ResumeLayout(false);
+			this.tabPagePersonnel.ResumeLayout(false);
 			this.statusStrip1.ResumeLayout(false);
 			this.statusStrip1.PerformLayout();
 			this.ResumeLayout(false);
@@ -151,6 +160,7 @@ namespace AssetManager
 		private System.Windows.Forms.TabPage tabPagePersonnel;
 		private System.Windows.Forms.TabPage tabPageVendors;
 		private System.Windows.Forms.TabPage tabPageReports;
+		private AssetManager.UserControls.PersonnelView personnelControl;
 		private System.Windows.Forms.StatusStrip statusStrip1;
 		private System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabelRowCount;
 		private System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabelLoadTime;
