@@ -11,28 +11,31 @@ namespace AssetManager.Forms.Controls
 {
 	/// <summary>
 	/// The folder tree beside a list view (asset types, locations or personnel groups). It knows
-	/// which kind of folder it shows and which dialogs edit them, offers new, edit, rename and
-	/// delete on its context menu, and takes drops of its own nodes and of grid rows.
+	/// which kind of folder it shows and which dialogs edit them. Its context menu asks for a new,
+	/// edited, renamed or deleted folder; the node's Tag holds the folder id (0 for the root) and
+	/// its Name the same id as text. Its own nodes can be dragged onto other nodes, and grid rows
+	/// dropped onto a node are reported.
 	/// </summary>
 	public class KZTreeViewForListViews : TreeView
 	{
-		private readonly ToolStripMenuItem menuItemNew = new ToolStripMenuItem("New item");
-		private readonly ToolStripMenuItem menuItemEdit = new ToolStripMenuItem("Edit item");
-		private readonly ToolStripMenuItem menuItemRename = new ToolStripMenuItem("Rename");
-		private readonly ToolStripMenuItem menuItemDelete = new ToolStripMenuItem("Delete");
+		private readonly ContextMenuStrip contextMenu = new ContextMenuStrip();
+		private readonly ToolStripMenuItem newItemMenu = new ToolStripMenuItem("New item");
+		private readonly ToolStripMenuItem editItemMenu = new ToolStripMenuItem("Edit item");
+		private readonly ToolStripMenuItem renameItemMenu = new ToolStripMenuItem("Rename");
+		private readonly ToolStripMenuItem deleteItemMenu = new ToolStripMenuItem("Delete");
 
 		/// <summary>
-		/// Raised by the "new" menu item with the selected node (or the root) as the parent.
+		/// Raised with the node the new folder goes under.
 		/// </summary>
 		public event EventHandler<BeginNewTreeNodeEventArgs> NewItemClicked;
 
 		/// <summary>
-		/// Raised by the "edit" menu item with the selected node.
+		/// Raised with the node to edit.
 		/// </summary>
 		public event EventHandler<BeginEditTreeNodeEventArgs> EditItemClicked;
 
 		/// <summary>
-		/// Raised by the "delete" menu item with the selected node.
+		/// Raised with the node to delete.
 		/// </summary>
 		public event EventHandler<BeginDeleteTreeNodeEventArgs> DeleteItemClicked;
 
@@ -53,12 +56,13 @@ namespace AssetManager.Forms.Controls
 
 		public KZTreeViewForListViews()
 		{
-			menuItemNew.Click += (sender, e) => NewItemClicked?.Invoke(this, new BeginNewTreeNodeEventArgs(SelectedNode ?? Nodes[0]));
-			menuItemEdit.Click += (sender, e) => { if (SelectedNode != null) EditItemClicked?.Invoke(this, new BeginEditTreeNodeEventArgs(SelectedNode)); };
-			menuItemRename.Click += (sender, e) => SelectedNode?.BeginEdit();
-			menuItemDelete.Click += (sender, e) => { if (SelectedNode != null) DeleteItemClicked?.Invoke(this, new BeginDeleteTreeNodeEventArgs(SelectedNode)); };
-			ContextMenuStrip = new ContextMenuStrip();
-			ContextMenuStrip.Items.AddRange(new ToolStripItem[] { menuItemNew, menuItemEdit, menuItemRename, menuItemDelete });
+			newItemMenu.Click += (sender, e) => NewItemClicked?.Invoke(this, new BeginNewTreeNodeEventArgs(SelectedNode ?? Nodes[0]));
+			editItemMenu.Click += (sender, e) => EditItemClicked?.Invoke(this, new BeginEditTreeNodeEventArgs(SelectedNode));
+			renameItemMenu.Click += (sender, e) => SelectedNode?.BeginEdit();
+			deleteItemMenu.Click += (sender, e) => DeleteItemClicked?.Invoke(this, new BeginDeleteTreeNodeEventArgs(SelectedNode));
+			contextMenu.Items.AddRange(new ToolStripItem[] { newItemMenu, editItemMenu, renameItemMenu, deleteItemMenu });
+			contextMenu.Opening += contextMenu_Opening;
+			ContextMenuStrip = contextMenu;
 		}
 
 		/// <summary>
@@ -81,69 +85,82 @@ namespace AssetManager.Forms.Controls
 
 		public string NewItemMenuText
 		{
-			get { return menuItemNew.Text; }
-			set { menuItemNew.Text = value; }
+			get { return newItemMenu.Text; }
+			set { newItemMenu.Text = value; }
 		}
 
 		public string EditItemMenuText
 		{
-			get { return menuItemEdit.Text; }
-			set { menuItemEdit.Text = value; }
+			get { return editItemMenu.Text; }
+			set { editItemMenu.Text = value; }
 		}
 
 		public string RenameItemMenuText
 		{
-			get { return menuItemRename.Text; }
-			set { menuItemRename.Text = value; }
+			get { return renameItemMenu.Text; }
+			set { renameItemMenu.Text = value; }
 		}
 
 		public string DeleteItemMenuText
 		{
-			get { return menuItemDelete.Text; }
-			set { menuItemDelete.Text = value; }
+			get { return deleteItemMenu.Text; }
+			set { deleteItemMenu.Text = value; }
 		}
 
 		/// <summary>
-		/// Adds under <paramref name="node" /> (the root when null) a node for every row whose
-		/// <paramref name="parentKey" /> is <paramref name="id" />, and under each of those its own
-		/// children. A node's Name is the row's id as text and its Tag the id as an int.
+		/// Adds under <paramref name="node"/> (the root when null) a node for each row whose
+		/// <paramref name="parentKey"/> is <paramref name="id"/>, and below each the rows that name
+		/// it as parent. With <paramref name="clearNodes"/> the nodes under it are removed first.
 		/// </summary>
-		/// <param name="clearNodes">True to remove the nodes already under <paramref name="node" /> first.</param>
 		public void FillRecursiveTreeView(DataTable dt, TreeNode node, int id, string parentKey, string childKey, string childName, bool clearNodes)
 		{
-			TreeNode parentNode = node ?? Nodes[0];
+			if (node == null)
+			{
+				node = Nodes[0];
+				node.Tag = 0;
+				node.Name = "0";
+			}
 			if (clearNodes)
 			{
-				parentNode.Nodes.Clear();
+				node.Nodes.Clear();
 			}
-			foreach (DataRow row in dt.Select(parentKey + " = " + id, childName + " ASC"))
+
+			foreach (DataRow row in dt.Rows)
 			{
+				int parentId = row.IsNull(parentKey) ? 0 : Convert.ToInt32(row[parentKey]);
 				int childId = Convert.ToInt32(row[childKey]);
-				// A row that names itself as its parent would never end.
-				if (childId == id)
+				// A folder that names itself as parent would be added below itself without end.
+				if (parentId != id || childId == id)
 				{
 					continue;
 				}
-				TreeNode childNode = new TreeNode(Convert.ToString(row[childName])) { Name = childId.ToString(), Tag = childId };
-				parentNode.Nodes.Add(childNode);
+				TreeNode childNode = new TreeNode(Convert.ToString(row[childName])) { Tag = childId, Name = childId.ToString() };
+				node.Nodes.Add(childNode);
 				FillRecursiveTreeView(dt, childNode, childId, parentKey, childKey, childName, false);
 			}
 		}
 
 		/// <summary>
-		/// A right click selects the node under the mouse, so the context menu acts on it.
+		/// A right click selects the node under the mouse, so the menu acts on it.
 		/// </summary>
-		protected override void OnMouseDown(MouseEventArgs e)
+		protected override void OnNodeMouseClick(TreeNodeMouseClickEventArgs e)
 		{
 			if (e.Button == MouseButtons.Right)
 			{
-				TreeNode node = GetNodeAt(e.X, e.Y);
-				if (node != null)
-				{
-					SelectedNode = node;
-				}
+				SelectedNode = e.Node;
 			}
-			base.OnMouseDown(e);
+			base.OnNodeMouseClick(e);
+		}
+
+		/// <summary>
+		/// The root can hold new folders but cannot itself be edited, renamed or deleted.
+		/// </summary>
+		private void contextMenu_Opening(object sender, CancelEventArgs e)
+		{
+			bool folderSelected = SelectedNode != null && SelectedNode.Parent != null;
+			editItemMenu.Enabled = folderSelected;
+			renameItemMenu.Enabled = folderSelected && LabelEdit;
+			deleteItemMenu.Enabled = folderSelected;
 		}
 
 		protected override void OnItemDrag(ItemDragEventArgs e)
@@ -163,6 +180,10 @@ namespace AssetManager.Forms.Controls
 			e.Effect = target != null && CanDrop(e.Data, target) ? DragDropEffects.Move : DragDropEffects.None;
 		}
 
+		/// <summary>
+		/// A dropped node of this tree is moved under the node it lands on after
+		/// TreeViewNodeDropped; dropped grid rows are only reported.
+		/// </summary>
 		protected override void OnDragDrop(DragEventArgs e)
 		{
 			base.OnDragDrop(e);
@@ -182,8 +203,7 @@ namespace AssetManager.Forms.Controls
 			}
 			else if (e.Data.GetDataPresent(typeof(DataGridViewSelectedRowCollection)))
 			{
-				DataGridViewSelectedRowCollection rows = (DataGridViewSelectedRowCollection)e.Data.GetData(typeof(DataGridViewSelectedRowCollection));
-				DataGridViewSelectedRowCollectionDropped?.Invoke(rows, EventArgs.Empty);
+				DataGridViewSelectedRowCollectionDropped?.Invoke(e.Data.GetData(typeof(DataGridViewSelectedRowCollection)), EventArgs.Empty);
 			}
 			else if (e.Data.GetDataPresent(typeof(DataGridViewRow)))
 			{
@@ -192,8 +212,8 @@ namespace AssetManager.Forms.Controls
 		}
 
 		/// <summary>
-		/// Grid rows may go onto any node; a node of this tree may not go onto itself, its own
-		/// parent or anything beneath it.
+		/// Grid rows may go onto any node; a node of this tree may not go onto its own parent,
+		/// itself or anything beneath it.
 		/// </summary>
 		private bool CanDrop(IDataObject data, TreeNode target)
 		{

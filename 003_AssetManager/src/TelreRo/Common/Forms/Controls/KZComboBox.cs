@@ -1,11 +1,12 @@
-using System.Windows.Forms;
+using Krypton.Toolkit;
 
 namespace TelreRo.Common.Forms.Controls
 {
     /// <summary>
-    /// The combo box the forms use; the standard Windows Forms combo box.
+    /// The combo box the forms use for pick lists; the Krypton combo box with nothing added (the
+    /// asset control and its finance panel hand it on as a KryptonComboBox).
     /// </summary>
-    public class KZComboBox : ComboBox
+    public class KZComboBox : KryptonComboBox
     {
     }
 }
