@@ -18,7 +18,7 @@ namespace AssetManager.Presenters
         /// </summary>
         private bool includeall;     // Include all history for personnel vs. for just a certain one
         private int entryID;
-        private AssetManager.Forms.DisplayTextForm displayTextForm;
+        private AssetManager.DisplayTextForm displayTextForm;
         #endregion
 
         #region constructors
@@ -91,7 +91,7 @@ namespace AssetManager.Presenters
             } while (assetHistory.MoveNext()); // If more that one remains then display until all are shown
 
             //Instantiate and show the dialog.
-            displayTextForm = new AssetManager.Forms.DisplayTextForm();
+            displayTextForm = new AssetManager.DisplayTextForm();
             displayTextForm.Text = "Asset History";
             displayTextForm.DisplayText = entryText;
             displayTextForm.ShowDialog();

@@ -77,7 +77,7 @@ namespace BLL.Entities
                 throw new AuthorizationFailedException("Cannot delete Personnel record while logged in with read-only access");
             }
             // Assets checked in this way get the first status of the asset status list.
-            var assetStatuses = PickListValues.PickListDataSource(2, false);
+            var assetStatuses = PickListValues.PickListDataSource((int)PickList.IDs.AssetStatus, false);
             person.CheckInAllCheckedOutAssets("Checked in when the person was deleted.", assetStatuses.PickListValueID);
             var custodianOf = new Assets();
             custodianOf.Where.Custodian_Personnel_ID.Value = id;

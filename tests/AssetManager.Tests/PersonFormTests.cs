@@ -1,0 +1,87 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using AssetManager.BLL;
+using AssetManager.Factories;
+using AssetManager.Forms;
+using AssetManager.Interfaces;
+using AssetManager.Presenters;
+using BLL.Entities;
+using TelreRo.Common.Services;
+using Xunit;
+
+namespace AssetManager.Tests
+{
+	public class PersonFormTests : IDisposable
+	{
+		public PersonFormTests()
+		{
+			TestDatabase.CreateFresh();
+			DatabaseSecurity.Initialize();
+		}
+
+		public void Dispose()
+		{
+			foreach (Form form in Application.OpenForms.OfType<PersonForm>().ToList())
+				form.Dispose();
+		}
+
+		[Fact]
+		public void NewPersonIsSavedWithAnAutomaticNumberInTheChosenGroupWithItsNotes()
+		{
+			var drivers = (PersonnelGroup)new PersonnelGroupsManager().AddNewEntity(new PersonnelGroup { PersonnelGroupName = "Drivers" });
+			IFormPresenter presenter = new PersonFormPresenterFactory().CreateFormPresenter(-1);
+			Personnel saved = null;
+			presenter.FormSaved += (sender, e) => saved = (Personnel)sender;
+			presenter.OpenForm(null);
+			PersonForm form = Application.OpenForms.OfType<PersonForm>().Single();
+			Find(form, "textBoxFirstName").Text = "Ann";
+			Find(form, "textBoxLastName").Text = "Smith";
+			((ComboBox)Find(form, "comboBoxPersonnelGroup")).SelectedValue = drivers.PersonnelGroupID;
+			((TabControl)Find(form, "tabControlPerson")).SelectedTab = (TabPage)Find(form, "tabPageNotes");
+			form.RichTextBoxControl.Text = "Has a forklift licence";
+			((Button)Find(form, "buttonSave")).PerformClick();
+
+			var person = new Personnel();
+			Assert.True(person.LoadByPrimaryKey(saved.PersonnelID));
+			Assert.Equal("PSN" + saved.PersonnelID.ToString().PadLeft(7, '0'), person.PersonnelBarcode);
+			Assert.Equal("Smith", person.LastName);
+			Assert.Equal(drivers.PersonnelGroupID, person.PersonnelGroup_ID);
+			Assert.Contains("forklift", person.NOTES);
+		}
+
+		[Fact]
+		public void DuplicatePersonnelNumberIsRefused()
+		{
+			var first = new PersonnelManager().CreateNewPerson(0);
+			first.LastName = "Jones";
+			first.Save();
+			var messages = new RecordedMessages();
+			var form = new PersonForm();
+			new PersonFormPresenter(-1, form, new HelpServiceFactory().CreateAssetManagerHelpService(), new CursorService(), messages,
+				new DefaultBrowserService(), new LicenseManagerFactory().GetLicenseManagerService(), new TrialManagerServiceFactory().GetTrialManagerService(),
+				new PersonnelManager(), new Services.MainFormService()).OpenForm(null);
+			((CheckBox)Find(form, "checkBoxAutoNumber")).Checked = false;
+			Find(form, "textBoxPersonnelNumber").Text = first.PersonnelBarcode;
+			((Button)Find(form, "buttonSave")).PerformClick();
+
+			Assert.Equal("Duplicate personnel number", messages.Caption);
+			Assert.Equal(1, Personnel.TotalRecordCount);
+		}
+
+		private static Control Find(Form form, string name)
+		{
+			return form.Controls.Find(name, true).Single();
+		}
+
+		private class RecordedMessages : MessageBoxService, IMessageBoxService
+		{
+			public string Caption;
+
+			void IMessageBoxService.ShowInformation(string text, string caption)
+			{
+				Caption = caption;
+			}
+		}
+	}
+}
