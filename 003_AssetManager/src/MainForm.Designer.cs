@@ -27,6 +27,7 @@ namespace AssetManager
 			this.tabPageVendors = new System.Windows.Forms.TabPage();
 			this.tabPageReports = new System.Windows.Forms.TabPage();
 			this.assetsControl = new AssetManager.UserControls.AssetsView();
+			this.personnelControl = new AssetManager.UserControls.PersonnelView();
 			this.statusStrip1 = new System.Windows.Forms.StatusStrip();
 			this.toolStripStatusLabelRowCount = new System.Windows.Forms.ToolStripStatusLabel();
 			this.toolStripStatusLabelLoadTime = new System.Windows.Forms.ToolStripStatusLabel();
@@ -34,6 +35,7 @@ namespace AssetManager
 			this.kryptonPanel1.SuspendLayout();
 			this.tabControlMain.SuspendLayout();
 			this.tabPageAssets.SuspendLayout();
+			this.tabPagePersonnel.SuspendLayout();
 			this.statusStrip1.SuspendLayout();
 			this.SuspendLayout();
 			// 
@@ -100,8 +102,14 @@ namespace AssetManager
 			// 
 			// tabPagePersonnel
 			// 
+			this.tabPagePersonnel.Controls.Add(this.personnelControl);
 			this.tabPagePersonnel.Name = "tabPagePersonnel";
 			this.tabPagePersonnel.Text = "Personnel";
+			// 
+			// personnelControl
+			// 
+			this.personnelControl.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.personnelControl.Name = "personnelControl";
 			// 
 			// tabPageVendors
 			// 
@@ -143,6 +151,7 @@ namespace AssetManager
 			this.kryptonPanel1.ResumeLayout(false);
 			this.tabControlMain.ResumeLayout(false);
 			this.tabPageAssets.ResumeLayout(false);
+			this.tabPagePersonnel.ResumeLayout(false);
 			this.statusStrip1.ResumeLayout(false);
 			this.statusStrip1.PerformLayout();
 			this.ResumeLayout(false);
@@ -161,6 +170,7 @@ namespace AssetManager
 		private System.Windows.Forms.TabPage tabPageVendors;
 		private System.Windows.Forms.TabPage tabPageReports;
 		private AssetManager.UserControls.AssetsView assetsControl;
+		private AssetManager.UserControls.PersonnelView personnelControl;
 		private System.Windows.Forms.StatusStrip statusStrip1;
 		private System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabelRowCount;
 		private System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabelLoadTime;

@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Data;
+using System.Drawing;
 using System.Windows.Forms;
 using AssetManager.Services.DialogServices;
 using BLL.Entities;
@@ -12,7 +13,8 @@ namespace AssetManager.Forms.Controls
 	/// The folder tree beside a list view (asset types, locations or personnel groups). It knows
 	/// which kind of folder it shows and which dialogs edit them. Its context menu asks for a new,
 	/// edited, renamed or deleted folder; the node's Tag holds the folder id (0 for the root) and
-	/// its Name the same id as text.
+	/// its Name the same id as text. Its own nodes can be dragged onto other nodes, and grid rows
+	/// dropped onto a node are reported.
 	/// </summary>
 	public class KZTreeViewForListViews : TreeView
 	{
@@ -37,6 +39,21 @@ namespace AssetManager.Forms.Controls
 		/// </summary>
 		public event EventHandler<BeginDeleteTreeNodeEventArgs> DeleteItemClicked;
 
+		/// <summary>
+		/// Raised when one of the tree's nodes is dropped onto another node.
+		/// </summary>
+		public event TreeNodeDroppedEventHandler TreeViewNodeDropped;
+
+		/// <summary>
+		/// Raised when grid rows are dropped onto a node; the sender is the DataGridViewSelectedRowCollection.
+		/// </summary>
+		public event EventHandler DataGridViewSelectedRowCollectionDropped;
+
+		/// <summary>
+		/// Raised when one grid row is dropped onto a node; the sender is the DataGridViewRow.
+		/// </summary>
+		public event EventHandler DataGridViewRowDropped;
+
 		public KZTreeViewForListViews()
 		{
 			newItemMenu.Click += (sender, e) => NewItemClicked?.Invoke(this, new BeginNewTreeNodeEventArgs(SelectedNode ?? Nodes[0]));
@@ -59,6 +76,12 @@ namespace AssetManager.Forms.Controls
 		/// </summary>
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
 		public IHierarchicalDialogService DialogService { get; set; }
+
+		/// <summary>
+		/// The node the last drop landed on.
+		/// </summary>
+		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+		public TreeNode DestinationNode { get; private set; }
 
 		public string NewItemMenuText
 		{
@@ -138,6 +161,79 @@ namespace AssetManager.Forms.Controls
 			editItemMenu.Enabled = folderSelected;
 			renameItemMenu.Enabled = folderSelected && LabelEdit;
 			deleteItemMenu.Enabled = folderSelected;
+		}
+
+		protected override void OnItemDrag(ItemDragEventArgs e)
+		{
+			base.OnItemDrag(e);
+			// The top folder stays where it is.
+			if (e.Button == MouseButtons.Left && e.Item is TreeNode node && node.Parent != null)
+			{
+				DoDragDrop(node, DragDropEffects.Move);
+			}
+		}
+
+		protected override void OnDragOver(DragEventArgs e)
+		{
+			base.OnDragOver(e);
+			TreeNode target = GetNodeAt(PointToClient(new Point(e.X, e.Y)));
+			e.Effect = target != null && CanDrop(e.Data, target) ? DragDropEffects.Move : DragDropEffects.None;
+		}
+
+		/// <summary>
+		/// A dropped node of this tree is moved under the node it lands on after
+		/// TreeViewNodeDropped; dropped grid rows are only reported.
+		/// </summary>
+		protected override void OnDragDrop(DragEventArgs e)
+		{
+			base.OnDragDrop(e);
+			TreeNode target = GetNodeAt(PointToClient(new Point(e.X, e.Y)));
+			if (target == null || !CanDrop(e.Data, target))
+			{
+				return;
+			}
+			DestinationNode = target;
+			if (e.Data.GetDataPresent(typeof(TreeNode)))
+			{
+				TreeNode source = (TreeNode)e.Data.GetData(typeof(TreeNode));
+				TreeViewNodeDropped?.Invoke(this, new TreeNodeDroppedEventArgs(source, target));
+				source.Remove();
+				target.Nodes.Add(source);
+				SelectedNode = source;
+			}
+			else if (e.Data.GetDataPresent(typeof(DataGridViewSelectedRowCollection)))
+			{
+				DataGridViewSelectedRowCollectionDropped?.Invoke(e.Data.GetData(typeof(DataGridViewSelectedRowCollection)), EventArgs.Empty);
+			}
+			else if (e.Data.GetDataPresent(typeof(DataGridViewRow)))
+			{
+				DataGridViewRowDropped?.Invoke(e.Data.GetData(typeof(DataGridViewRow)), EventArgs.Empty);
+			}
+		}
+
+		/// <summary>
+		/// Grid rows may go onto any node; a node of this tree may not go onto its own parent,
+		/// itself or anything beneath it.
+		/// </summary>
+		private bool CanDrop(IDataObject data, TreeNode target)
+		{
+			if (data.GetDataPresent(typeof(TreeNode)))
+			{
+				TreeNode source = (TreeNode)data.GetData(typeof(TreeNode));
+				if (source.TreeView != this || source.Parent == target)
+				{
+					return false;
+				}
+				for (TreeNode node = target; node != null; node = node.Parent)
+				{
+					if (node == source)
+					{
+						return false;
+					}
+				}
+				return true;
+			}
+			return data.GetDataPresent(typeof(DataGridViewSelectedRowCollection)) || data.GetDataPresent(typeof(DataGridViewRow));
 		}
 	}
 }
