@@ -26,12 +26,16 @@ namespace AssetManager
 			this.tabPagePersonnel = new System.Windows.Forms.TabPage();
 			this.tabPageVendors = new System.Windows.Forms.TabPage();
 			this.tabPageReports = new System.Windows.Forms.TabPage();
+			this.assetsControl = new AssetManager.UserControls.AssetsView();
+			this.personnelControl = new AssetManager.UserControls.PersonnelView();
 			this.statusStrip1 = new System.Windows.Forms.StatusStrip();
 			this.toolStripStatusLabelRowCount = new System.Windows.Forms.ToolStripStatusLabel();
 			this.toolStripStatusLabelLoadTime = new System.Windows.Forms.ToolStripStatusLabel();
 			this.menuStripMain.SuspendLayout();
 			this.kryptonPanel1.SuspendLayout();
 			this.tabControlMain.SuspendLayout();
+			this.tabPageAssets.SuspendLayout();
+			this.tabPagePersonnel.SuspendLayout();
 			this.statusStrip1.SuspendLayout();
 			this.SuspendLayout();
 			// 
@@ -87,13 +91,25 @@ namespace AssetManager
 			// 
 			// tabPageAssets
 			// 
+			this.tabPageAssets.Controls.Add(this.assetsControl);
 			this.tabPageAssets.Name = "tabPageAssets";
 			this.tabPageAssets.Text = "Assets";
 			// 
+			// assetsControl
+			// 
+			this.assetsControl.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.assetsControl.Name = "assetsControl";
+			// 
 			// tabPagePersonnel
 			// 
+			this.tabPagePersonnel.Controls.Add(this.personnelControl);
 			this.tabPagePersonnel.Name = "tabPagePersonnel";
 			this.tabPagePersonnel.Text = "Personnel";
+			// 
+			// personnelControl
+			// 
+			this.personnelControl.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.personnelControl.Name = "personnelControl";
 			// 
 			// tabPageVendors
 			// 
@@ -134,6 +150,8 @@ namespace AssetManager
 			this.menuStripMain.PerformLayout();
 			this.kryptonPanel1.ResumeLayout(false);
 			this.tabControlMain.ResumeLayout(false);
+			this.tabPageAssets.ResumeLayout(false);
+			this.tabPagePersonnel.ResumeLayout(false);
 			this.statusStrip1.ResumeLayout(false);
 			this.statusStrip1.PerformLayout();
 			this.ResumeLayout(false);
@@ -151,6 +169,8 @@ namespace AssetManager
 		private System.Windows.Forms.TabPage tabPagePersonnel;
 		private System.Windows.Forms.TabPage tabPageVendors;
 		private System.Windows.Forms.TabPage tabPageReports;
+		private AssetManager.UserControls.AssetsView assetsControl;
+		private AssetManager.UserControls.PersonnelView personnelControl;
 		private System.Windows.Forms.StatusStrip statusStrip1;
 		private System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabelRowCount;
 		private System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabelLoadTime;
