@@ -12,7 +12,7 @@ namespace AssetManager.Presenters
 {
     /// <summary>
     /// Opens an asset, new or existing, in the asset form, fills its pick lists and saves it with
-    /// its notes, files and picture, and starts its check-out or check-in. An asset needs a type and a location; a type, location or
+    /// its notes, files and picture, starts its check-out or check-in and edits its service entries. An asset needs a type and a location; a type, location or
     /// vendor typed into its list that is not there yet is added when the user agrees. In trial mode
     /// no asset is added past the trial limit.
     /// </summary>
@@ -59,6 +59,9 @@ namespace AssetManager.Presenters
             assetForm.AssetControl.NewAssetLocationEntered += assetControl_NewAssetLocationEntered;
             assetForm.AssetControl.LoanAgreementsUpdated += assetControl_LoanAgreementsUpdated;
             assetForm.AssetControl.AssetFinancePanel.NewVendorEntered += assetFinancePanel_NewVendorEntered;
+            assetForm.AssetControl.ServiceLogControl.NewServiceEntryButtonClicked += serviceLog_NewServiceEntryButtonClicked;
+            assetForm.AssetControl.ServiceLogControl.ServiceEntryClicked += serviceLog_ServiceEntryClicked;
+            assetForm.AssetControl.ServiceLogControl.DeleteServiceEntryClicked += serviceLog_DeleteServiceEntryClicked;
         }
 
         /// <summary>
@@ -297,6 +300,65 @@ namespace AssetManager.Presenters
             };
             mainFormService.AssetListPresenter.AddCheckInCompleteListener(checkInFormPresenter);
             checkInFormPresenter.OpenNew();
+        }
+
+        /// <summary>
+        /// A new service entry is for a saved asset, so a new asset is saved first.
+        /// </summary>
+        private void serviceLog_NewServiceEntryButtonClicked(object sender, EventArgs e)
+        {
+            if (asset.RowState == System.Data.DataRowState.Added && !saveAsset())
+            {
+                return;
+            }
+            var serviceEntryFormPresenter = new ServiceEntryFormPresenter(asset.AssetID);
+            serviceEntryFormPresenter.ServiceEntrySaved += serviceEntryFormPresenter_ServiceEntrySaved;
+            serviceEntryFormPresenter.OpenNew();
+        }
+
+        /// <summary>
+        /// The sender is the service entry's ID.
+        /// </summary>
+        private void serviceLog_ServiceEntryClicked(object sender, EventArgs e)
+        {
+            var serviceEntryFormPresenter = new ServiceEntryFormPresenter(asset.AssetID);
+            serviceEntryFormPresenter.ServiceEntrySaved += serviceEntryFormPresenter_ServiceEntrySaved;
+            serviceEntryFormPresenter.OpenEdit(Convert.ToInt32(sender));
+        }
+
+        private void serviceEntryFormPresenter_ServiceEntrySaved(object sender, EventArgs e)
+        {
+            assetForm.AssetControl.RefreshServiceLogDataSource();
+        }
+
+        /// <summary>
+        /// The sender is the grid's selected rows; their entries are deleted once the user agrees.
+        /// </summary>
+        private void serviceLog_DeleteServiceEntryClicked(object sender, EventArgs e)
+        {
+            var rows = (DataGridViewSelectedRowCollection)sender;
+            if (rows.Count == 0 || messageBoxService.ShowYesNoQuestion("Do you want to delete the selected service entries?",
+                "Delete service entries") != DialogResult.Yes)
+            {
+                return;
+            }
+            try
+            {
+                foreach (DataGridViewRow row in rows)
+                {
+                    var service = new Service();
+                    if (service.LoadByPrimaryKey(Convert.ToInt32(((System.Data.DataRowView)row.DataBoundItem)["SERVICEID"])))
+                    {
+                        service.MarkAsDeleted();
+                        service.Save();
+                    }
+                }
+            }
+            catch (AuthorizationFailedException)
+            {
+                DatabaseSecurityPresenter.DisplayAuthorizationFailedMessage();
+            }
+            assetForm.AssetControl.RefreshServiceLogDataSource();
         }
 
         /// <summary>

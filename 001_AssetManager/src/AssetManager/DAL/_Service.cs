@@ -69,10 +69,22 @@ namespace AssetManager.DAL
 			set { this.SetColumn(ColumnNames.Notes, value); }
 		}
 
+		public virtual string PONumber
+		{
+			get { return this.GetColumn<string>(ColumnNames.PONumber); }
+			set { this.SetColumn(ColumnNames.PONumber, value); }
+		}
+
 		public virtual float PartsCost
 		{
 			get { return this.GetColumn<float>(ColumnNames.PartsCost); }
 			set { this.SetColumn(ColumnNames.PartsCost, value); }
+		}
+
+		public virtual int ServiceID
+		{
+			get { return this.GetColumn<int>(ColumnNames.ServiceID); }
+			set { this.SetColumn(ColumnNames.ServiceID, value); }
 		}
 
 		public virtual int ServicePersonnel_ID
@@ -103,7 +115,9 @@ namespace AssetManager.DAL
 			public const string LaborCost = "LaborCost";
 			public const string NextDueDate = "NextDueDate";
 			public const string Notes = "Notes";
+			public const string PONumber = "PONumber";
 			public const string PartsCost = "PartsCost";
+			public const string ServiceID = "ServiceID";
 			public const string ServicePersonnel_ID = "ServicePersonnel_ID";
 			public const string ServiceType_ID = "ServiceType_ID";
 			public const string TaxCost = "TaxCost";

@@ -1,0 +1,36 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using AssetManager.BLL;
+using AssetManager.Forms;
+using AssetManager.Presenters;
+using Xunit;
+
+namespace AssetManager.Tests
+{
+	public class ServiceEntryTests : DatabaseTest
+	{
+		[Fact]
+		public void ServiceEntryIsSavedAndItsNextDueDateGoesToTheAsset()
+		{
+			Assets asset = SaveAsset("Printer");
+			var presenter = new ServiceEntryFormPresenter(asset.AssetID);
+			int savedId = 0;
+			presenter.ServiceEntrySaved += (sender, e) => savedId = (int)sender;
+			presenter.OpenNew();
+			ServiceEntryForm form = presenter.ServiceEntryForm;
+			form.Description = "Replace toner";
+			form.NextDueDate = new DateTime(2030, 1, 15);
+			form.PartsCost = 49.5m;
+			((Button)form.Controls.Find("buttonSaveAndClose", true).Single()).PerformClick();
+
+			var service = new Service();
+			Assert.True(service.LoadByPrimaryKey(savedId));
+			Assert.Equal("Replace toner", service.Description);
+			Assert.Equal(49.5f, service.PartsCost);
+			asset.LoadByPrimaryKey(asset.AssetID);
+			Assert.Equal(new DateTime(2030, 1, 15), asset.NextServiceDueDate);
+			Assert.Empty(Application.OpenForms.OfType<ServiceEntryForm>());
+		}
+	}
+}
