@@ -12,7 +12,7 @@ namespace AssetManager.Presenters
 {
     /// <summary>
     /// Opens an asset, new or existing, in the asset form, fills its pick lists and saves it with
-    /// its notes, files and picture, starts its check-out or check-in and edits its service entries. An asset needs a type and a location; a type, location or
+    /// its notes, files and picture, starts its check-out or check-in, edits its service entries and shows its history entries. An asset needs a type and a location; a type, location or
     /// vendor typed into its list that is not there yet is added when the user agrees. In trial mode
     /// no asset is added past the trial limit.
     /// </summary>
@@ -62,6 +62,8 @@ namespace AssetManager.Presenters
             assetForm.AssetControl.ServiceLogControl.NewServiceEntryButtonClicked += serviceLog_NewServiceEntryButtonClicked;
             assetForm.AssetControl.ServiceLogControl.ServiceEntryClicked += serviceLog_ServiceEntryClicked;
             assetForm.AssetControl.ServiceLogControl.DeleteServiceEntryClicked += serviceLog_DeleteServiceEntryClicked;
+            assetForm.AssetControl.AssetHistoryControl.OpenHistoryRecordClicked += (sender, e) => new PersonnelHistoryFormPresenter((int)sender, false).OpenForm();
+            assetForm.AssetControl.AssetHistoryControl.OpenCompleteHistoryClicked += (sender, e) => new PersonnelHistoryFormPresenter((int)sender, true).OpenForm();
         }
 
         /// <summary>

@@ -9,7 +9,8 @@ namespace AssetManager.UserControls
 {
     /// <summary>
     /// The asset form's History tab: the asset's check-out, check-in, audit and other history
-    /// entries in a grid, with buttons to open the selected entry or the asset's complete history.
+    /// entries in a grid, with buttons to open the selected entry or the complete history of the
+    /// person in it.
     /// </summary>
     public partial class AssetHistoryControl : UserControl, IAssetHistoryControl
     {
@@ -86,7 +87,8 @@ namespace AssetManager.UserControls
         }
 
         /// <summary>
-        /// The asset's ID is the sender.
+        /// The ID of the person of the selected entry is the sender; an entry without a person
+        /// (a move between locations) has no complete history to show.
         /// </summary>
         private void toolStripButtonCompleteHistory_Click(object sender, EventArgs e)
         {
@@ -95,7 +97,11 @@ namespace AssetManager.UserControls
                 return;
             }
             DataRow row = ((DataRowView)gridBase1.GridView.SelectedRows[0].DataBoundItem).Row;
-            OpenCompleteHistoryClicked?.Invoke(Convert.ToInt32(row["Asset_ID"]), EventArgs.Empty);
+            if (row.IsNull("Personnel_ID"))
+            {
+                return;
+            }
+            OpenCompleteHistoryClicked?.Invoke(Convert.ToInt32(row["Personnel_ID"]), EventArgs.Empty);
         }
 
         private void configureHistoryGrid()
