@@ -687,6 +687,26 @@ namespace AssetManager.BLL
 			return found;
 		}
 
+		/// <summary>
+		/// Loads only the ID of the asset with this asset number (whole number, no wildcards) and
+		/// returns it; null when there is none.
+		/// </summary>
+		public int? GetIdFromBarcode(string AssetBarcode)
+		{
+			if (AssetBarcode.Length > maxAssetBarcodeLength)
+			{
+				return null;
+			}
+			base.Query.AddResultColumn("AssetID");
+			base.Where.AssetBarcode.Value = AssetBarcode;
+			base.Where.AssetBarcode.Operator = WhereParameter.Operand.Equal;
+			if (!this.Query.Load())
+			{
+				return null;
+			}
+			return this.AssetID;
+		}
+
 		public override void AddNew()
 		{
 			base.AddNew();
