@@ -80,7 +80,7 @@ namespace AssetManager
 			}
 			ListViewItem item = listViewResults.SelectedItems[0];
 			int recordId = (int)item.Tag;
-			if (item.Text == "Assets" && CheckInOutMode == CheckInOutMode.AddToCheckInList && CheckInForm != null)
+			if (item.Text == "Assets" && CheckInOutMode == CheckInOutMode.AddToCheckInList && CheckInForm != null && !CheckInForm.IsDisposed)
 			{
 				CheckInForm.AddAsset(recordId);
 				return;

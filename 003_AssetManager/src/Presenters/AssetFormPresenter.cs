@@ -214,7 +214,10 @@ namespace AssetManager.Presenters
                 cursorService.SetDefaultCursor();
             }
             assetForm.IsDirty = false;
-            ((Form)assetForm).Text = asset.DisplayNameAndNumber;
+            if (assetForm is Form form)
+            {
+                form.Text = asset.DisplayNameAndNumber;
+            }
             FormSaved?.Invoke(assetForm, new RecordSavedEventArgs(asset.AssetID));
             return true;
         }
