@@ -300,11 +300,14 @@ namespace AssetManager
 			{
 			    _persons = new PersonnelDataView();
 				_persons.LoadAllWithoutNotes();
+				// The notes are not loaded, so the notes column the filter names stays empty.
+				_persons.AddColumn("NOTESTEXT", typeof(string));
 				_persons.Filter = PersonSearchFilter(textToSearch);
 				matchingPersonsCount = _persons.RowCount;
 				
 				_vendors = new Vendors();
 				_vendors.LoadAllWithoutNotes();
+				_vendors.AddColumn("NotesText", typeof(string));
 				_vendors.Filter = VendorSearchFilter(textToSearch);
 				matchingVendorsCount = _vendors.RowCount;
 
