@@ -47,6 +47,12 @@ namespace AssetManager.Presenters
             this.trialManagerService = trialManagerService;
             this.mainFormService = mainFormService;
 
+            // The tabs show how many service entries, files and history entries there are.
+            IAssetControl assetControl = assetForm.AssetControl;
+            assetControl.ServiceLogControl.TabPageControl = assetControl.ServiceTab;
+            assetControl.FileAttachmentControl.TabPageControl = assetControl.FileAttachmentsTab;
+            assetControl.AssetHistoryControl.TabPageControl = assetControl.AssetHistoryTab;
+
             assetForm.AssetSaved += assetForm_AssetSaved;
             assetForm.SaveAndCloseClicked += assetForm_SaveAndCloseClicked;
             assetForm.OpenHelpClicked += assetForm_OpenHelpClicked;
