@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using AssetManager.BLL;
+using AssetManager.Printing;
 using TelreRo.Common;
 
 namespace AssetManager.Presenters
@@ -80,6 +82,9 @@ namespace AssetManager.Presenters
             object status = CheckInForm.StatusSelection.SelectedValue;
             object location = CheckInForm.LocationSelection.SelectedValue;
             int[] assetIds = CheckInForm.AssetIDs;
+            string comments = CheckInForm.Comments;
+            List<string> receiptLines = new List<string>();
+            List<string> custodians = new List<string>();
 
             foreach (int assetId in assetIds)
             {
@@ -94,11 +99,16 @@ namespace AssetManager.Presenters
                 if (!asset.IsColumnNull(Assets.ColumnNames.Custodian_Personnel_ID))
                 {
                     history.Personnel_ID = asset.Custodian_Personnel_ID;
+                    Personnel custodian = asset.CustodianForDisplayNameOnly;
+                    if (custodian != null && !custodians.Contains(custodian.LongDisplayName))
+                    {
+                        custodians.Add(custodian.LongDisplayName);
+                    }
                 }
                 history.DateCreated = DateTime.Now;
                 history.EntryType = "CheckIn";
                 history.Description = "Check in of asset number: " + asset.AssetBarcode + " (" + asset.AssetName + ").";
-                history.Comments = CheckInForm.Comments;
+                history.Comments = comments;
 
                 asset.IsCheckedOut = "false";
                 asset.SetColumnNull(Assets.ColumnNames.Custodian_Personnel_ID);
@@ -115,11 +125,19 @@ namespace AssetManager.Presenters
                 asset.Save(false);
                 history.Save(false);
 
+                receiptLines.Add(asset.AssetBarcode + "  " + asset.AssetName);
                 CheckInComplete?.Invoke(assetId, EventArgs.Empty);
             }
 
             AppSettings.Default.PrintCheckInReceipt = CheckInForm.PrintCheckInReceipt;
             CheckInForm.Close();
+            if (AppSettings.Default.PrintCheckInReceipt && receiptLines.Count > 0)
+            {
+                using (CheckInOutReceiptDocument receipt = new CheckInOutReceiptDocument("Check In Receipt", string.Join(", ", custodians), "Assets Checked In:", receiptLines, comments))
+                {
+                    receipt.ShowPreview();
+                }
+            }
         }
     }
 }

@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using AssetManager.BLL;
+using AssetManager.Printing;
 using TelreRo.Common;
 using TelreRo.Common.Forms;
 
@@ -13,6 +15,7 @@ namespace AssetManager.Presenters
     public class CheckOutFormPresenter
     {
         private readonly int[] _assetIds;
+        private string _custodianName;
 
         /// <summary>
         /// Raised once per asset checked out; the sender is the asset id.
@@ -60,7 +63,8 @@ namespace AssetManager.Presenters
                 rejectScan("No person has the badge number " + e.Text + ".");
                 return;
             }
-            CheckOutForm.SetCustodian(person.PersonnelID, person.LongDisplayName);
+            _custodianName = person.LongDisplayName;
+            CheckOutForm.SetCustodian(person.PersonnelID, _custodianName);
             AMUtilities.PlaySound(Properties.Resources.clickSound);
             CheckOutForm.PrepareForAssetScan();
         }
@@ -124,6 +128,8 @@ namespace AssetManager.Presenters
             object status = CheckOutForm.StatusSelection.SelectedValue;
             DateTime? dueDate = CheckOutForm.DueDate;
             DateTime now = DateTime.Now;
+            string comments = CheckOutForm.Comments;
+            List<string> receiptLines = new List<string>();
 
             foreach (int assetId in CheckOutForm.AssetIDs)
             {
@@ -148,16 +154,24 @@ namespace AssetManager.Presenters
                 history.DateCreated = now;
                 history.EntryType = "CheckOut";
                 history.Description = "Check out of asset number: " + asset.AssetBarcode + " (" + asset.AssetName + ").";
-                history.Comments = CheckOutForm.Comments;
+                history.Comments = comments;
 
                 asset.Save(false);
                 history.Save(false);
 
+                receiptLines.Add(asset.AssetBarcode + "  " + asset.AssetName + (dueDate.HasValue ? "  (due " + dueDate.Value.ToShortDateString() + ")" : string.Empty));
                 CheckOutComplete?.Invoke(assetId, EventArgs.Empty);
             }
 
             AppSettings.Default.PrintCheckOutReceipt = CheckOutForm.PrintCheckOutReceipt;
             CheckOutForm.Close();
+            if (AppSettings.Default.PrintCheckOutReceipt && receiptLines.Count > 0)
+            {
+                using (CheckInOutReceiptDocument receipt = new CheckInOutReceiptDocument("Check Out Receipt", _custodianName, "Assets Checked Out:", receiptLines, comments))
+                {
+                    receipt.ShowPreview();
+                }
+            }
         }
     }
 }
