@@ -1,117 +1,115 @@
-using System;
 using System.Collections.Generic;
 using System.Data;
-using MyGeneration.dOOdads;
+using AssetManager.DAL;
+using TelreRo.Common.DAL;
 
 namespace AssetManager.BLL
 {
 	/// <summary>
-	/// The rows of a parent-child table (types, locations, personnel groups) in tree order for the
-	/// pick-list search: each row's id, name, its path from the top of the tree (HIERARCHY, e.g.
-	/// "Building A > Floor 1") and its place in tree order (SORTORDER).
+	/// Adds to a loaded tree table (asset types, locations, personnel groups) the columns the pick
+	/// list search shows: the item's ID and name under the search's own column names, its path from
+	/// the top ("Computers / Laptops") and its place in the tree read from the top, each level in
+	/// name order.
 	/// </summary>
-	public abstract class HierarchicalSelectionValues
+	public static class HierarchicalSelectionValues
 	{
-		private readonly string idColumn;
-		private readonly string nameColumn;
-		private readonly string parentColumn;
-		private readonly string idField;
-		private readonly string nameField;
-		private readonly string[] extraColumns;
-		private readonly string[] extraFields;
-
-		/// <param name="extraColumnsAndFields">Further columns to copy, each source column name
-		/// followed by the field name it gets.</param>
-		protected HierarchicalSelectionValues(string idColumn, string nameColumn, string parentColumn,
-			string idField, string nameField, params string[] extraColumnsAndFields)
+		public static void AddHierarchyColumns(DataTable table, string idColumn, string parentColumn, string nameColumn,
+			string childIdColumn, string childNameColumn)
 		{
-			this.idColumn = idColumn;
-			this.nameColumn = nameColumn;
-			this.parentColumn = parentColumn;
-			this.idField = idField;
-			this.nameField = nameField;
-			this.extraColumns = new string[extraColumnsAndFields.Length / 2];
-			this.extraFields = new string[extraColumnsAndFields.Length / 2];
-			for (int i = 0; i < this.extraColumns.Length; i++)
-			{
-				this.extraColumns[i] = extraColumnsAndFields[2 * i];
-				this.extraFields[i] = extraColumnsAndFields[2 * i + 1];
-			}
-		}
+			table.Columns.Add(childIdColumn, typeof(int));
+			table.Columns.Add(childNameColumn, typeof(string));
+			table.Columns.Add("HIERARCHY", typeof(string));
+			table.Columns.Add("SORTORDER", typeof(int));
 
-		public DataView DefaultView { get; private set; }
-
-		/// <summary>
-		/// The entity whose table is listed, with all its rows loaded.
-		/// </summary>
-		protected abstract BusinessEntity LoadEntity();
-
-		public void Load()
-		{
-			DataTable source = this.LoadEntity().DefaultView.Table;
-			DataTable result = new DataTable();
-			result.Columns.Add(this.idField, typeof(int));
-			result.Columns.Add(this.nameField, typeof(string));
-			foreach (string field in this.extraFields)
-			{
-				result.Columns.Add(field, typeof(string));
-			}
-			result.Columns.Add("HIERARCHY", typeof(string));
-			result.Columns.Add("SORTORDER", typeof(int));
-
-			// Children by parent id; a row whose parent is not in the table counts as a top row.
-			var ids = new HashSet<int>();
-			foreach (DataRow row in source.Rows)
-			{
-				ids.Add(Convert.ToInt32(row[this.idColumn]));
-			}
 			var children = new Dictionary<int, List<DataRow>>();
-			foreach (DataRow row in source.Rows)
+			foreach (DataRow row in table.Rows)
 			{
-				int parentId = row[this.parentColumn] == DBNull.Value ? 0 : Convert.ToInt32(row[this.parentColumn]);
-				if (!ids.Contains(parentId) || parentId == Convert.ToInt32(row[this.idColumn]))
-				{
-					parentId = 0;
-				}
+				int parentId = row.IsNull(parentColumn) ? 0 : (int)row[parentColumn];
 				if (!children.ContainsKey(parentId))
 				{
 					children[parentId] = new List<DataRow>();
 				}
 				children[parentId].Add(row);
 			}
-			this.addChildren(result, children, 0, string.Empty, new HashSet<int>());
-			this.DefaultView = result.DefaultView;
+			int sortOrder = 0;
+			addLevel(children, 0, string.Empty, idColumn, nameColumn, childIdColumn, childNameColumn, ref sortOrder, new HashSet<int>());
 		}
 
-		private void addChildren(DataTable result, Dictionary<int, List<DataRow>> children, int parentId, string path, HashSet<int> visited)
+		private static void addLevel(Dictionary<int, List<DataRow>> children, int parentId, string parentPath, string idColumn,
+			string nameColumn, string childIdColumn, string childNameColumn, ref int sortOrder, HashSet<int> visited)
 		{
-			if (!children.ContainsKey(parentId))
+			if (!children.ContainsKey(parentId) || !visited.Add(parentId))
 			{
 				return;
 			}
-			children[parentId].Sort((a, b) => string.Compare(Convert.ToString(a[this.nameColumn]), Convert.ToString(b[this.nameColumn]), StringComparison.CurrentCultureIgnoreCase));
-			foreach (DataRow row in children[parentId])
+			List<DataRow> level = children[parentId];
+			level.Sort((a, b) => string.Compare(a[nameColumn].ToString(), b[nameColumn].ToString(), System.StringComparison.CurrentCultureIgnoreCase));
+			foreach (DataRow row in level)
 			{
-				int id = Convert.ToInt32(row[this.idColumn]);
-				// A loop in the parent links would recurse for ever; each row is listed once.
-				if (!visited.Add(id))
-				{
-					continue;
-				}
-				string name = Convert.ToString(row[this.nameColumn]);
-				string hierarchy = path.Length == 0 ? name : path + " > " + name;
-				DataRow listed = result.NewRow();
-				listed[this.idField] = id;
-				listed[this.nameField] = name;
-				for (int i = 0; i < this.extraColumns.Length; i++)
-				{
-					listed[this.extraFields[i]] = Convert.ToString(row[this.extraColumns[i]]);
-				}
-				listed["HIERARCHY"] = hierarchy;
-				listed["SORTORDER"] = result.Rows.Count;
-				result.Rows.Add(listed);
-				this.addChildren(result, children, id, hierarchy, visited);
+				string name = row[nameColumn].ToString().Trim();
+				string path = parentPath.Length == 0 ? name : parentPath + " / " + name;
+				row[childIdColumn] = row[idColumn];
+				row[childNameColumn] = name;
+				row["HIERARCHY"] = path;
+				row["SORTORDER"] = sortOrder++;
+				addLevel(children, (int)row[idColumn], path, idColumn, nameColumn, childIdColumn, childNameColumn, ref sortOrder, visited);
 			}
+		}
+	}
+
+	/// <summary>
+	/// All asset types with the columns of the asset type search.
+	/// </summary>
+	public class AssetGroupsSelectionValues : _AssetGroups
+	{
+		public AssetGroupsSelectionValues()
+		{
+			this.ConnectionString = TelreRoDatabase.ConnectionString;
+		}
+
+		public void Load()
+		{
+			LoadAll();
+			HierarchicalSelectionValues.AddHierarchyColumns(DefaultView.Table, "AssetGroupID", "ParentAssetGroup_ID", "AssetGroupName",
+				"CHILDGROUPID", "GROUPNAME");
+		}
+	}
+
+	/// <summary>
+	/// All locations with the columns of the location search.
+	/// </summary>
+	public class AssetLocationsSelectionValues : _Locations
+	{
+		public AssetLocationsSelectionValues()
+		{
+			this.ConnectionString = TelreRoDatabase.ConnectionString;
+		}
+
+		public void Load()
+		{
+			LoadAll();
+			DataTable table = DefaultView.Table;
+			HierarchicalSelectionValues.AddHierarchyColumns(table, "LocationID", "ParentLocation_ID", "LocationName",
+				"CHILDLOCATIONID", "LOCATIONNAME");
+			table.Columns.Add("LOCATIONBARCODE", typeof(string), "[LocationBarcode]");
+		}
+	}
+
+	/// <summary>
+	/// All personnel groups with the columns of the personnel group search.
+	/// </summary>
+	public class PersonnelGroupsSelectionValues : _PersonnelGroups
+	{
+		public PersonnelGroupsSelectionValues()
+		{
+			this.ConnectionString = TelreRoDatabase.ConnectionString;
+		}
+
+		public void Load()
+		{
+			LoadAll();
+			HierarchicalSelectionValues.AddHierarchyColumns(DefaultView.Table, "PersonnelGroupID", "ParentPersonnelGroup_ID",
+				"PersonnelGroupName", "CHILDGROUPID", "PERSONNELGROUPNAME");
 		}
 	}
 }
