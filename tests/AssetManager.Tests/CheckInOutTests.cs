@@ -80,6 +80,23 @@ namespace AssetManager.Tests
 		}
 
 		[Fact]
+		public void AnAssetThatIsCheckedOutAlreadyIsNotListedForCheckOut()
+		{
+			Assets laptop = AddAsset("Laptop");
+			laptop.IsCheckedOut = "true";
+			laptop.Save();
+			var presenter = new CheckOutFormPresenter(new int[0]);
+			presenter.OpenNew();
+			CheckOutForm form = presenter.CheckOutForm;
+
+			Find(form, "textBoxAddItem").Text = laptop.AssetBarcode;
+			((Button)Find(form, "buttonAddItem")).PerformClick();
+
+			Assert.Empty(form.AssetIDs);
+			Assert.StartsWith("This item is already checked out", Find(form, "LabelScanResult").Text);
+		}
+
+		[Fact]
 		public void CheckInClearsTheCustodianSetsStatusAndLocationAndLogsTheComments()
 		{
 			Personnel person = AddPerson("Ann", "Lee");

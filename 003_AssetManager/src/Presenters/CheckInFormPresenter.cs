@@ -28,8 +28,20 @@ namespace AssetManager.Presenters
 
         public CheckInForm CheckInForm { get; private set; }
 
+        /// <summary>
+        /// Opens the form with the given assets listed; a given asset that is gone raises
+        /// MissingAssetException before the form opens.
+        /// </summary>
         public void OpenNew()
         {
+            foreach (int assetId in _assetIds)
+            {
+                if (!new Assets().LoadByPrimaryKey(assetId))
+                {
+                    throw new MissingAssetException("Missing asset " + assetId);
+                }
+            }
+
             CheckInForm = new CheckInForm();
             CheckInForm.CheckIn += checkInForm_CheckIn;
             CheckInForm.RemoveItems += checkInForm_RemoveItems;

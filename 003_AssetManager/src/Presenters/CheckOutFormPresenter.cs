@@ -29,8 +29,23 @@ namespace AssetManager.Presenters
 
         public CheckOutForm CheckOutForm { get; private set; }
 
+        /// <summary>
+        /// Opens the form with the given assets listed; a given asset that is gone raises
+        /// MissingAssetException before the form opens.
+        /// </summary>
         public void OpenNew()
         {
+            List<Assets> assets = new List<Assets>();
+            foreach (int assetId in _assetIds)
+            {
+                Assets asset = new Assets();
+                if (!asset.LoadByPrimaryKey(assetId))
+                {
+                    throw new MissingAssetException("Missing asset " + assetId);
+                }
+                assets.Add(asset);
+            }
+
             CheckOutForm = new CheckOutForm();
             CheckOutForm.BadgeEntered += checkOutForm_BadgeEntered;
             CheckOutForm.AssetEntered += checkOutForm_AssetEntered;
@@ -43,13 +58,8 @@ namespace AssetManager.Presenters
             CheckOutForm.StatusSelection.DataSource = statuses.DefaultView;
             CheckOutForm.StatusSelection.SelectedValue = AppSettings.Default.DefaultCheckOutStatus;
 
-            foreach (int assetId in _assetIds)
+            foreach (Assets asset in assets)
             {
-                Assets asset = new Assets();
-                if (!asset.LoadByPrimaryKey(assetId))
-                {
-                    throw new MissingAssetException("Missing asset " + assetId);
-                }
                 CheckOutForm.AddAsset(asset.AssetID, asset.AssetBarcode, asset.AssetName);
             }
             CheckOutForm.Show();
