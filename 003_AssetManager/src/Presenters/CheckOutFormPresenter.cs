@@ -15,7 +15,6 @@ namespace AssetManager.Presenters
     public class CheckOutFormPresenter
     {
         private readonly int[] _assetIds;
-        private string _custodianName;
 
         /// <summary>
         /// Raised once per asset checked out; the sender is the asset id.
@@ -73,8 +72,7 @@ namespace AssetManager.Presenters
                 rejectScan("No person has the badge number " + e.Text + ".");
                 return;
             }
-            _custodianName = person.LongDisplayName;
-            CheckOutForm.SetCustodian(person.PersonnelID, _custodianName);
+            CheckOutForm.SetCustodian(person.PersonnelID, person.LongDisplayName);
             AMUtilities.PlaySound(Properties.Resources.clickSound);
             CheckOutForm.PrepareForAssetScan();
         }
@@ -177,7 +175,9 @@ namespace AssetManager.Presenters
             CheckOutForm.Close();
             if (AppSettings.Default.PrintCheckOutReceipt && receiptLines.Count > 0)
             {
-                using (CheckInOutReceiptDocument receipt = new CheckInOutReceiptDocument("Check Out Receipt", _custodianName, "Assets Checked Out:", receiptLines, comments))
+                Personnel custodian = new Personnel();
+                custodian.LoadByPrimaryKey(custodianId);
+                using (CheckInOutReceiptDocument receipt = new CheckInOutReceiptDocument("Check Out Receipt", custodian.LongDisplayName, "Assets Checked Out:", receiptLines, comments))
                 {
                     receipt.ShowPreview();
                 }
