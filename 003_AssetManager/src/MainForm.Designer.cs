@@ -26,6 +26,7 @@ namespace AssetManager
 			this.tabPagePersonnel = new System.Windows.Forms.TabPage();
 			this.tabPageVendors = new System.Windows.Forms.TabPage();
 			this.tabPageReports = new System.Windows.Forms.TabPage();
+			this.assetsControl = new AssetManager.UserControls.AssetsView();
 			this.personnelControl = new AssetManager.UserControls.PersonnelView();
 			this.statusStrip1 = new System.Windows.Forms.StatusStrip();
 			this.toolStripStatusLabelRowCount = new System.Windows.Forms.ToolStripStatusLabel();
@@ -33,6 +34,7 @@ namespace AssetManager
 			this.menuStripMain.SuspendLayout();
 			this.kryptonPanel1.SuspendLayout();
 			this.tabControlMain.SuspendLayout();
+			this.tabPageAssets.SuspendLayout();
 			this.tabPagePersonnel.SuspendLayout();
 			this.statusStrip1.SuspendLayout();
 			this.SuspendLayout();
@@ -89,8 +91,14 @@ namespace AssetManager
 			// 
 			// tabPageAssets
 			// 
+			this.tabPageAssets.Controls.Add(this.assetsControl);
 			this.tabPageAssets.Name = "tabPageAssets";
 			this.tabPageAssets.Text = "Assets";
+			// 
+			// assetsControl
+			// 
+			this.assetsControl.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.assetsControl.Name = "assetsControl";
 			// 
 			// tabPagePersonnel
 			// 
@@ -142,6 +150,7 @@ namespace AssetManager
 			this.menuStripMain.PerformLayout();
 			this.kryptonPanel1.ResumeLayout(false);
 			this.tabControlMain.ResumeLayout(false);
+			this.tabPageAssets.ResumeLayout(false);
 			this.tabPagePersonnel.ResumeLayout(false);
 			this.statusStrip1.ResumeLayout(false);
 			this.statusStrip1.PerformLayout();
@@ -160,6 +169,7 @@ namespace AssetManager
 		private System.Windows.Forms.TabPage tabPagePersonnel;
 		private System.Windows.Forms.TabPage tabPageVendors;
 		private System.Windows.Forms.TabPage tabPageReports;
+		private AssetManager.UserControls.AssetsView assetsControl;
 		private AssetManager.UserControls.PersonnelView personnelControl;
 		private System.Windows.Forms.StatusStrip statusStrip1;
 		private System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabelRowCount;

@@ -3,15 +3,11 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Data;
 using System.Drawing.Imaging;
-using TelreRo.Data;
-using TelreRo.DevEx;
 using TelreRo.Common;
 using TelreRo.Common.Forms;
 using TelreRo.Common.Services;
 using AssetManager.Import;
-using AssetManager.Import.ImportProfiles;
 using AssetManager.Reports;
-using AssetManager.Events;
 using AssetManager.Common;
 using AssetManager.Factories;
 using AssetManager.Forms;
@@ -662,6 +658,15 @@ namespace AssetManager.Presenters
                 {
                     return;
                 }
+            }
+
+            // Copies are new assets, so the trial limit applies to them as to a new asset.
+            var trialManagerService = new TrialManagerServiceFactory().GetTrialManagerService();
+            if (!new LicenseManagerFactory().GetLicenseManagerService().IsLicensed() &&
+                trialManagerService.TrialLimitReached(AssetManager.BLL.Assets.TotalRecordCount + totalCopies - 1))
+            {
+                trialManagerService.ShowTrialForm();
+                return;
             }
 
             CopyRecords(rowDbKeys, numCopies, includePicture, includeFiles);
