@@ -81,6 +81,36 @@ namespace AssetManager.Tests
 		}
 
 		[Fact]
+		public void GroupDroppedOnAnotherGroupMovesUnderItButNotUnderItsOwnSubgroup()
+		{
+			int office = AddGroup("Office", 0);
+			int sales = AddGroup("Sales", office);
+			int workshop = AddGroup("Workshop", 0);
+			using (var form = new Form())
+			{
+				var view = new PersonnelView { Dock = DockStyle.Fill };
+				form.Controls.Add(view);
+				form.Show();
+				view.NavigationControl.FillRecursiveTreeView(new PersonnelGroupsManager().GetDataInDataView().Table, null, 0, "ParentPersonnelGroup_ID", "PersonnelGroupID", "PersonnelGroupName");
+				TreeNode officeNode = view.NavigationControl.RootNode.Nodes[0];
+
+				Drop(view.NavigationControl.TreeView, officeNode, officeNode.Nodes[0]);
+				Drop(view.NavigationControl.TreeView, officeNode, view.NavigationControl.RootNode.Nodes[1]);
+			}
+
+			var manager = new PersonnelGroupsManager();
+			Assert.Equal(workshop, ((PersonnelGroup)manager.GetEntity(office)).ParentPersonnelGroup_ID);
+			Assert.Equal(office, ((PersonnelGroup)manager.GetEntity(sales)).ParentPersonnelGroup_ID);
+		}
+
+		private static void Drop(TreeView tree, TreeNode source, TreeNode target)
+		{
+			System.Drawing.Point point = tree.PointToScreen(new System.Drawing.Point(target.Bounds.X + 2, target.Bounds.Y + target.Bounds.Height / 2));
+			var drop = new DragEventArgs(new DataObject(source), 0, point.X, point.Y, DragDropEffects.Move, DragDropEffects.Move);
+			typeof(TreeView).GetMethod("OnDragDrop", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(tree, new object[] { drop });
+		}
+
+		[Fact]
 		public void DeletingAPersonChecksInTheirAssetsAndACopyGetsANewNumber()
 		{
 			Personnel person = AddPerson("Smith", 0);
