@@ -20,6 +20,11 @@ namespace AssetManager
 		/// </summary>
 		public static MainForm MainForm { get; private set; }
 
+		/// <summary>
+		/// Exports the records of a list tab to a file.
+		/// </summary>
+		public static Presenters.ExportDataPresenter ExportDataPresenter { get; } = new Presenters.ExportDataPresenter();
+
 		[STAThread]
 		static void Main()
 		{
