@@ -128,6 +128,8 @@ namespace AssetManager.Tests
 			DataRowView copy = manager.GetGridViewData().Cast<DataRowView>().Single();
 			Assert.Equal("Smith", copy["LASTNAME"]);
 			Assert.NotEqual(person.PersonnelBarcode, copy["PERSONNELBARCODE"]);
+			Assert.Equal(copy["PERSONNELID"], new Personnel().GetIdFromBarcode((string)copy["PERSONNELBARCODE"]));
+			Assert.Null(new Personnel().GetIdFromBarcode(person.PersonnelBarcode));
 			asset.LoadByPrimaryKey(asset.AssetID);
 			Assert.Equal("false", asset.IsCheckedOut);
 			Assert.True(asset.IsColumnNull("Custodian_Personnel_ID"));

@@ -209,6 +209,15 @@ namespace AssetManager.BLL
             return result;
         }
 
+        /// <summary>
+        /// Loads the person with this personnel number and returns the person's ID, or null when
+        /// no person has the number.
+        /// </summary>
+        public int? GetIdFromBarcode(string personnelBarcode)
+        {
+            return LoadByBarcode(personnelBarcode) ? PersonnelID : (int?)null;
+        }
+
         public override void AddNew()
         {
             base.AddNew();
