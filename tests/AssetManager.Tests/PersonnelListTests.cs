@@ -1,0 +1,82 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using AssetManager.BLL;
+using AssetManager.Factories;
+using AssetManager.Presenters;
+using AssetManager.Services;
+using AssetManager.UserControls;
+using BLL.Entities;
+using TelreRo.Common.Services;
+using Xunit;
+
+namespace AssetManager.Tests
+{
+	public class PersonnelListTests
+	{
+		public PersonnelListTests()
+		{
+			TestDatabase.CreateFresh();
+			DatabaseSecurity.Initialize();
+		}
+
+		[Fact]
+		public void GroupTreeStatusButtonsAndSearchNarrowTheList()
+		{
+			var groups = new PersonnelGroupsManager();
+			int office = ((PersonnelGroup)groups.AddNewEntity(new PersonnelGroup { PersonnelGroupName = "Office" })).PersonnelGroupID;
+			int sales = ((PersonnelGroup)groups.AddNewEntity(new PersonnelGroup { PersonnelGroupName = "Sales", ParentPersonnelGroup_ID = office })).PersonnelGroupID;
+			AddPerson("Smith", office, Personnel.Status.Active);
+			AddPerson("Jones", sales, Personnel.Status.Inactive);
+			AddPerson("Brown", ((PersonnelGroup)groups.AddNewEntity(new PersonnelGroup { PersonnelGroupName = "Workshop" })).PersonnelGroupID, Personnel.Status.Active);
+
+			using (var form = new Form())
+			{
+				var view = new PersonnelView { Dock = DockStyle.Fill };
+				form.Controls.Add(view);
+				form.Show();
+				// As the view factory sets the grid up on the main window.
+				view.Grid.GridId = 2;
+				view.Grid.RecordType = "Personnel";
+				view.Grid.SetColumns();
+				new PersonnelListPresenter(view, new PersonFormPresenterFactory(), new PersonnelListViewManager(), string.Empty, new NoMainForm(),
+					new CursorService(), new MessageBoxService(), new HelpServiceFactory().CreateAssetManagerHelpService(), new HierarchicalEntityManagerFactory());
+				TreeView tree = view.NavigationControl.TreeView;
+
+				Assert.Equal(new[] { "Office", "Workshop" }, tree.Nodes[0].Nodes.Cast<TreeNode>().Select(node => node.Text));
+				tree.SelectedNode = tree.Nodes[0].Nodes[0];
+				Assert.Equal(new[] { "Smith" }, LastNames(view));
+				view.SearchBox.Text = "Brown";
+				Assert.Empty(LastNames(view));
+				Assert.Equal("No matches found for \"Brown\"", view.Grid.LabelNoResults.Text);
+				tree.SelectedNode = tree.Nodes[0];
+				Assert.Equal(new[] { "Brown" }, LastNames(view));
+			}
+		}
+
+		private static void AddPerson(string lastName, int groupId, Personnel.Status status)
+		{
+			Personnel person = new PersonnelManager().CreateNewPerson(groupId);
+			person.LastName = lastName;
+			person.SetColumn("Status_ID", (int)status);
+			person.Save();
+		}
+
+		private static string[] LastNames(PersonnelView view)
+		{
+			return view.Grid.GridView.Rows.Cast<DataGridViewRow>().Select(row => (string)((System.Data.DataRowView)row.DataBoundItem)["LASTNAME"]).ToArray();
+		}
+
+		private class NoMainForm : IMainFormService
+		{
+			public int SelectedLocationId => 0;
+			public int SelectedAssetGroupId => 0;
+			public IAssetListPresenter AssetListPresenter => null;
+			public IPersonnelListPresenter PersonListPresenter => null;
+			public IVendorListPresenter VendorListPresenter => null;
+			public string SelectedTabName => "tabPagePersonnel";
+			public bool FormIsShown => true;
+			public void SetStatusText(int rowCount, double loadTime) { }
+		}
+	}
+}
