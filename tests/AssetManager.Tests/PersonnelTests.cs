@@ -103,10 +103,35 @@ namespace AssetManager.Tests
 			Assert.Equal(office, ((PersonnelGroup)manager.GetEntity(sales)).ParentPersonnelGroup_ID);
 		}
 
-		private static void Drop(TreeView tree, TreeNode source, TreeNode target)
+		[Fact]
+		public void PeopleDroppedOnAGroupMoveIntoIt()
+		{
+			int office = AddGroup("Office", 0);
+			AddPerson("Smith", 0);
+			AddPerson("Jones", 0);
+			using (var form = new Form())
+			{
+				var view = new PersonnelView { Dock = DockStyle.Fill };
+				form.Controls.Add(view);
+				form.Show();
+				view.NavigationControl.FillRecursiveTreeView(new PersonnelGroupsManager().GetDataInDataView().Table, null, 0, "ParentPersonnelGroup_ID", "PersonnelGroupID", "PersonnelGroupName");
+				// As the view factory sets the grid up on the main window.
+				view.Grid.GridId = 2;
+				view.Grid.RecordType = "Personnel";
+				view.Grid.SetColumns();
+				view.Grid.GridView.DataSource = new PersonnelListViewManager().GetGridViewData();
+				view.Grid.GridView.SelectAll();
+
+				Drop(view.NavigationControl.TreeView, view.Grid.GridView.SelectedRows, view.NavigationControl.RootNode.Nodes[0]);
+			}
+
+			Assert.Equal(2, new PersonnelListViewManager().GetGridViewData(office, FolderType.Group).Count);
+		}
+
+		private static void Drop(TreeView tree, object dragged, TreeNode target)
 		{
 			System.Drawing.Point point = tree.PointToScreen(new System.Drawing.Point(target.Bounds.X + 2, target.Bounds.Y + target.Bounds.Height / 2));
-			var drop = new DragEventArgs(new DataObject(source), 0, point.X, point.Y, DragDropEffects.Move, DragDropEffects.Move);
+			var drop = new DragEventArgs(new DataObject(dragged), 0, point.X, point.Y, DragDropEffects.Move, DragDropEffects.Move);
 			typeof(TreeView).GetMethod("OnDragDrop", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(tree, new object[] { drop });
 		}
 
