@@ -32,15 +32,7 @@ namespace AssetManager.Tests
 
 			using (var form = new Form())
 			{
-				var view = new PersonnelView { Dock = DockStyle.Fill };
-				form.Controls.Add(view);
-				form.Show();
-				// As the view factory sets the grid up on the main window.
-				view.Grid.GridId = 2;
-				view.Grid.RecordType = "Personnel";
-				view.Grid.SetColumns();
-				new PersonnelListPresenter(view, new PersonFormPresenterFactory(), new PersonnelListViewManager(), string.Empty, new NoMainForm(),
-					new CursorService(), new MessageBoxService(), new HelpServiceFactory().CreateAssetManagerHelpService(), new HierarchicalEntityManagerFactory());
+				PersonnelView view = ShowPresentedView(form);
 				TreeView tree = view.NavigationControl.TreeView;
 
 				Assert.Equal(new[] { "Office", "Workshop" }, tree.Nodes[0].Nodes.Cast<TreeNode>().Select(node => node.Text));
@@ -52,6 +44,51 @@ namespace AssetManager.Tests
 				tree.SelectedNode = tree.Nodes[0];
 				Assert.Equal(new[] { "Brown" }, LastNames(view));
 			}
+		}
+
+		[Fact]
+		public void CopyPastTheTrialLimitShowsTheTrialNoticeAndCopiesNothing()
+		{
+			for (int i = 0; i < 10; i++)
+				AddPerson("Person " + i, 0, Personnel.Status.Active);
+			using (var form = new Form())
+			{
+				PersonnelView view = ShowPresentedView(form);
+				view.Grid.GridView.Rows[0].Selected = true;
+				bool noticeShown = false;
+				var timer = new Timer { Interval = 200 };
+				timer.Tick += (sender, e) =>
+				{
+					foreach (TrialMode notice in Application.OpenForms.OfType<TrialMode>().ToList())
+					{
+						noticeShown = true;
+						notice.Close();
+					}
+				};
+				timer.Start();
+				view.Grid.DuplicateSelectedItems();
+				timer.Stop();
+
+				Assert.True(noticeShown);
+			}
+			Assert.Equal(10, Personnel.TotalRecordCount);
+		}
+
+		/// <summary>
+		/// The personnel view on a form with its presenter, the grid set up as the view factory
+		/// sets it up on the main window.
+		/// </summary>
+		private static PersonnelView ShowPresentedView(Form form)
+		{
+			var view = new PersonnelView { Dock = DockStyle.Fill };
+			form.Controls.Add(view);
+			form.Show();
+			view.Grid.GridId = 2;
+			view.Grid.RecordType = "Personnel";
+			view.Grid.SetColumns();
+			new PersonnelListPresenter(view, new PersonFormPresenterFactory(), new PersonnelListViewManager(), string.Empty, new NoMainForm(),
+				new CursorService(), new MessageBoxService(), new HelpServiceFactory().CreateAssetManagerHelpService(), new HierarchicalEntityManagerFactory());
+			return view;
 		}
 
 		private static void AddPerson(string lastName, int groupId, Personnel.Status status)

@@ -247,6 +247,14 @@ namespace AssetManager.Presenters
             // The key column is named here in upper case but as "PersonnelID" in the barcode
             // handler; both reach the same helper.
             int[] rowsAffected = AMUtilities.ConvertDataGridViewSelectedRowCollectionToIntArray((DataGridViewSelectedRowCollection)sender, "PERSONNELID");
+            // Copies are new personnel, so the trial limit applies to them as to a new person.
+            var trialManagerService = new TrialManagerServiceFactory().GetTrialManagerService();
+            if (!new LicenseManagerFactory().GetLicenseManagerService().IsLicensed() &&
+                trialManagerService.TrialLimitReached(AssetManager.BLL.Personnel.TotalRecordCount + rowsAffected.Length - 1))
+            {
+                trialManagerService.ShowTrialForm();
+                return;
+            }
             CopyRecords(rowsAffected, 1, false, false);
         }
         
