@@ -136,6 +136,23 @@ namespace AssetManager.Tests
 		}
 
 		[Fact]
+		public void ExportWritesEveryPersonWithGroupButNoNotes()
+		{
+			Personnel person = AddPerson("Smith", AddGroup("Office", 0));
+			person.NOTES = @"{\rtf1\ansi Private\par}";
+			person.Save();
+			string file = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(TelreRo.Common.DAL.TelreRoDatabase.DatabasePath), "personnel.csv");
+
+			new AssetManager.Presenters.ExportDataPresenter().ExportToFile("Personnel", file);
+
+			string[] lines = System.IO.File.ReadAllLines(file);
+			Assert.Equal(2, lines.Length);
+			Assert.Contains("PERSONNELGROUP", lines[0].Split(','));
+			Assert.Contains("Office", lines[1]);
+			Assert.DoesNotContain("Private", lines[1]);
+		}
+
+		[Fact]
 		public void DeletingAPersonChecksInTheirAssetsAndACopyGetsANewNumber()
 		{
 			Personnel person = AddPerson("Smith", 0);
