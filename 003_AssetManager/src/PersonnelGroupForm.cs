@@ -97,6 +97,11 @@ namespace AssetManager
         {
             var bus = new BLL.PersonnelGroupsRepository();
             bus.LoadAll();
+            // A group at the top of the tree has parent 0; this row offers that place.
+            System.Data.DataRow top = bus.DefaultView.Table.NewRow();
+            top["PersonnelGroupID"] = 0;
+            top["PersonnelGroupName"] = "(Top level)";
+            bus.DefaultView.Table.Rows.Add(top);
             // Sorting is applied to the view that becomes the data source, so the drop-down lists
             // groups alphabetically by name.
             bus.Sort = "PersonnelGroupName ASC";

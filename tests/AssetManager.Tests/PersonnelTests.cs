@@ -59,6 +59,21 @@ namespace AssetManager.Tests
 		}
 
 		[Fact]
+		public void GroupDialogOffersTheTopOfTheTreeAsParent()
+		{
+			AddGroup("Office", 0);
+			using (var dialog = new PersonnelGroupForm(new PersonnelGroup { PersonnelGroupName = "Drivers" }))
+			{
+				dialog.Show();
+				var parents = (ComboBox)dialog.Controls.Find("comboBoxParentGroup", true).Single();
+
+				Assert.Equal("(Top level)", parents.Text);
+				Assert.Equal(2, parents.Items.Count);
+				Assert.Equal(0, dialog.PersonnelGroup.ParentPersonnelGroup_ID);
+			}
+		}
+
+		[Fact]
 		public void GroupCannotMoveBeneathItselfAndDeletingItDeletesItsSubgroupsAndPeople()
 		{
 			int office = AddGroup("Office", 0);
