@@ -560,7 +560,7 @@ namespace AssetManager.Presenters
                     }
 
                     barcodeReport.Landscape = AppSettings.Default.DefaultLandscapeLabel;
-                    barcodeReport.PaperKind = AppSettings.Default.DefaultBarcodePaperKind;
+                    barcodeReport.PaperKind = (DevExpress.Drawing.Printing.DXPaperKind)AppSettings.Default.DefaultBarcodePaperKind;
 
                     //  If the user has specified something other than one of the predefined Paperkinds, which will
                     //  specify a size for us, then use the paper settings the user has stored in the configuration file.

@@ -320,7 +320,7 @@ namespace AssetManager.Presenters
                         if (AppSettings.Default.DefaultBarcodePrinterName != String.Empty)
                             barcodeReport.PrinterName = AppSettings.Default.DefaultBarcodePrinterName;
                         barcodeReport.Landscape = AppSettings.Default.DefaultLandscapeLabel;
-                        barcodeReport.PaperKind = AppSettings.Default.DefaultBarcodePaperKind;
+                        barcodeReport.PaperKind = (DevExpress.Drawing.Printing.DXPaperKind)AppSettings.Default.DefaultBarcodePaperKind;
                         
                         // Paper name and page size are copied only for custom paper; standard
                         // paper kinds already set their own size.
