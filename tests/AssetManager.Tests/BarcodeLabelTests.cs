@@ -1,0 +1,49 @@
+using System.Collections.Generic;
+using System.Drawing;
+using AssetManager.BLL;
+using AssetManager.DAL;
+using AssetManager.Reports;
+using Xunit;
+
+namespace AssetManager.Tests
+{
+	public class BarcodeLabelTests
+	{
+		public BarcodeLabelTests()
+		{
+			TestDatabase.CreateFresh();
+			DatabaseSecurity.Initialize();
+		}
+
+		[Fact]
+		public void LabelsFillTheTemplateGridAfterTheSkippedPlaces()
+		{
+			foreach (string name in new[] { "Laptop", "Printer", "Monitor" })
+			{
+				var asset = new Assets();
+				asset.AddNew();
+				asset.AssetName = name;
+				asset.Save();
+			}
+			var assets = new Assets();
+			assets.LoadAll();
+			var template = new Labels();
+			template.LoadByPrimaryKey(701); // 3 across, 1" x 2.625", margins 0.5" top, 0.1875" left, 0.125" between
+
+			var report = new BarcodeReport
+			{
+				SkipLabels = 29,
+				SelectedLabel = template,
+				BarCodeDataSource = new BarcodeDataSource(Assets.AssetBarcodeDataTable(assets, true), "AssetBarcode", "AssetName")
+			};
+			List<BarcodeLabel> labels = report.LayOutLabels();
+
+			// Place 30 is the last of a Letter sheet's ten rows; the next labels start a new sheet.
+			Assert.Equal(new[] { 0, 1, 1 }, labels.ConvertAll(label => label.Page));
+			Assert.Equal(new RectangleF(568.75f, 950f, 262.5f, 100f), labels[0].Bounds);
+			Assert.Equal(new PointF(293.75f, 50f), labels[2].Bounds.Location);
+			Assert.Equal("Laptop", labels[0].Description);
+			Assert.StartsWith("AST", labels[0].Barcode);
+		}
+	}
+}
