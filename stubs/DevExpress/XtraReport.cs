@@ -1,7 +1,7 @@
 // Stand-in for the DevExpress reporting suite (no registry serves it), with only the members the
 // program calls. A report keeps its page set-up (paper kind or custom size, orientation, printer);
-// its pages are drawn with System.Drawing by the report class itself (GetPageCount/DrawPage), put in
-// a PrintDocument, shown in a PrintPreviewDialog and printed through System.Drawing.Printing.
+// its pages are drawn with System.Drawing by the report class itself (GetPageCount/DrawPage), onto
+// page images for the preview window and through a PrintDocument onto the printer.
 // Sizes are in hundredths of an inch, the suite's default report unit and that of System.Drawing.Printing.
 using System;
 using System.ComponentModel;
@@ -10,6 +10,7 @@ using System.Drawing.Printing;
 using System.Windows.Forms;
 using DevExpress.Drawing.Printing;
 using DevExpress.XtraPrinting;
+using DevExpress.XtraPrinting.Preview;
 
 namespace DevExpress.XtraReports.UI
 {
@@ -98,6 +99,25 @@ namespace DevExpress.XtraReports.UI
 			return document;
 		}
 
+		/// <summary>Images of the report's pages at the resolution given (dots per inch).</summary>
+		internal Bitmap[] RenderPages(float dpi)
+		{
+			Size page = this.PageSize;
+			var images = new Bitmap[this.GetPageCount()];
+			for (int i = 0; i < images.Length; i++)
+			{
+				images[i] = new Bitmap((int)(page.Width * dpi / 100), (int)(page.Height * dpi / 100));
+				images[i].SetResolution(dpi, dpi);
+				using (Graphics graphics = Graphics.FromImage(images[i]))
+				{
+					graphics.Clear(Color.White);
+					graphics.ScaleTransform(dpi / 100, dpi / 100);
+					this.DrawPage(graphics, i);
+				}
+			}
+			return images;
+		}
+
 		private static Size PaperSize(DXPaperKind kind)
 		{
 			switch (kind)
@@ -114,20 +134,10 @@ namespace DevExpress.XtraReports.UI
 	/// <summary>Preview of a report in a window of its own.</summary>
 	public static class ReportPrintToolExtensions
 	{
-		/// <summary>Shows the report's pages in a print preview window, from which they can be printed.</summary>
+		/// <summary>Shows the report's pages in a preview window, from which they can be printed.</summary>
 		public static void ShowPreview(this XtraReport report)
 		{
-			PrintDocument document = report.CreatePrintDocument();
-			var preview = new PrintPreviewDialog();
-			preview.Document = document;
-			preview.UseAntiAlias = true;
-			preview.WindowState = FormWindowState.Maximized;
-			preview.FormClosed += (sender, e) =>
-			{
-				preview.Dispose();
-				document.Dispose();
-			};
-			preview.Show();
+			new PrintPreviewFormEx(report).Show();
 		}
 	}
 }
