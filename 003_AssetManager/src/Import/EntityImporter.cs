@@ -16,7 +16,8 @@ namespace AssetManager.Import
     /// source table's row with that display value. Missing pick list values and related records
     /// are warned about and then added, except related personnel (those are left empty). A
     /// record whose key (barcode or number) is already in the database updates that record when
-    /// overwriting, and is skipped otherwise. In trial mode no record is added past the limit.
+    /// overwriting, and is skipped otherwise. In trial mode no record, nor a vendor added for an
+    /// asset, is added past the limit.
     /// An empty value leaves the field as it is.
     /// </summary>
     public abstract class EntityImporter : BusinessEntityImporterBase
@@ -127,8 +128,7 @@ namespace AssetManager.Import
                 return "a " + this.RecordName + " with the number '" + key + "' is already in the database (matching records are not updated).";
             if (!exists)
             {
-                if (!new LicenseManagerFactory().GetLicenseManagerService().IsLicensed() &&
-                    new TrialManagerServiceFactory().GetTrialManagerService().TrialLimitReached(this.TotalRecordCount))
+                if (trialLimitReached(this.TotalRecordCount))
                     return "the trial version holds at most " + TrialManagerServiceFactory.TrialItemLimit + " records of each kind.";
                 entity.AddNew();
                 // A number from the file is kept; without one the record is numbered automatically.
@@ -171,6 +171,9 @@ namespace AssetManager.Import
                 return known[value];
             if (!this.canAddMissing(field))
                 return null;
+            // Vendors added for assets count towards the trial limit like any other vendor.
+            if (field.SourceTable == "Vendors" && trialLimitReached(Vendors.TotalRecordCount))
+                throw new InvalidOperationException("the vendor '" + value + "' is not in the database, and the trial version holds at most " + TrialManagerServiceFactory.TrialItemLimit + " vendors.");
 
             BusinessEntity added = newSourceEntity(field.SourceTable);
             added.AddNew();
@@ -181,6 +184,12 @@ namespace AssetManager.Import
             int id = Convert.ToInt32(added.DefaultView.Table.Rows[0][field.SourceValueField]);
             known[value] = id;
             return id;
+        }
+
+        private static bool trialLimitReached(int recordCount)
+        {
+            return !new LicenseManagerFactory().GetLicenseManagerService().IsLicensed() &&
+                new TrialManagerServiceFactory().GetTrialManagerService().TrialLimitReached(recordCount);
         }
 
         private bool canAddMissing(DestinationFieldInfo field)
