@@ -1,22 +1,26 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
-using AssetManager.BLL;
+using Krypton.Toolkit;
+using MyGeneration.dOOdads;
+using TelreRo.Common;
 using TelreRo.Common.Forms.Controls;
 
 namespace AssetManager.Forms
 {
     /// <summary>
-    /// Pick-list search: lists the values of a combo box or a tree (types, locations, groups),
-    /// narrows them to the rows whose shown columns contain the typed text, and returns the ids of
-    /// the rows chosen. The first column added holds the id.
+    /// Finds a value for a pick list: the values (the combo box's own list, or the rows of a data
+    /// source) are shown in the added columns and narrowed by the text typed into the search box; the
+    /// IDs of the chosen rows are read back from the first added column.
     /// </summary>
-    public partial class SearchSelectionFieldValuesForm : ThreePanelForm
+    public partial class SearchSelectionFieldValuesForm : KryptonForm
     {
-        private DataView _view;
-        private string _idField;
-        private string _nameField;
+        private readonly List<DataGridViewColumn> addedColumns = new List<DataGridViewColumn>();
+        private DataView values;
+        private string sort = string.Empty;
 
         public SearchSelectionFieldValuesForm()
         {
@@ -24,139 +28,135 @@ namespace AssetManager.Forms
             HideEmptyRows = true;
         }
 
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         public string HeaderText
         {
-            get { return kryptonHeader1.Values.Heading; }
+            get { return headerSearch.Values.Heading; }
             set
             {
-                kryptonHeader1.Values.Heading = value;
+                headerSearch.Values.Heading = value;
                 Text = value;
             }
         }
 
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         public bool AutoGenerateColumns
         {
-            get { return dataGridViewValues.AutoGenerateColumns; }
-            set { dataGridViewValues.AutoGenerateColumns = value; }
+            get { return gridValues.AutoGenerateColumns; }
+            set { gridValues.AutoGenerateColumns = value; }
         }
 
         /// <summary>
-        /// Leaves out rows whose name is empty, such as the blank row of a pick list.
+        /// Leaves out the rows whose shown columns are all empty.
         /// </summary>
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         public bool HideEmptyRows { get; set; }
+
+        /// <summary>
+        /// The values to search are the rows of the combo box's list.
+        /// </summary>
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public KZComboBox ComboBoxSearchSource
+        {
+            set { setValues(((DataView)value.DataSource).Table); }
+        }
+
+        /// <summary>
+        /// The values to search are the rows of the loaded entity.
+        /// </summary>
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public BusinessEntity DataSource
+        {
+            set { setValues(value.DefaultView.Table); }
+        }
+
+        /// <summary>
+        /// The IDs (first added column) of the chosen rows; empty when none was chosen.
+        /// </summary>
+        public object[] SelectedIDs
+        {
+            get
+            {
+                if (addedColumns.Count == 0)
+                {
+                    return new object[0];
+                }
+                return gridValues.SelectedRows.Cast<DataGridViewRow>()
+                    .Select(row => ((DataRowView)row.DataBoundItem)[addedColumns[0].DataPropertyName])
+                    .ToArray();
+            }
+        }
 
         public void AddColumn(string fieldName, string headerText, bool visible)
         {
-            if (_idField == null)
+            var column = new DataGridViewTextBoxColumn
             {
-                _idField = fieldName;
-            }
-            else if (_nameField == null && visible)
-            {
-                _nameField = fieldName;
-            }
-            DataGridViewTextBoxColumn column = new DataGridViewTextBoxColumn();
-            column.Name = fieldName;
-            column.DataPropertyName = fieldName;
-            column.HeaderText = headerText;
-            column.Visible = visible;
-            column.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
-            dataGridViewValues.Columns.Add(column);
-        }
-
-        /// <summary>
-        /// Searches the values the combo box lists (a copy of its view, so the combo box keeps
-        /// its own order and rows).
-        /// </summary>
-        public KZComboBox ComboBoxSearchSource
-        {
-            set
-            {
-                DataView source = value.DataSource as DataView ?? (value.DataSource as DataTable)?.DefaultView;
-                setData(new DataView(source.Table));
-            }
-        }
-
-        public HierarchicalSelectionValues DataSource
-        {
-            set { setData(value.DefaultView); }
-        }
-
-        public void SortGrid(string fieldName)
-        {
-            _view.Sort = fieldName;
-        }
-
-        public void SortData(string sortExpression)
-        {
-            _view.Sort = sortExpression;
+                DataPropertyName = fieldName,
+                HeaderText = headerText,
+                Name = fieldName,
+                Visible = visible,
+                AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill
+            };
+            addedColumns.Add(column);
+            gridValues.Columns.Add(column);
         }
 
         public void HideColumn(string fieldName)
         {
-            dataGridViewValues.Columns[fieldName].Visible = false;
+            gridValues.Columns[fieldName].Visible = false;
         }
 
-        public int[] SelectedIDs
+        public void SortGrid(string fieldName)
         {
-            get
+            SortData("[" + fieldName + "]");
+        }
+
+        public void SortData(string sortExpression)
+        {
+            sort = sortExpression;
+            if (values != null)
             {
-                List<int> ids = new List<int>();
-                foreach (DataGridViewRow row in dataGridViewValues.SelectedRows)
-                {
-                    object id = ((DataRowView)row.DataBoundItem)[_idField];
-                    if (id != DBNull.Value)
-                    {
-                        ids.Add(Convert.ToInt32(id));
-                    }
-                }
-                return ids.ToArray();
+                values.Sort = sort;
             }
         }
 
-        private void setData(DataView view)
+        private void setValues(DataTable table)
         {
-            _view = view;
+            values = new DataView(table) { Sort = sort };
             applyFilter();
-            dataGridViewValues.DataSource = _view;
+            gridValues.DataSource = values;
         }
 
+        /// <summary>
+        /// A row stays when one of its shown columns holds the search text (and, with HideEmptyRows,
+        /// when one of them holds anything).
+        /// </summary>
         private void applyFilter()
         {
-            List<string> conditions = new List<string>();
-            if (HideEmptyRows && _nameField != null)
+            if (values == null)
             {
-                conditions.Add("ISNULL(CONVERT([" + _nameField + "], 'System.String'), '') <> ''");
+                return;
             }
-            string text = textBoxSearch.Text.Trim();
-            if (text.Length > 0)
+            string search = Utilities.EscapeSpecialCharactersFilter(textBoxSearch.Text.Trim());
+            var shown = addedColumns.Where(column => column.Visible).Select(column => "CONVERT([" + column.DataPropertyName + "], 'System.String')").ToList();
+            var conditions = new List<string>();
+            if (search.Length > 0)
             {
-                List<string> matches = new List<string>();
-                foreach (DataGridViewColumn column in dataGridViewValues.Columns)
-                {
-                    if (column.Visible && _view.Table.Columns.Contains(column.DataPropertyName))
-                    {
-                        matches.Add("CONVERT([" + column.DataPropertyName + "], 'System.String') LIKE '%"
-                            + TelreRo.Common.Utilities.EscapeSpecialCharactersFilter(text) + "%'");
-                    }
-                }
-                if (matches.Count > 0)
-                {
-                    conditions.Add("(" + string.Join(" OR ", matches) + ")");
-                }
+                conditions.Add("(" + string.Join(" OR ", shown.Select(column => column + " LIKE '%" + search + "%'")) + ")");
             }
-            _view.RowFilter = string.Join(" AND ", conditions);
+            if (HideEmptyRows && shown.Count > 0)
+            {
+                conditions.Add("(" + string.Join(" OR ", shown.Select(column => "ISNULL(" + column + ", '') <> ''")) + ")");
+            }
+            values.RowFilter = string.Join(" AND ", conditions);
         }
 
         private void textBoxSearch_TextChanged(object sender, EventArgs e)
         {
-            if (_view != null)
-            {
-                applyFilter();
-            }
+            applyFilter();
         }
 
-        private void dataGridViewValues_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        private void gridValues_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             if (e.RowIndex >= 0)
             {
