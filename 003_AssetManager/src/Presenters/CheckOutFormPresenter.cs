@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using AssetManager.BLL;
+using AssetManager.Printing;
 using TelreRo.Common;
 using TelreRo.Common.Forms;
 
@@ -26,8 +28,23 @@ namespace AssetManager.Presenters
 
         public CheckOutForm CheckOutForm { get; private set; }
 
+        /// <summary>
+        /// Opens the form with the given assets listed; a given asset that is gone raises
+        /// MissingAssetException before the form opens.
+        /// </summary>
         public void OpenNew()
         {
+            List<Assets> assets = new List<Assets>();
+            foreach (int assetId in _assetIds)
+            {
+                Assets asset = new Assets();
+                if (!asset.LoadByPrimaryKey(assetId))
+                {
+                    throw new MissingAssetException("Missing asset " + assetId);
+                }
+                assets.Add(asset);
+            }
+
             CheckOutForm = new CheckOutForm();
             CheckOutForm.BadgeEntered += checkOutForm_BadgeEntered;
             CheckOutForm.AssetEntered += checkOutForm_AssetEntered;
@@ -40,13 +57,8 @@ namespace AssetManager.Presenters
             CheckOutForm.StatusSelection.DataSource = statuses.DefaultView;
             CheckOutForm.StatusSelection.SelectedValue = AppSettings.Default.DefaultCheckOutStatus;
 
-            foreach (int assetId in _assetIds)
+            foreach (Assets asset in assets)
             {
-                Assets asset = new Assets();
-                if (!asset.LoadByPrimaryKey(assetId))
-                {
-                    throw new MissingAssetException("Missing asset " + assetId);
-                }
                 CheckOutForm.AddAsset(asset.AssetID, asset.AssetBarcode, asset.AssetName);
             }
             CheckOutForm.Show();
@@ -124,6 +136,8 @@ namespace AssetManager.Presenters
             object status = CheckOutForm.StatusSelection.SelectedValue;
             DateTime? dueDate = CheckOutForm.DueDate;
             DateTime now = DateTime.Now;
+            string comments = CheckOutForm.Comments;
+            List<string> receiptLines = new List<string>();
 
             foreach (int assetId in CheckOutForm.AssetIDs)
             {
@@ -148,16 +162,26 @@ namespace AssetManager.Presenters
                 history.DateCreated = now;
                 history.EntryType = "CheckOut";
                 history.Description = "Check out of asset number: " + asset.AssetBarcode + " (" + asset.AssetName + ").";
-                history.Comments = CheckOutForm.Comments;
+                history.Comments = comments;
 
                 asset.Save(false);
                 history.Save(false);
 
+                receiptLines.Add(asset.AssetBarcode + "  " + asset.AssetName + (dueDate.HasValue ? "  (due " + dueDate.Value.ToShortDateString() + ")" : string.Empty));
                 CheckOutComplete?.Invoke(assetId, EventArgs.Empty);
             }
 
             AppSettings.Default.PrintCheckOutReceipt = CheckOutForm.PrintCheckOutReceipt;
             CheckOutForm.Close();
+            if (AppSettings.Default.PrintCheckOutReceipt && receiptLines.Count > 0)
+            {
+                Personnel custodian = new Personnel();
+                custodian.LoadByPrimaryKey(custodianId);
+                using (CheckInOutReceiptDocument receipt = new CheckInOutReceiptDocument("Check Out Receipt", custodian.LongDisplayName, "Assets Checked Out:", receiptLines, comments))
+                {
+                    receipt.ShowPreview();
+                }
+            }
         }
     }
 }
