@@ -158,5 +158,29 @@ namespace AssetManager.Tests
 				Assert.Equal(chosen, form.Controls.Find("comboBoxLabelTemplate", true)[0].Text);
 			}
 		}
+		[Fact]
+		public void RowCountIsReportedAgainAfterASearchFilter()
+		{
+			int laptops = AddFolder(FolderType.Type, "Laptops").Id;
+			int office = AddFolder(FolderType.Location, "Office").Id;
+			AddAsset("Laptop A", laptops, office);
+			AddAsset("Laptop B", laptops, office);
+			using var form = new Form();
+			var view = new AssetsView { Dock = DockStyle.Fill };
+			form.Controls.Add(view);
+			form.Show();
+			view.Grid.GridId = 1;
+			view.Grid.SetColumns();
+			var rows = new BindingSource(new AssetsListViewManager().GetGridViewData(), null);
+			view.Grid.DataSource = rows;
+			int reported = -1;
+			view.Grid.RowCountChanged += (sender, e) => reported = (int)sender;
+
+			rows.Filter = "ASSETNAME LIKE '%B%'";
+			Application.DoEvents();
+			Application.RaiseIdle(System.EventArgs.Empty);
+
+			Assert.Equal(1, reported);
+		}
 	}
 }

@@ -14,6 +14,10 @@ namespace AssetManager.UserControls
 	public class GridBase : UserControl
 	{
 		public SaveFileDialog SaveFileDialog;
+		/// <summary>
+		/// The row count last reported by <see cref="RowCountChanged"/>.
+		/// </summary>
+		private int reportedRowCount;
 
 		private System.ComponentModel.IContainer components;
 		private System.Windows.Forms.ToolStripMenuItem newItemToolStripMenuItem;
@@ -548,18 +552,28 @@ namespace AssetManager.UserControls
 			copyToNewToolStripMenuItem.Enabled = ((DataGridView)this.GridView).SelectedRows.Count > 0;
 			// The hint shows only when the grid has no rows at all.
 			this.DisplayZeroItemsMessage = (((DataGridView)this.GridView).Rows.Count == 0);
+			// Under Mono a reset of the bound list (a new filter or sort) removes the rows with an
+			// event but binds them again without one, so a count that changed unseen is reported
+			// here.
+			if (((DataGridView)this.GridView).RowCount != reportedRowCount)
+			{
+				reportedRowCount = ((DataGridView)this.GridView).RowCount;
+				this.RowCountChanged?.Invoke(reportedRowCount, e);
+			}
 		}
 
 		private void GridView_RowsRemoved(object sender, DataGridViewRowsRemovedEventArgs e)
 		{
 			// The current RowCount is passed as the sender, boxed as an int, so handlers read the
 			// count from sender.
-			this.RowCountChanged?.Invoke(((DataGridView)this.GridView).RowCount, e);
+			reportedRowCount = ((DataGridView)this.GridView).RowCount;
+			this.RowCountChanged?.Invoke(reportedRowCount, e);
 		}
 
 		private void GridView_RowsAdded(object sender, DataGridViewRowsAddedEventArgs e)
 		{
-			this.RowCountChanged?.Invoke(((DataGridView)this.GridView).RowCount, e);
+			reportedRowCount = ((DataGridView)this.GridView).RowCount;
+			this.RowCountChanged?.Invoke(reportedRowCount, e);
 		}
 		#endregion
 
