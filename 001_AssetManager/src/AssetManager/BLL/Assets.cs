@@ -9,7 +9,7 @@ namespace AssetManager.BLL
 	/// Asset business object: keeps asset numbers unique, can generate them, and blocks saves for
 	/// read-only users.
 	/// </summary>
-	public class Assets : DAL._Assets
+	public class Assets : DAL._Assets, global::BLL.Entities.IAssetsEntity
 	{
 		private bool setDefaultsWhenGroupChanges = true;
 
@@ -271,6 +271,28 @@ namespace AssetManager.BLL
 					return person;
 				}
 				return null;
+			}
+		}
+
+		/// <summary>
+		/// The custodian with only the columns of the display name and number, so the notes are
+		/// not read; null when the asset has none or the person is gone.
+		/// </summary>
+		public Personnel CustodianForDisplayNameOnly
+		{
+			get
+			{
+				if (this.IsColumnNull("Custodian_Personnel_ID"))
+				{
+					return null;
+				}
+				Personnel person = new Personnel();
+				person.Query.AddResultColumn(Personnel.ColumnNames.PersonnelID);
+				person.Query.AddResultColumn(Personnel.ColumnNames.FirstName);
+				person.Query.AddResultColumn(Personnel.ColumnNames.LastName);
+				person.Query.AddResultColumn(Personnel.ColumnNames.PersonnelBarcode);
+				person.Where.PersonnelID.Value = this.Custodian_Personnel_ID;
+				return person.Query.Load() ? person : null;
 			}
 		}
 
@@ -581,10 +603,17 @@ namespace AssetManager.BLL
 			}
 		}
 		
+		/// <summary>
+		/// A missing recovery period reads as 5, as in the asset view's depreciation inputs.
+		/// </summary>
 		public override decimal RECOVERYPERIOD
 		{
 			get
 			{
+				if (this.IsColumnNull("RECOVERYPERIOD"))
+				{
+					return 5;
+				}
 				return base.RECOVERYPERIOD;
 			}
 			set
