@@ -182,5 +182,24 @@ namespace AssetManager.Tests
 
 			Assert.Equal(1, reported);
 		}
+		[Fact]
+		public void ANewTypeOrLocationCanGoAtTheTopOfItsTree()
+		{
+			AddFolder(FolderType.Type, "Computers");
+			AddFolder(FolderType.Location, "Building");
+			using var typeForm = new AssetType(new AssetGroup());
+			using var locationForm = new Location(new AssetLocation());
+			typeForm.Show();
+			locationForm.Show();
+			((TextBox)typeForm.Controls.Find("textBoxAssetType", true)[0]).Text = "Laptops";
+			locationForm.LocationText = "Office";
+
+			Application.RaiseIdle(System.EventArgs.Empty);
+
+			Assert.True(typeForm.Controls.Find("buttonOk", true)[0].Enabled);
+			Assert.True(locationForm.Controls.Find("buttonOk", true)[0].Enabled);
+			Assert.Equal(0, typeForm.AssetGroup.ParentAssetGroup_ID);
+			Assert.Equal(0, locationForm.AssetLocation.ParentLocation_ID);
+		}
 	}
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using AssetManager.Forms.Controls;
+using AssetManager.Services.DialogServices;
 using BLL.Entities;
 using TelreRo.Common.Forms;
 
@@ -49,6 +50,7 @@ namespace AssetManager.UserControls
 			InitializeComponent();
 
 			treeViewAssetTypes.FolderType = FolderType.Type;
+			treeViewAssetTypes.DialogService = new AssetGroupDialogService();
 			treeViewAssetTypes.NewItemMenuText = "New Asset Type...";
 			treeViewAssetTypes.EditItemMenuText = "Edit...";
 			treeViewAssetTypes.RenameItemMenuText = "Rename";
@@ -56,6 +58,7 @@ namespace AssetManager.UserControls
 			treeViewAssetTypes.Nodes[0].Tag = 0;
 
 			treeViewLocations.FolderType = FolderType.Location;
+			treeViewLocations.DialogService = new AssetLocationDialogService();
 			treeViewLocations.NewItemMenuText = "New Location...";
 			treeViewLocations.EditItemMenuText = "Edit...";
 			treeViewLocations.RenameItemMenuText = "Rename";
