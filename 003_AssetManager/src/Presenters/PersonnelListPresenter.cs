@@ -247,6 +247,14 @@ namespace AssetManager.Presenters
             // The key column is named here in upper case but as "PersonnelID" in the barcode
             // handler; both reach the same helper.
             int[] rowsAffected = AMUtilities.ConvertDataGridViewSelectedRowCollectionToIntArray((DataGridViewSelectedRowCollection)sender, "PERSONNELID");
+            // Copies are new personnel, so the trial limit applies to them as to a new person.
+            var trialManagerService = new TrialManagerServiceFactory().GetTrialManagerService();
+            if (!new LicenseManagerFactory().GetLicenseManagerService().IsLicensed() &&
+                trialManagerService.TrialLimitReached(AssetManager.BLL.Personnel.TotalRecordCount + rowsAffected.Length - 1))
+            {
+                trialManagerService.ShowTrialForm();
+                return;
+            }
             CopyRecords(rowsAffected, 1, false, false);
         }
         
@@ -320,7 +328,7 @@ namespace AssetManager.Presenters
                         if (AppSettings.Default.DefaultBarcodePrinterName != String.Empty)
                             barcodeReport.PrinterName = AppSettings.Default.DefaultBarcodePrinterName;
                         barcodeReport.Landscape = AppSettings.Default.DefaultLandscapeLabel;
-                        barcodeReport.PaperKind = AppSettings.Default.DefaultBarcodePaperKind;
+                        barcodeReport.PaperKind = (DevExpress.Drawing.Printing.DXPaperKind)AppSettings.Default.DefaultBarcodePaperKind;
                         
                         // Paper name and page size are copied only for custom paper; standard
                         // paper kinds already set their own size.
