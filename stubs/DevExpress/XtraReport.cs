@@ -32,7 +32,13 @@ namespace DevExpress.XtraReports.UI
 		/// <summary>The paper's height, in portrait; set with PaperKind unless that is Custom.</summary>
 		public int PageHeight { get; set; } = 1100;
 
+		/// <summary>The report's data: a DataTable, DataView or DataSet (with DataMember naming the table).</summary>
+		public object DataSource { get; set; }
+
 		public string DataMember { get; set; } = string.Empty;
+
+		/// <summary>The page margins, inside which the report lays out its content.</summary>
+		public Margins Margins { get; set; } = new Margins(100, 100, 100, 100);
 
 		/// <summary>Choosing a standard paper sets the page size to it; Custom keeps the size set.</summary>
 		public DXPaperKind PaperKind
@@ -41,7 +47,7 @@ namespace DevExpress.XtraReports.UI
 			set
 			{
 				this.paperKind = value;
-				Size size = PaperSize(value);
+				Size size = PageSizeInfo.GetPageSize(value);
 				if (!size.IsEmpty)
 				{
 					this.PageWidth = size.Width;
@@ -116,18 +122,6 @@ namespace DevExpress.XtraReports.UI
 				}
 			}
 			return images;
-		}
-
-		private static Size PaperSize(DXPaperKind kind)
-		{
-			switch (kind)
-			{
-				case DXPaperKind.Letter: return new Size(850, 1100);
-				case DXPaperKind.Legal: return new Size(850, 1400);
-				case DXPaperKind.A4: return new Size(827, 1169);
-				case DXPaperKind.A5: return new Size(583, 827);
-				default: return Size.Empty;
-			}
 		}
 	}
 
