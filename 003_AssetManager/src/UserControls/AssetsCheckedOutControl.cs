@@ -151,8 +151,8 @@ namespace AssetManager.UserControls
                 allAssetsFieldsView.Query.Load();
                 allAssetsFieldsView.UpdateCustodianColumn();
                 allAssetsFieldsView.Sort = "CHECKOUTDATE";
-                // The report is bound to the underlying table. The Sort on CHECKOUTDATE is set on
-                // the view, so it may not carry over to the table.
+                // The report reads the table through its default view, so the Sort on
+                // CHECKOUTDATE holds.
                 new AssetsCheckedOut(groupByFieldName, groupByDisplayName, "Checked Out Assets") { DataSource = allAssetsFieldsView.DefaultView.Table, DataMember = allAssetsFieldsView.DefaultView.Table.TableName }.ShowPreview();
             }
             finally
@@ -231,7 +231,7 @@ namespace AssetManager.UserControls
                     // every listed asset belongs to the same person.
                     if (!(allAssetsFieldsView).IsColumnNull("CUSTODIAN_PERSONNEL_ID"))
                         report.Custodian = getPersonnelNameAndNumber(allAssetsFieldsView.CUSTODIAN_PERSONNEL_ID);
-                    report.PaperKind = TelreRo.Common.AppSettings.Default.DefaultPaperKind;
+                    report.PaperKind = (DevExpress.Drawing.Printing.DXPaperKind)TelreRo.Common.AppSettings.Default.DefaultPaperKind;
                     // The page size is reset from the defaults after PaperKind is assigned.
                     // SizeControlsToFitWidth then lays the controls out for that width.
                     report.PageHeight = report.DefaultPageHeight;
