@@ -14,9 +14,9 @@ namespace AssetManager.Reports
             this.Columns.Add(new ReportColumn("ASSETBARCODE", "Asset Number", 1.2f));
             this.Columns.Add(new ReportColumn("ASSETNAME", "Asset Name", 2f));
             this.Columns.Add(new ReportColumn("SERIALNUMBER", "Serial Number", 1.3f));
-            this.Columns.Add(new ReportColumn("CUSTODIAN", "Custodian", 1.6f));
-            this.Columns.Add(new ReportColumn("CHECKOUTDATE", "Checked Out", 1f));
-            this.Columns.Add(new ReportColumn("DUEDATE", "Due Date", 1f));
+            this.Columns.Add(new ReportColumn("CUSTODIAN", "Custodian", 1.5f));
+            this.Columns.Add(new ReportColumn("CHECKOUTDATE", "Checked Out", 1.1f));
+            this.Columns.Add(new ReportColumn("DUEDATE", "Due Date", 1.1f));
             this.SizeControlsToFitWidth();
         }
     }

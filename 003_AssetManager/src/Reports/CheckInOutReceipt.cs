@@ -45,15 +45,24 @@ namespace AssetManager.Reports
             if (!string.IsNullOrWhiteSpace(this.Comments))
             {
                 yield return new ReportLine(ReportLineKind.Heading, "Comments:");
-                yield return new ReportLine(ReportLineKind.Text, this.Comments.Trim());
+                foreach (ReportLine line in Paragraphs(this.Comments))
+                    yield return line;
             }
             if (!string.IsNullOrWhiteSpace(this.LoanAgreementText))
             {
                 yield return new ReportLine(ReportLineKind.Heading, "Loan Agreement:");
-                yield return new ReportLine(ReportLineKind.Text, this.LoanAgreementText.Trim());
+                foreach (ReportLine line in Paragraphs(this.LoanAgreementText))
+                    yield return line;
             }
-            yield return new ReportLine(ReportLineKind.Text, Environment.NewLine);
+            yield return new ReportLine(ReportLineKind.Text, string.Empty);
             yield return new ReportLine(ReportLineKind.Signature, "Signature: ______________________________     Date: ______________");
+        }
+
+        /// <summary>A text line for each paragraph, so a long text runs on over the pages.</summary>
+        private static IEnumerable<ReportLine> Paragraphs(string text)
+        {
+            foreach (string paragraph in text.Trim().Replace("\r\n", "\n").Split('\n'))
+                yield return new ReportLine(ReportLineKind.Text, paragraph);
         }
     }
 }

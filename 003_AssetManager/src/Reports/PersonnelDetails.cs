@@ -33,7 +33,7 @@ namespace AssetManager.Reports
 
         protected override ReportLine GetDetailLine(DataRowView row)
         {
-            var texts = new List<string> { GetText(row, "DISPLAYNAMEANDNUMBER") };
+            var texts = new List<string> { GetText(row, "DISPLAYNAME") };
             for (int i = 0; i < Fields.GetLength(0); i++)
             {
                 texts.Add(Fields[i, 1] + ":");

@@ -120,83 +120,77 @@ namespace TelreRo.Common
 
         /// <summary>
         /// Places the report's lines on the pages. The groups follow in ascending order of their
-        /// value, the rows of a group in the order of the data. A group header stays with the first
-        /// row of its group, and a table continued on a new page repeats its column headings.
+        /// value, the rows of a group in the order of the data. Headings, group headers and column
+        /// headings stay on the page of the line after them, and a table continued on a new page
+        /// repeats its column headings.
         /// </summary>
         public List<ReportLine> LayOut()
         {
-            var lines = new List<ReportLine>();
-            float bottom = this.PageSize.Height - this.Margins.Bottom - FooterHeight;
-            int page = 0;
-            float top = this.Margins.Top;
+            var sequence = new List<ReportLine> { new ReportLine(ReportLineKind.Title, this.Title) };
+            sequence.AddRange(this.GetHeaderLines());
             var headings = new ReportLine(ReportLineKind.ColumnHeader, this.Columns.Select(column => column.Caption).ToArray());
+            bool grouped = !string.IsNullOrEmpty(this.GroupByField);
+            foreach (var group in this.GetRows().GroupBy(row => grouped ? GetText(row, this.GroupByField) : string.Empty)
+                                                .OrderBy(group => group.Key, StringComparer.CurrentCultureIgnoreCase))
+            {
+                bool first = true;
+                foreach (DataRowView row in group)
+                {
+                    ReportLine detail = this.GetDetailLine(row);
+                    if (first && grouped)
+                        sequence.Add(new ReportLine(ReportLineKind.GroupHeader, this.GroupByDisplayName + ": " + group.Key));
+                    if (first && detail.Kind == ReportLineKind.Row)
+                        sequence.Add(headings.Copy());
+                    sequence.Add(detail);
+                    first = false;
+                }
+            }
+            sequence.AddRange(this.GetFooterLines());
 
             using (var bitmap = new Bitmap(1, 1))
             using (Graphics graphics = Graphics.FromImage(bitmap))
             {
-                Action<ReportLine> place = line =>
-                {
-                    line.Page = page;
-                    line.Top = top;
-                    top += line.Height;
-                    lines.Add(line);
-                };
-                Func<float, bool> fits = height => top + height <= bottom || top == this.Margins.Top;
-                Action newPage = () => { page++; top = this.Margins.Top; };
+                sequence.ForEach(line => this.Measure(graphics, line));
+            }
 
-                var start = new List<ReportLine> { new ReportLine(ReportLineKind.Title, this.Title) };
-                start.AddRange(this.GetHeaderLines());
-                foreach (ReportLine line in start)
+            var lines = new List<ReportLine>();
+            float bottom = this.PageSize.Height - this.Margins.Bottom - FooterHeight;
+            float top = this.Margins.Top;
+            int page = 0;
+            ReportLine tableHeadings = null;
+            Action<ReportLine> place = line =>
+            {
+                line.Page = page;
+                line.Top = top;
+                top += line.Height;
+                lines.Add(line);
+            };
+            for (int i = 0; i < sequence.Count; i++)
+            {
+                ReportLine line = sequence[i];
+                float height = line.Height;
+                for (int next = i; next + 1 < sequence.Count && KeepsWithNext(sequence[next]); next++)
+                    height += sequence[next + 1].Height;
+                if (top + height > bottom && top > this.Margins.Top)
                 {
-                    this.Measure(graphics, line);
-                    if (!fits(line.Height))
-                        newPage();
-                    place(line);
+                    page++;
+                    top = this.Margins.Top;
+                    if (line.Kind == ReportLineKind.Row && tableHeadings != null)
+                        place(tableHeadings.Copy());
                 }
-
-                bool grouped = !string.IsNullOrEmpty(this.GroupByField);
-                foreach (var group in this.GetRows().GroupBy(row => grouped ? GetText(row, this.GroupByField) : string.Empty)
-                                                    .OrderBy(group => group.Key, StringComparer.CurrentCultureIgnoreCase))
-                {
-                    bool first = true;
-                    bool table = false;
-                    foreach (DataRowView row in group)
-                    {
-                        ReportLine detail = this.GetDetailLine(row);
-                        this.Measure(graphics, detail);
-                        var before = new List<ReportLine>();
-                        if (first)
-                        {
-                            if (grouped)
-                                before.Add(new ReportLine(ReportLineKind.GroupHeader, this.GroupByDisplayName + ": " + group.Key));
-                            table = detail.Kind == ReportLineKind.Row;
-                            if (table)
-                                before.Add(headings.Copy());
-                        }
-                        else if (table && !fits(detail.Height))
-                        {
-                            newPage();
-                            before.Add(headings.Copy());
-                        }
-                        before.ForEach(line => this.Measure(graphics, line));
-                        if (!fits(before.Sum(line => line.Height) + detail.Height))
-                            newPage();
-                        before.ForEach(place);
-                        place(detail);
-                        first = false;
-                    }
-                }
-
-                foreach (ReportLine line in this.GetFooterLines())
-                {
-                    this.Measure(graphics, line);
-                    if (!fits(line.Height))
-                        newPage();
-                    place(line);
-                }
+                if (line.Kind == ReportLineKind.ColumnHeader)
+                    tableHeadings = line;
+                else if (line.Kind != ReportLineKind.Row)
+                    tableHeadings = null;
+                place(line);
             }
 
             return lines;
+        }
+
+        private static bool KeepsWithNext(ReportLine line)
+        {
+            return line.Kind == ReportLineKind.Heading || line.Kind == ReportLineKind.GroupHeader || line.Kind == ReportLineKind.ColumnHeader;
         }
 
         protected override int GetPageCount()
@@ -237,7 +231,9 @@ namespace TelreRo.Common
 
         private float TextHeight(Graphics graphics, string text, Font font, float width)
         {
-            return graphics.MeasureString(string.IsNullOrEmpty(text) ? " " : text, font, (int)Math.Max(1, width - 2 * Padding)).Height;
+            // Measured a little narrower than drawn, so text that fits on the measuring graphics
+            // also fits on a scaled page image.
+            return graphics.MeasureString(string.IsNullOrEmpty(text) ? " " : text, font, (int)Math.Max(1, width - 3 * Padding)).Height;
         }
 
         /// <summary>Sets the line's height from its texts wrapped in their widths.</summary>
@@ -262,14 +258,15 @@ namespace TelreRo.Common
                     height = this.TextHeight(graphics, line.Texts[0], font, this.ContentWidth);
                     break;
             }
-            line.Height = height + 2 * Padding + (line.Kind == ReportLineKind.Title || line.Kind == ReportLineKind.GroupHeader ? 3 * Padding : 0);
+            line.Height = height + 2 * Padding + (line.Kind == ReportLineKind.Title || line.Kind == ReportLineKind.GroupHeader || line.Kind == ReportLineKind.Heading ? 3 * Padding : 0);
         }
 
         private void Draw(Graphics graphics, ReportLine line)
         {
             Font font = this.GetFont(line);
             float left = this.Margins.Left;
-            float top = line.Top + Padding;
+            // A heading's extra space is above it, that of the title and a group header below them.
+            float top = line.Top + (line.Kind == ReportLineKind.Heading ? 4 * Padding : Padding);
             switch (line.Kind)
             {
                 case ReportLineKind.Row:
@@ -370,7 +367,7 @@ namespace TelreRo.Common
 
         public ReportLine Copy()
         {
-            return new ReportLine(this.Kind, this.Texts) { Picture = this.Picture };
+            return new ReportLine(this.Kind, this.Texts) { Picture = this.Picture, Height = this.Height };
         }
     }
 }
