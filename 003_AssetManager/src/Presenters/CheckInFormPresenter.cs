@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using AssetManager.BLL;
-using AssetManager.Printing;
 using TelreRo.Common;
 
 namespace AssetManager.Presenters
@@ -95,7 +94,7 @@ namespace AssetManager.Presenters
             object location = CheckInForm.LocationSelection.SelectedValue;
             int[] assetIds = CheckInForm.AssetIDs;
             string comments = CheckInForm.Comments;
-            List<string> receiptLines = new List<string>();
+            List<int> receiptAssetIds = new List<int>();
             List<string> custodians = new List<string>();
 
             foreach (int assetId in assetIds)
@@ -137,18 +136,15 @@ namespace AssetManager.Presenters
                 asset.Save(false);
                 history.Save(false);
 
-                receiptLines.Add(asset.AssetBarcode + "  " + asset.AssetName);
+                receiptAssetIds.Add(assetId);
                 CheckInComplete?.Invoke(assetId, EventArgs.Empty);
             }
 
             AppSettings.Default.PrintCheckInReceipt = CheckInForm.PrintCheckInReceipt;
             CheckInForm.Close();
-            if (AppSettings.Default.PrintCheckInReceipt && receiptLines.Count > 0)
+            if (AppSettings.Default.PrintCheckInReceipt && receiptAssetIds.Count > 0)
             {
-                using (CheckInOutReceiptDocument receipt = new CheckInOutReceiptDocument("Check In Receipt", string.Join(", ", custodians), "Assets Checked In:", receiptLines, comments))
-                {
-                    receipt.ShowPreview();
-                }
+                CheckOutFormPresenter.ShowReceipt("Check In Receipt", "Assets Checked In:", string.Join(", ", custodians), receiptAssetIds, comments);
             }
         }
     }

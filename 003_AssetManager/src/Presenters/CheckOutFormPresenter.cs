@@ -1,7 +1,10 @@
 using System;
 using System.Collections.Generic;
 using AssetManager.BLL;
-using AssetManager.Printing;
+using AssetManager.Reports;
+using DevExpress.Drawing.Printing;
+using DevExpress.XtraReports.UI;
+using MyGeneration.dOOdads;
 using TelreRo.Common;
 using TelreRo.Common.Forms;
 
@@ -137,7 +140,7 @@ namespace AssetManager.Presenters
             DateTime? dueDate = CheckOutForm.DueDate;
             DateTime now = DateTime.Now;
             string comments = CheckOutForm.Comments;
-            List<string> receiptLines = new List<string>();
+            List<int> receiptAssetIds = new List<int>();
 
             foreach (int assetId in CheckOutForm.AssetIDs)
             {
@@ -167,21 +170,42 @@ namespace AssetManager.Presenters
                 asset.Save(false);
                 history.Save(false);
 
-                receiptLines.Add(asset.AssetBarcode + "  " + asset.AssetName + (dueDate.HasValue ? "  (due " + dueDate.Value.ToShortDateString() + ")" : string.Empty));
+                receiptAssetIds.Add(assetId);
                 CheckOutComplete?.Invoke(assetId, EventArgs.Empty);
             }
 
             AppSettings.Default.PrintCheckOutReceipt = CheckOutForm.PrintCheckOutReceipt;
             CheckOutForm.Close();
-            if (AppSettings.Default.PrintCheckOutReceipt && receiptLines.Count > 0)
+            if (AppSettings.Default.PrintCheckOutReceipt && receiptAssetIds.Count > 0)
             {
                 Personnel custodian = new Personnel();
                 custodian.LoadByPrimaryKey(custodianId);
-                using (CheckInOutReceiptDocument receipt = new CheckInOutReceiptDocument("Check Out Receipt", custodian.LongDisplayName, "Assets Checked Out:", receiptLines, comments))
-                {
-                    receipt.ShowPreview();
-                }
+                ShowReceipt("Check Out Receipt", "Assets Checked Out:", custodian.LongDisplayName, receiptAssetIds, comments);
             }
+        }
+
+        /// <summary>
+        /// Previews the receipt of the assets on the default paper: the custodian, the assets
+        /// and the comments.
+        /// </summary>
+        internal static void ShowReceipt(string title, string listHeading, string custodian, List<int> assetIds, string comments)
+        {
+            AllAssetsFieldsView assets = new AllAssetsFieldsView();
+            foreach (int assetId in assetIds)
+            {
+                WhereParameter assetIDParameter = assets.Where.TearOff.ASSETID;
+                assetIDParameter.Value = assetId;
+                assetIDParameter.Operator = WhereParameter.Operand.Equal;
+                assetIDParameter.Conjuction = WhereParameter.Conj.Or;
+            }
+            assets.Query.Load();
+            CheckInOutReceipt receipt = new CheckInOutReceipt("Custodian", title, listHeading);
+            receipt.DataSource = assets.DefaultView.Table;
+            receipt.Custodian = custodian;
+            receipt.Comments = comments;
+            receipt.PaperKind = (DXPaperKind)AppSettings.Default.DefaultPaperKind;
+            receipt.SizeControlsToFitWidth();
+            receipt.ShowPreview();
         }
     }
 }
