@@ -18,10 +18,10 @@ namespace TelreRo.Common
     public abstract class TelreRoReport : XtraReport
     {
         // World-unit fonts keep their size (1/100 inch) on the preview's page images and on the printer.
-        protected static readonly Font TitleFont = new Font(FontFamily.GenericSansSerif, 24f, FontStyle.Bold, GraphicsUnit.World);
-        protected static readonly Font HeadingFont = new Font(FontFamily.GenericSansSerif, 15f, FontStyle.Bold, GraphicsUnit.World);
-        protected static readonly Font BodyFont = new Font(FontFamily.GenericSansSerif, 13f, FontStyle.Regular, GraphicsUnit.World);
-        protected static readonly Font BoldFont = new Font(FontFamily.GenericSansSerif, 13f, FontStyle.Bold, GraphicsUnit.World);
+        private static readonly Font TitleFont = new Font(FontFamily.GenericSansSerif, 24f, FontStyle.Bold, GraphicsUnit.World);
+        private static readonly Font HeadingFont = new Font(FontFamily.GenericSansSerif, 15f, FontStyle.Bold, GraphicsUnit.World);
+        private static readonly Font BodyFont = new Font(FontFamily.GenericSansSerif, 13f, FontStyle.Regular, GraphicsUnit.World);
+        private static readonly Font BoldFont = new Font(FontFamily.GenericSansSerif, 13f, FontStyle.Bold, GraphicsUnit.World);
 
         private const float Padding = 4f;
         private const float FooterHeight = 30f;
@@ -38,11 +38,11 @@ namespace TelreRo.Common
             this.GroupByDisplayName = groupByDisplayName;
         }
 
-        protected string Title { get; }
+        private string Title { get; }
 
-        protected string GroupByField { get; }
+        private string GroupByField { get; }
 
-        protected string GroupByDisplayName { get; }
+        private string GroupByDisplayName { get; }
 
         /// <summary>The columns of the data rows when they are laid out as a table.</summary>
         protected List<ReportColumn> Columns { get; } = new List<ReportColumn>();
@@ -60,7 +60,7 @@ namespace TelreRo.Common
         }
 
         /// <summary>The width between the page margins.</summary>
-        protected float ContentWidth
+        private float ContentWidth
         {
             get { return this.PageSize.Width - this.Margins.Left - this.Margins.Right; }
         }
@@ -79,7 +79,7 @@ namespace TelreRo.Common
         /// The rows of the data source. A table is read through its default view, as a bound list
         /// is, so the view's sort and filter hold.
         /// </summary>
-        protected IEnumerable<DataRowView> GetRows()
+        private IEnumerable<DataRowView> GetRows()
         {
             DataView view = this.DataSource as DataView;
             if (this.DataSource is DataTable table)
