@@ -28,6 +28,7 @@ namespace AssetManager
 			this.tabPageReports = new System.Windows.Forms.TabPage();
 			this.assetsControl = new AssetManager.UserControls.AssetsView();
 			this.personnelControl = new AssetManager.UserControls.PersonnelView();
+			this.vendorsControl = new AssetManager.UserControls.VendorsView();
 			this.statusStrip1 = new System.Windows.Forms.StatusStrip();
 			this.toolStripStatusLabelRowCount = new System.Windows.Forms.ToolStripStatusLabel();
 			this.toolStripStatusLabelLoadTime = new System.Windows.Forms.ToolStripStatusLabel();
@@ -36,6 +37,7 @@ namespace AssetManager
 			this.tabControlMain.SuspendLayout();
 			this.tabPageAssets.SuspendLayout();
 			this.tabPagePersonnel.SuspendLayout();
+			this.tabPageVendors.SuspendLayout();
 			this.statusStrip1.SuspendLayout();
 			this.SuspendLayout();
 			// 
@@ -113,8 +115,14 @@ namespace AssetManager
 			// 
 			// tabPageVendors
 			// 
+			this.tabPageVendors.Controls.Add(this.vendorsControl);
 			this.tabPageVendors.Name = "tabPageVendors";
 			this.tabPageVendors.Text = "Vendors";
+			// 
+			// vendorsControl
+			// 
+			this.vendorsControl.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.vendorsControl.Name = "vendorsControl";
 			// 
 			// tabPageReports
 			// 
@@ -144,6 +152,7 @@ namespace AssetManager
 			this.Controls.Add(this.menuStripMain);
 			this.MainMenuStrip = this.menuStripMain;
 			this.Name = "MainForm";
+			this.Load += new System.EventHandler(this.MainForm_Load);
 			this.Shown += new System.EventHandler(this.MainForm_Shown);
 			this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.MainForm_FormClosing);
 			this.menuStripMain.ResumeLayout(false);
@@ -152,6 +161,7 @@ namespace AssetManager
 			this.tabControlMain.ResumeLayout(false);
 			this.tabPageAssets.ResumeLayout(false);
 			this.tabPagePersonnel.ResumeLayout(false);
+			this.tabPageVendors.ResumeLayout(false);
 			this.statusStrip1.ResumeLayout(false);
 			this.statusStrip1.PerformLayout();
 			this.ResumeLayout(false);
@@ -171,6 +181,7 @@ namespace AssetManager
 		private System.Windows.Forms.TabPage tabPageReports;
 		private AssetManager.UserControls.AssetsView assetsControl;
 		private AssetManager.UserControls.PersonnelView personnelControl;
+		private AssetManager.UserControls.VendorsView vendorsControl;
 		private System.Windows.Forms.StatusStrip statusStrip1;
 		private System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabelRowCount;
 		private System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabelLoadTime;

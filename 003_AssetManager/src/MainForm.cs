@@ -1,6 +1,8 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using AssetManager.Factories;
+using AssetManager.Presenters;
 using TelreRo.Common;
 
 namespace AssetManager
@@ -39,6 +41,15 @@ namespace AssetManager
 		public bool FormIsShown { get; private set; }
 
 		/// <summary>
+		/// The presenters of the assets, personnel and vendors tabs.
+		/// </summary>
+		public AssetListViewPresenter AssetListPresenter { get; private set; }
+
+		public PersonnelListPresenter PersonListPresenter { get; private set; }
+
+		public VendorListViewPresenter VendorListPresenter { get; private set; }
+
+		/// <summary>
 		/// Shows the row count of the current list and the seconds it took to load.
 		/// </summary>
 		public void SetStatusText(int rowCount, double loadTime)
@@ -55,6 +66,17 @@ namespace AssetManager
 		private void toolStripMenuItemHelpContents_Click(object sender, EventArgs e)
 		{
 			Program.OpenHelp(string.Empty);
+		}
+
+		/// <summary>
+		/// The list presenters find their views through Program.MainForm, which is set by now.
+		/// </summary>
+		private void MainForm_Load(object sender, EventArgs e)
+		{
+			AssetListPresenter = new AssetsListPresenterFactory().CreateNewAssetsListPresenter();
+			PersonListPresenter = new PersonnelListPresenterFactory().CreateNewPersonnelListPresenter();
+			VendorListPresenter = new VendorsListPresenterFactory().CreateNewVendorsListPresenter();
+			VendorListPresenter.RefreshData(this, EventArgs.Empty);
 		}
 
 		private void MainForm_Shown(object sender, EventArgs e)
