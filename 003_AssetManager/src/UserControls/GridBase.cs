@@ -554,8 +554,12 @@ namespace AssetManager.UserControls
 			this.DisplayZeroItemsMessage = (((DataGridView)this.GridView).Rows.Count == 0);
 			// Under Mono a reset of the bound list (a new filter or sort) removes the rows with an
 			// event but binds them again without one, so a count that changed unseen is reported
-			// here.
-			if (((DataGridView)this.GridView).RowCount != reportedRowCount)
+			// here. Only the grid on the selected tab reports; a hidden grid reports again once shown.
+			if (!this.Visible)
+			{
+				reportedRowCount = -1;
+			}
+			else if (((DataGridView)this.GridView).RowCount != reportedRowCount)
 			{
 				reportedRowCount = ((DataGridView)this.GridView).RowCount;
 				this.RowCountChanged?.Invoke(reportedRowCount, e);
