@@ -16,6 +16,13 @@ namespace AssetManager
 		private void InitializeComponent()
 		{
 			this.menuStripMain = new System.Windows.Forms.MenuStrip();
+			this.toolStripMenuItemFile = new System.Windows.Forms.ToolStripMenuItem();
+			this.toolStripMenuItemImport = new System.Windows.Forms.ToolStripMenuItem();
+			this.toolStripMenuItemImportAssets = new System.Windows.Forms.ToolStripMenuItem();
+			this.toolStripMenuItemImportPersonnel = new System.Windows.Forms.ToolStripMenuItem();
+			this.toolStripMenuItemImportVendors = new System.Windows.Forms.ToolStripMenuItem();
+			this.toolStripMenuItemScannerSetup = new System.Windows.Forms.ToolStripMenuItem();
+			this.toolStripTextBoxSearch = new System.Windows.Forms.ToolStripTextBox();
 			this.toolStripMenuItemTools = new System.Windows.Forms.ToolStripMenuItem();
 			this.toolStripMenuItemOverdueReminder = new System.Windows.Forms.ToolStripMenuItem();
 			this.toolStripMenuItemHelp = new System.Windows.Forms.ToolStripMenuItem();
@@ -44,16 +51,62 @@ namespace AssetManager
 			// menuStripMain
 			// 
 			this.menuStripMain.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+			this.toolStripMenuItemFile,
 			this.toolStripMenuItemTools,
-			this.toolStripMenuItemHelp});
+			this.toolStripMenuItemHelp,
+			this.toolStripTextBoxSearch});
 			this.menuStripMain.Name = "menuStripMain";
+			// 
+			// toolStripMenuItemFile
+			// 
+			this.toolStripMenuItemFile.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+			this.toolStripMenuItemImport});
+			this.toolStripMenuItemFile.Name = "toolStripMenuItemFile";
+			this.toolStripMenuItemFile.Text = "&File";
+			// 
+			// toolStripMenuItemImport
+			// 
+			this.toolStripMenuItemImport.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+			this.toolStripMenuItemImportAssets,
+			this.toolStripMenuItemImportPersonnel,
+			this.toolStripMenuItemImportVendors});
+			this.toolStripMenuItemImport.Name = "toolStripMenuItemImport";
+			this.toolStripMenuItemImport.Text = "&Import";
+			// 
+			// toolStripMenuItemImportAssets
+			// 
+			this.toolStripMenuItemImportAssets.Name = "toolStripMenuItemImportAssets";
+			this.toolStripMenuItemImportAssets.Tag = "Assets";
+			this.toolStripMenuItemImportAssets.Text = "&Assets...";
+			this.toolStripMenuItemImportAssets.Click += new System.EventHandler(this.toolStripMenuItemImport_Click);
+			// 
+			// toolStripMenuItemImportPersonnel
+			// 
+			this.toolStripMenuItemImportPersonnel.Name = "toolStripMenuItemImportPersonnel";
+			this.toolStripMenuItemImportPersonnel.Tag = "Personnel";
+			this.toolStripMenuItemImportPersonnel.Text = "&Personnel...";
+			this.toolStripMenuItemImportPersonnel.Click += new System.EventHandler(this.toolStripMenuItemImport_Click);
+			// 
+			// toolStripMenuItemImportVendors
+			// 
+			this.toolStripMenuItemImportVendors.Name = "toolStripMenuItemImportVendors";
+			this.toolStripMenuItemImportVendors.Tag = "Vendors";
+			this.toolStripMenuItemImportVendors.Text = "&Vendors...";
+			this.toolStripMenuItemImportVendors.Click += new System.EventHandler(this.toolStripMenuItemImport_Click);
 			// 
 			// toolStripMenuItemTools
 			// 
 			this.toolStripMenuItemTools.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+			this.toolStripMenuItemScannerSetup,
 			this.toolStripMenuItemOverdueReminder});
 			this.toolStripMenuItemTools.Name = "toolStripMenuItemTools";
 			this.toolStripMenuItemTools.Text = "&Tools";
+			// 
+			// toolStripMenuItemScannerSetup
+			// 
+			this.toolStripMenuItemScannerSetup.Name = "toolStripMenuItemScannerSetup";
+			this.toolStripMenuItemScannerSetup.Text = "Barcode &Scanner Setup...";
+			this.toolStripMenuItemScannerSetup.Click += new System.EventHandler(this.toolStripMenuItemScannerSetup_Click);
 			// 
 			// toolStripMenuItemOverdueReminder
 			// 
@@ -73,6 +126,14 @@ namespace AssetManager
 			this.toolStripMenuItemHelpContents.Name = "toolStripMenuItemHelpContents";
 			this.toolStripMenuItemHelpContents.Text = "&Contents";
 			this.toolStripMenuItemHelpContents.Click += new System.EventHandler(this.toolStripMenuItemHelpContents_Click);
+			// 
+			// toolStripTextBoxSearch
+			// 
+			this.toolStripTextBoxSearch.AutoSize = false;
+			this.toolStripTextBoxSearch.Name = "toolStripTextBoxSearch";
+			this.toolStripTextBoxSearch.Size = new System.Drawing.Size(160, 23);
+			this.toolStripTextBoxSearch.ToolTipText = "Search assets, personnel and vendors";
+			this.toolStripTextBoxSearch.KeyDown += new System.Windows.Forms.KeyEventHandler(this.toolStripTextBoxSearch_KeyDown);
 			// 
 			// kryptonPanel1
 			// 
@@ -152,7 +213,9 @@ namespace AssetManager
 			this.Controls.Add(this.menuStripMain);
 			this.MainMenuStrip = this.menuStripMain;
 			this.Name = "MainForm";
+			this.KeyPreview = true;
 			this.Load += new System.EventHandler(this.MainForm_Load);
+			this.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.MainForm_KeyPress);
 			this.Shown += new System.EventHandler(this.MainForm_Shown);
 			this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.MainForm_FormClosing);
 			this.menuStripMain.ResumeLayout(false);
@@ -169,6 +232,13 @@ namespace AssetManager
 		}
 
 		private System.Windows.Forms.MenuStrip menuStripMain;
+		private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemFile;
+		private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemImport;
+		private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemImportAssets;
+		private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemImportPersonnel;
+		private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemImportVendors;
+		private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemScannerSetup;
+		private System.Windows.Forms.ToolStripTextBox toolStripTextBoxSearch;
 		private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemTools;
 		private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemOverdueReminder;
 		private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemHelp;

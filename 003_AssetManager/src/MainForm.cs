@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using AssetManager.BLL;
 using AssetManager.Factories;
 using AssetManager.Presenters;
 using TelreRo.Common;
@@ -56,6 +57,42 @@ namespace AssetManager
 		{
 			toolStripStatusLabelRowCount.Text = rowCount + (rowCount == 1 ? " item" : " items");
 			toolStripStatusLabelLoadTime.Text = "Loaded in " + loadTime.ToString("0.00") + " seconds";
+		}
+
+		private void toolStripMenuItemImport_Click(object sender, EventArgs e)
+		{
+			using (ImportForm importForm = new ImportForm((string)((ToolStripMenuItem)sender).Tag))
+				importForm.ShowDialog(this);
+		}
+
+		private void toolStripMenuItemScannerSetup_Click(object sender, EventArgs e)
+		{
+			using (ScannerSetup scannerSetup = new ScannerSetup())
+			{
+				if (scannerSetup.ShowDialog(this) == DialogResult.OK)
+				{
+					AppSettings.Default.BarcodeTerminationCharacter = scannerSetup.TerminationCharacter;
+					Program.SetBarcodeTerminationCharacter();
+				}
+			}
+		}
+
+		private void toolStripTextBoxSearch_KeyDown(object sender, KeyEventArgs e)
+		{
+			if (e.KeyCode == Keys.Enter && toolStripTextBoxSearch.Text.Trim().Length > 0)
+			{
+				e.SuppressKeyPress = true;
+				Searcher.Search(toolStripTextBoxSearch.Text.Trim(), true);
+			}
+		}
+
+		/// <summary>
+		/// Every key typed in the main window goes to the scanner queue, which tells a scan from typing.
+		/// </summary>
+		private void MainForm_KeyPress(object sender, KeyPressEventArgs e)
+		{
+			PressedKeyQueue.KeySource = PressedKeyQueue.KeySourceType.ExternalBarcodeScanner;
+			PressedKeyQueue.Add(new global::BLL.PressedKeyInfo(e.KeyChar));
 		}
 
 		private void toolStripMenuItemOverdueReminder_Click(object sender, EventArgs e)

@@ -30,12 +30,15 @@ namespace AssetManager
 		{
 			Application.EnableVisualStyles();
 			Application.SetCompatibleTextRenderingDefault(false);
+			Application.SetUnhandledExceptionMode(UnhandledExceptionMode.CatchException);
 			Application.ThreadException += (sender, e) => HandleUnhandledException(e.Exception);
 			AppDomain.CurrentDomain.UnhandledException += (sender, e) => HandleUnhandledException(e.ExceptionObject as Exception);
 
 			OpenDatabase();
 			DatabaseSecurity.Initialize();
 
+			SetBarcodeTerminationCharacter();
+			new Presenters.ScannerPresenter();
 			MainForm = new MainForm();
 			Application.Run(MainForm);
 			AppSettings.Default.Save();
@@ -58,6 +61,15 @@ namespace AssetManager
 		}
 
 		/// <summary>
+		/// Gives the scanner queue the termination character of the settings, which keep it as an
+		/// escape sequence (\r\n, \t, ...).
+		/// </summary>
+		public static void SetBarcodeTerminationCharacter()
+		{
+			PressedKeyQueue.BarcodeTerminationCharacter = System.Text.RegularExpressions.Regex.Unescape(AppSettings.Default.BarcodeTerminationCharacter ?? string.Empty);
+		}
+
+		/// <summary>
 		/// Opens the user guide at the topic; an empty topic opens its contents.
 		/// </summary>
 		public static void OpenHelp(string topic)
@@ -70,7 +82,7 @@ namespace AssetManager
 		/// </summary>
 		public static void HandleUnhandledException(Exception e)
 		{
-			MessageBox.Show(e?.ToString(), Application.ProductName + " - Unexpected Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+			MessageBox.Show(e?.Message, Application.ProductName + " - Unexpected Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
 		}
 	}
 }
