@@ -22,7 +22,9 @@ namespace AssetManager
 			this.toolStripMenuItemImportPersonnel = new System.Windows.Forms.ToolStripMenuItem();
 			this.toolStripMenuItemImportVendors = new System.Windows.Forms.ToolStripMenuItem();
 			this.toolStripMenuItemScannerSetup = new System.Windows.Forms.ToolStripMenuItem();
-			this.toolStripTextBoxSearch = new System.Windows.Forms.ToolStripTextBox();
+			this.panelSearch = new System.Windows.Forms.Panel();
+			this.labelSearch = new System.Windows.Forms.Label();
+			this.textBoxSearch = new System.Windows.Forms.TextBox();
 			this.toolStripMenuItemTools = new System.Windows.Forms.ToolStripMenuItem();
 			this.toolStripMenuItemOverdueReminder = new System.Windows.Forms.ToolStripMenuItem();
 			this.toolStripMenuItemHelp = new System.Windows.Forms.ToolStripMenuItem();
@@ -40,6 +42,7 @@ namespace AssetManager
 			this.toolStripStatusLabelRowCount = new System.Windows.Forms.ToolStripStatusLabel();
 			this.toolStripStatusLabelLoadTime = new System.Windows.Forms.ToolStripStatusLabel();
 			this.menuStripMain.SuspendLayout();
+			this.panelSearch.SuspendLayout();
 			this.kryptonPanel1.SuspendLayout();
 			this.tabControlMain.SuspendLayout();
 			this.tabPageAssets.SuspendLayout();
@@ -53,8 +56,7 @@ namespace AssetManager
 			this.menuStripMain.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
 			this.toolStripMenuItemFile,
 			this.toolStripMenuItemTools,
-			this.toolStripMenuItemHelp,
-			this.toolStripTextBoxSearch});
+			this.toolStripMenuItemHelp});
 			this.menuStripMain.Name = "menuStripMain";
 			// 
 			// toolStripMenuItemFile
@@ -127,13 +129,29 @@ namespace AssetManager
 			this.toolStripMenuItemHelpContents.Text = "&Contents";
 			this.toolStripMenuItemHelpContents.Click += new System.EventHandler(this.toolStripMenuItemHelpContents_Click);
 			// 
-			// toolStripTextBoxSearch
+			// panelSearch
 			// 
-			this.toolStripTextBoxSearch.AutoSize = false;
-			this.toolStripTextBoxSearch.Name = "toolStripTextBoxSearch";
-			this.toolStripTextBoxSearch.Size = new System.Drawing.Size(160, 23);
-			this.toolStripTextBoxSearch.ToolTipText = "Search assets, personnel and vendors";
-			this.toolStripTextBoxSearch.KeyDown += new System.Windows.Forms.KeyEventHandler(this.toolStripTextBoxSearch_KeyDown);
+			this.panelSearch.Controls.Add(this.textBoxSearch);
+			this.panelSearch.Controls.Add(this.labelSearch);
+			this.panelSearch.Dock = System.Windows.Forms.DockStyle.Top;
+			this.panelSearch.Name = "panelSearch";
+			this.panelSearch.Padding = new System.Windows.Forms.Padding(4, 3, 4, 3);
+			this.panelSearch.Size = new System.Drawing.Size(1000, 28);
+			// 
+			// labelSearch
+			// 
+			this.labelSearch.AutoSize = true;
+			this.labelSearch.Dock = System.Windows.Forms.DockStyle.Left;
+			this.labelSearch.Name = "labelSearch";
+			this.labelSearch.Padding = new System.Windows.Forms.Padding(0, 3, 0, 0);
+			this.labelSearch.Text = "Search:";
+			// 
+			// textBoxSearch
+			// 
+			this.textBoxSearch.Dock = System.Windows.Forms.DockStyle.Left;
+			this.textBoxSearch.Name = "textBoxSearch";
+			this.textBoxSearch.Size = new System.Drawing.Size(200, 20);
+			this.textBoxSearch.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textBoxSearch_KeyDown);
 			// 
 			// kryptonPanel1
 			// 
@@ -210,6 +228,7 @@ namespace AssetManager
 			this.ClientSize = new System.Drawing.Size(1000, 700);
 			this.Controls.Add(this.kryptonPanel1);
 			this.Controls.Add(this.statusStrip1);
+			this.Controls.Add(this.panelSearch);
 			this.Controls.Add(this.menuStripMain);
 			this.MainMenuStrip = this.menuStripMain;
 			this.Name = "MainForm";
@@ -220,6 +239,8 @@ namespace AssetManager
 			this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.MainForm_FormClosing);
 			this.menuStripMain.ResumeLayout(false);
 			this.menuStripMain.PerformLayout();
+			this.panelSearch.ResumeLayout(false);
+			this.panelSearch.PerformLayout();
 			this.kryptonPanel1.ResumeLayout(false);
 			this.tabControlMain.ResumeLayout(false);
 			this.tabPageAssets.ResumeLayout(false);
@@ -238,7 +259,9 @@ namespace AssetManager
 		private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemImportPersonnel;
 		private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemImportVendors;
 		private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemScannerSetup;
-		private System.Windows.Forms.ToolStripTextBox toolStripTextBoxSearch;
+		private System.Windows.Forms.Panel panelSearch;
+		private System.Windows.Forms.Label labelSearch;
+		private System.Windows.Forms.TextBox textBoxSearch;
 		private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemTools;
 		private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemOverdueReminder;
 		private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemHelp;

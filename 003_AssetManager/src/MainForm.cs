@@ -77,12 +77,12 @@ namespace AssetManager
 			}
 		}
 
-		private void toolStripTextBoxSearch_KeyDown(object sender, KeyEventArgs e)
+		private void textBoxSearch_KeyDown(object sender, KeyEventArgs e)
 		{
-			if (e.KeyCode == Keys.Enter && toolStripTextBoxSearch.Text.Trim().Length > 0)
+			if (e.KeyCode == Keys.Enter && textBoxSearch.Text.Trim().Length > 0)
 			{
 				e.SuppressKeyPress = true;
-				Searcher.Search(toolStripTextBoxSearch.Text.Trim(), true);
+				Searcher.Search(textBoxSearch.Text.Trim(), true);
 			}
 		}
 
