@@ -6,6 +6,7 @@ using AssetManager.Common;
 using AssetManager.Interfaces;
 using AssetManager.Services;
 using BLL.Entities;
+using DevExpress.XtraReports.UI;
 using TelreRo.Common.Services;
 
 namespace AssetManager.Presenters
