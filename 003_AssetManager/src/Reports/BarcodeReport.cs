@@ -23,7 +23,7 @@ namespace AssetManager.Reports
         /// <summary>The number of label places left empty at the start of the first sheet.</summary>
         public int SkipLabels { get; set; }
 
-        /// <summary>Whether each label shows its description under the barcode.</summary>
+        /// <summary>Whether each label shows its description above the barcode.</summary>
         public bool ShowDescription { get; set; }
 
         /// <summary>The label template: label size, sheet margins, spacing and number across.</summary>
@@ -87,7 +87,7 @@ namespace AssetManager.Reports
             }
         }
 
-        /// <summary>Draws the bars with the barcode text under them, then the description if shown.</summary>
+        /// <summary>Draws the description if shown, the bars under it and the barcode text under the bars.</summary>
         private void DrawLabel(Graphics graphics, BarcodeLabel label)
         {
             float padding = Math.Min(6f, label.Bounds.Height / 10);
@@ -98,13 +98,16 @@ namespace AssetManager.Reports
             using (var centered = new StringFormat { Alignment = StringAlignment.Center, Trimming = StringTrimming.EllipsisCharacter, FormatFlags = StringFormatFlags.NoWrap })
             {
                 float lineHeight = font.GetHeight(graphics);
-                int lines = ShowDescription ? 2 : 1;
-                float barsHeight = Math.Max(0, inner.Height - lines * lineHeight);
-
-                Code39.Draw(graphics, label.Barcode, new RectangleF(inner.X, inner.Y, inner.Width, barsHeight));
-                graphics.DrawString(label.Barcode, font, Brushes.Black, new RectangleF(inner.X, inner.Y + barsHeight, inner.Width, lineHeight), centered);
+                float barsTop = inner.Y;
                 if (ShowDescription)
-                    graphics.DrawString(label.Description, font, Brushes.Black, new RectangleF(inner.X, inner.Y + barsHeight + lineHeight, inner.Width, lineHeight), centered);
+                {
+                    graphics.DrawString(label.Description, font, Brushes.Black, new RectangleF(inner.X, inner.Y, inner.Width, lineHeight), centered);
+                    barsTop += lineHeight;
+                }
+                float barsHeight = Math.Max(0, inner.Bottom - lineHeight - barsTop);
+
+                Code39.Draw(graphics, label.Barcode, new RectangleF(inner.X, barsTop, inner.Width, barsHeight));
+                graphics.DrawString(label.Barcode, font, Brushes.Black, new RectangleF(inner.X, barsTop + barsHeight, inner.Width, lineHeight), centered);
             }
         }
     }
