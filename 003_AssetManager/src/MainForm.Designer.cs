@@ -16,6 +16,15 @@ namespace AssetManager
 		private void InitializeComponent()
 		{
 			this.menuStripMain = new System.Windows.Forms.MenuStrip();
+			this.toolStripMenuItemFile = new System.Windows.Forms.ToolStripMenuItem();
+			this.toolStripMenuItemImport = new System.Windows.Forms.ToolStripMenuItem();
+			this.toolStripMenuItemImportAssets = new System.Windows.Forms.ToolStripMenuItem();
+			this.toolStripMenuItemImportPersonnel = new System.Windows.Forms.ToolStripMenuItem();
+			this.toolStripMenuItemImportVendors = new System.Windows.Forms.ToolStripMenuItem();
+			this.toolStripMenuItemScannerSetup = new System.Windows.Forms.ToolStripMenuItem();
+			this.panelSearch = new System.Windows.Forms.Panel();
+			this.labelSearch = new System.Windows.Forms.Label();
+			this.textBoxSearch = new System.Windows.Forms.TextBox();
 			this.toolStripMenuItemTools = new System.Windows.Forms.ToolStripMenuItem();
 			this.toolStripMenuItemOverdueReminder = new System.Windows.Forms.ToolStripMenuItem();
 			this.toolStripMenuItemHelp = new System.Windows.Forms.ToolStripMenuItem();
@@ -33,6 +42,7 @@ namespace AssetManager
 			this.toolStripStatusLabelRowCount = new System.Windows.Forms.ToolStripStatusLabel();
 			this.toolStripStatusLabelLoadTime = new System.Windows.Forms.ToolStripStatusLabel();
 			this.menuStripMain.SuspendLayout();
+			this.panelSearch.SuspendLayout();
 			this.kryptonPanel1.SuspendLayout();
 			this.tabControlMain.SuspendLayout();
 			this.tabPageAssets.SuspendLayout();
@@ -44,16 +54,61 @@ namespace AssetManager
 			// menuStripMain
 			// 
 			this.menuStripMain.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+			this.toolStripMenuItemFile,
 			this.toolStripMenuItemTools,
 			this.toolStripMenuItemHelp});
 			this.menuStripMain.Name = "menuStripMain";
 			// 
+			// toolStripMenuItemFile
+			// 
+			this.toolStripMenuItemFile.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+			this.toolStripMenuItemImport});
+			this.toolStripMenuItemFile.Name = "toolStripMenuItemFile";
+			this.toolStripMenuItemFile.Text = "&File";
+			// 
+			// toolStripMenuItemImport
+			// 
+			this.toolStripMenuItemImport.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+			this.toolStripMenuItemImportAssets,
+			this.toolStripMenuItemImportPersonnel,
+			this.toolStripMenuItemImportVendors});
+			this.toolStripMenuItemImport.Name = "toolStripMenuItemImport";
+			this.toolStripMenuItemImport.Text = "&Import";
+			// 
+			// toolStripMenuItemImportAssets
+			// 
+			this.toolStripMenuItemImportAssets.Name = "toolStripMenuItemImportAssets";
+			this.toolStripMenuItemImportAssets.Tag = "Assets";
+			this.toolStripMenuItemImportAssets.Text = "&Assets...";
+			this.toolStripMenuItemImportAssets.Click += new System.EventHandler(this.toolStripMenuItemImport_Click);
+			// 
+			// toolStripMenuItemImportPersonnel
+			// 
+			this.toolStripMenuItemImportPersonnel.Name = "toolStripMenuItemImportPersonnel";
+			this.toolStripMenuItemImportPersonnel.Tag = "Personnel";
+			this.toolStripMenuItemImportPersonnel.Text = "&Personnel...";
+			this.toolStripMenuItemImportPersonnel.Click += new System.EventHandler(this.toolStripMenuItemImport_Click);
+			// 
+			// toolStripMenuItemImportVendors
+			// 
+			this.toolStripMenuItemImportVendors.Name = "toolStripMenuItemImportVendors";
+			this.toolStripMenuItemImportVendors.Tag = "Vendors";
+			this.toolStripMenuItemImportVendors.Text = "&Vendors...";
+			this.toolStripMenuItemImportVendors.Click += new System.EventHandler(this.toolStripMenuItemImport_Click);
+			// 
 			// toolStripMenuItemTools
 			// 
 			this.toolStripMenuItemTools.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+			this.toolStripMenuItemScannerSetup,
 			this.toolStripMenuItemOverdueReminder});
 			this.toolStripMenuItemTools.Name = "toolStripMenuItemTools";
 			this.toolStripMenuItemTools.Text = "&Tools";
+			// 
+			// toolStripMenuItemScannerSetup
+			// 
+			this.toolStripMenuItemScannerSetup.Name = "toolStripMenuItemScannerSetup";
+			this.toolStripMenuItemScannerSetup.Text = "Barcode &Scanner Setup...";
+			this.toolStripMenuItemScannerSetup.Click += new System.EventHandler(this.toolStripMenuItemScannerSetup_Click);
 			// 
 			// toolStripMenuItemOverdueReminder
 			// 
@@ -73,6 +128,30 @@ namespace AssetManager
 			this.toolStripMenuItemHelpContents.Name = "toolStripMenuItemHelpContents";
 			this.toolStripMenuItemHelpContents.Text = "&Contents";
 			this.toolStripMenuItemHelpContents.Click += new System.EventHandler(this.toolStripMenuItemHelpContents_Click);
+			// 
+			// panelSearch
+			// 
+			this.panelSearch.Controls.Add(this.textBoxSearch);
+			this.panelSearch.Controls.Add(this.labelSearch);
+			this.panelSearch.Dock = System.Windows.Forms.DockStyle.Top;
+			this.panelSearch.Name = "panelSearch";
+			this.panelSearch.Padding = new System.Windows.Forms.Padding(4, 3, 4, 3);
+			this.panelSearch.Size = new System.Drawing.Size(1000, 28);
+			// 
+			// labelSearch
+			// 
+			this.labelSearch.AutoSize = true;
+			this.labelSearch.Dock = System.Windows.Forms.DockStyle.Left;
+			this.labelSearch.Name = "labelSearch";
+			this.labelSearch.Padding = new System.Windows.Forms.Padding(0, 3, 0, 0);
+			this.labelSearch.Text = "Search:";
+			// 
+			// textBoxSearch
+			// 
+			this.textBoxSearch.Dock = System.Windows.Forms.DockStyle.Left;
+			this.textBoxSearch.Name = "textBoxSearch";
+			this.textBoxSearch.Size = new System.Drawing.Size(200, 20);
+			this.textBoxSearch.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textBoxSearch_KeyDown);
 			// 
 			// kryptonPanel1
 			// 
@@ -149,14 +228,19 @@ namespace AssetManager
 			this.ClientSize = new System.Drawing.Size(1000, 700);
 			this.Controls.Add(this.kryptonPanel1);
 			this.Controls.Add(this.statusStrip1);
+			this.Controls.Add(this.panelSearch);
 			this.Controls.Add(this.menuStripMain);
 			this.MainMenuStrip = this.menuStripMain;
 			this.Name = "MainForm";
+			this.KeyPreview = true;
 			this.Load += new System.EventHandler(this.MainForm_Load);
+			this.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.MainForm_KeyPress);
 			this.Shown += new System.EventHandler(this.MainForm_Shown);
 			this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.MainForm_FormClosing);
 			this.menuStripMain.ResumeLayout(false);
 			this.menuStripMain.PerformLayout();
+			this.panelSearch.ResumeLayout(false);
+			this.panelSearch.PerformLayout();
 			this.kryptonPanel1.ResumeLayout(false);
 			this.tabControlMain.ResumeLayout(false);
 			this.tabPageAssets.ResumeLayout(false);
@@ -169,6 +253,15 @@ namespace AssetManager
 		}
 
 		private System.Windows.Forms.MenuStrip menuStripMain;
+		private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemFile;
+		private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemImport;
+		private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemImportAssets;
+		private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemImportPersonnel;
+		private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemImportVendors;
+		private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemScannerSetup;
+		private System.Windows.Forms.Panel panelSearch;
+		private System.Windows.Forms.Label labelSearch;
+		private System.Windows.Forms.TextBox textBoxSearch;
 		private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemTools;
 		private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemOverdueReminder;
 		private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemHelp;
