@@ -785,23 +785,73 @@ INSERT INTO "Fields" ("FieldID", "FieldName", "FieldLabel", "RecordType", FIELDT
 INSERT INTO "Fields" ("FieldID", "FieldName", "FieldLabel", "RecordType", FIELDTYPE, CANIMPORT) VALUES (144, 'PhoneNumber', 'Phone Number', 'VendorsListView', 'System.String', 'false');
 INSERT INTO "Fields" ("FieldID", "FieldName", "FieldLabel", "RecordType", FIELDTYPE, CANIMPORT) VALUES (145, 'Email', 'Email', 'VendorsListView', 'System.String', 'false');
 INSERT INTO "Fields" ("FieldID", "FieldName", "FieldLabel", "RecordType", FIELDTYPE, CANIMPORT) VALUES (146, 'City', 'City', 'VendorsListView', 'System.String', 'false');
-ALTER TABLE "Fields" ALTER COLUMN "FieldID" RESTART WITH 146;
+/* The vendor columns the grid does not show at first; Select Columns offers them. */
+INSERT INTO "Fields" ("FieldID", "FieldName", "FieldLabel", "RecordType", FIELDTYPE, CANIMPORT) VALUES (147, 'Address1', 'Address 1', 'VendorsListView', 'System.String', 'false');
+INSERT INTO "Fields" ("FieldID", "FieldName", "FieldLabel", "RecordType", FIELDTYPE, CANIMPORT) VALUES (148, 'Address2', 'Address 2', 'VendorsListView', 'System.String', 'false');
+INSERT INTO "Fields" ("FieldID", "FieldName", "FieldLabel", "RecordType", FIELDTYPE, CANIMPORT) VALUES (149, 'State', 'State', 'VendorsListView', 'System.String', 'false');
+INSERT INTO "Fields" ("FieldID", "FieldName", "FieldLabel", "RecordType", FIELDTYPE, CANIMPORT) VALUES (150, 'PostalCode', 'Postal Code', 'VendorsListView', 'System.String', 'false');
+INSERT INTO "Fields" ("FieldID", "FieldName", "FieldLabel", "RecordType", FIELDTYPE, CANIMPORT) VALUES (151, 'Country', 'Country', 'VendorsListView', 'System.String', 'false');
+INSERT INTO "Fields" ("FieldID", "FieldName", "FieldLabel", "RecordType", FIELDTYPE, CANIMPORT) VALUES (152, 'Website', 'Website', 'VendorsListView', 'System.String', 'false');
+/* The grids of the record forms: 4 service log, 5 asset history, 6 a person's checked-out assets,
+   11 a person's history, 12 depreciation schedule. */
+INSERT INTO "Fields" ("FieldID", "FieldName", "FieldLabel", "RecordType", FIELDTYPE, CANIMPORT) VALUES (161, 'COMPLETIONDATE', 'Completion Date', 'ServiceLogListView', 'ShortDate', 'false');
+INSERT INTO "Fields" ("FieldID", "FieldName", "FieldLabel", "RecordType", FIELDTYPE, CANIMPORT) VALUES (162, 'SERVICETYPE', 'Service Type', 'ServiceLogListView', 'System.String', 'false');
+INSERT INTO "Fields" ("FieldID", "FieldName", "FieldLabel", "RecordType", FIELDTYPE, CANIMPORT) VALUES (163, 'DESCRIPTION', 'Description', 'ServiceLogListView', 'System.String', 'false');
+INSERT INTO "Fields" ("FieldID", "FieldName", "FieldLabel", "RecordType", FIELDTYPE, CANIMPORT) VALUES (164, 'SERVICEPERSONNELNAME', 'Service Personnel', 'ServiceLogListView', 'System.String', 'false');
+INSERT INTO "Fields" ("FieldID", "FieldName", "FieldLabel", "RecordType", FIELDTYPE, CANIMPORT) VALUES (165, 'PONUMBER', 'PO Number', 'ServiceLogListView', 'System.String', 'false');
+INSERT INTO "Fields" ("FieldID", "FieldName", "FieldLabel", "RecordType", FIELDTYPE, CANIMPORT) VALUES (166, 'PARTSCOST', 'Parts Cost', 'ServiceLogListView', 'Currency', 'false');
+INSERT INTO "Fields" ("FieldID", "FieldName", "FieldLabel", "RecordType", FIELDTYPE, CANIMPORT) VALUES (167, 'LABORCOST', 'Labor Cost', 'ServiceLogListView', 'Currency', 'false');
+INSERT INTO "Fields" ("FieldID", "FieldName", "FieldLabel", "RecordType", FIELDTYPE, CANIMPORT) VALUES (168, 'TAXCOST', 'Tax Cost', 'ServiceLogListView', 'Currency', 'false');
+INSERT INTO "Fields" ("FieldID", "FieldName", "FieldLabel", "RecordType", FIELDTYPE, CANIMPORT) VALUES (169, 'NEXTDUEDATE', 'Next Due Date', 'ServiceLogListView', 'ShortDate', 'false');
+INSERT INTO "Fields" ("FieldID", "FieldName", "FieldLabel", "RecordType", FIELDTYPE, CANIMPORT) VALUES (181, 'DateCreated', 'Date', 'AssetHistoryListView', 'System.DateTime', 'false');
+INSERT INTO "Fields" ("FieldID", "FieldName", "FieldLabel", "RecordType", FIELDTYPE, CANIMPORT) VALUES (182, 'EntryType', 'Entry Type', 'AssetHistoryListView', 'System.String', 'false');
+INSERT INTO "Fields" ("FieldID", "FieldName", "FieldLabel", "RecordType", FIELDTYPE, CANIMPORT) VALUES (183, 'Description', 'Description', 'AssetHistoryListView', 'System.String', 'false');
+INSERT INTO "Fields" ("FieldID", "FieldName", "FieldLabel", "RecordType", FIELDTYPE, CANIMPORT) VALUES (184, 'ComputerUserName', 'User', 'AssetHistoryListView', 'System.String', 'false');
+INSERT INTO "Fields" ("FieldID", "FieldName", "FieldLabel", "RecordType", FIELDTYPE, CANIMPORT) VALUES (185, 'Notes', 'Notes', 'AssetHistoryListView', 'System.String', 'false');
+INSERT INTO "Fields" ("FieldID", "FieldName", "FieldLabel", "RecordType", FIELDTYPE, CANIMPORT) VALUES (201, 'ASSETBARCODE', 'Barcode', 'AssetsCheckedOutListView', 'System.String', 'false');
+INSERT INTO "Fields" ("FieldID", "FieldName", "FieldLabel", "RecordType", FIELDTYPE, CANIMPORT) VALUES (202, 'ASSETNAME', 'Description', 'AssetsCheckedOutListView', 'System.String', 'false');
+INSERT INTO "Fields" ("FieldID", "FieldName", "FieldLabel", "RecordType", FIELDTYPE, CANIMPORT) VALUES (203, 'ASSETTYPE', 'Asset Type', 'AssetsCheckedOutListView', 'System.String', 'false');
+INSERT INTO "Fields" ("FieldID", "FieldName", "FieldLabel", "RecordType", FIELDTYPE, CANIMPORT) VALUES (204, 'CHECKOUTDATE', 'Check Out Date', 'AssetsCheckedOutListView', 'ShortDate', 'false');
+INSERT INTO "Fields" ("FieldID", "FieldName", "FieldLabel", "RecordType", FIELDTYPE, CANIMPORT) VALUES (205, 'DUEDATE', 'Due Date', 'AssetsCheckedOutListView', 'ShortDate', 'false');
+INSERT INTO "Fields" ("FieldID", "FieldName", "FieldLabel", "RecordType", FIELDTYPE, CANIMPORT) VALUES (221, 'DateCreated', 'Date', 'PersonnelHistoryListView', 'System.DateTime', 'false');
+INSERT INTO "Fields" ("FieldID", "FieldName", "FieldLabel", "RecordType", FIELDTYPE, CANIMPORT) VALUES (222, 'EntryType', 'Entry Type', 'PersonnelHistoryListView', 'System.String', 'false');
+INSERT INTO "Fields" ("FieldID", "FieldName", "FieldLabel", "RecordType", FIELDTYPE, CANIMPORT) VALUES (223, 'Description', 'Description', 'PersonnelHistoryListView', 'System.String', 'false');
+INSERT INTO "Fields" ("FieldID", "FieldName", "FieldLabel", "RecordType", FIELDTYPE, CANIMPORT) VALUES (224, 'ComputerUserName', 'User', 'PersonnelHistoryListView', 'System.String', 'false');
+INSERT INTO "Fields" ("FieldID", "FieldName", "FieldLabel", "RecordType", FIELDTYPE, CANIMPORT) VALUES (241, 'BeginDate', 'Begin Date', 'DepreciationListView', 'ShortDate', 'false');
+INSERT INTO "Fields" ("FieldID", "FieldName", "FieldLabel", "RecordType", FIELDTYPE, CANIMPORT) VALUES (242, 'BeginBookValue', 'Begin Book Value', 'DepreciationListView', 'Currency', 'false');
+INSERT INTO "Fields" ("FieldID", "FieldName", "FieldLabel", "RecordType", FIELDTYPE, CANIMPORT) VALUES (243, 'Depreciation', 'Depreciation', 'DepreciationListView', 'Currency', 'false');
+INSERT INTO "Fields" ("FieldID", "FieldName", "FieldLabel", "RecordType", FIELDTYPE, CANIMPORT) VALUES (244, 'AccumulatedDepreciation', 'Accumulated Depreciation', 'DepreciationListView', 'Currency', 'false');
+INSERT INTO "Fields" ("FieldID", "FieldName", "FieldLabel", "RecordType", FIELDTYPE, CANIMPORT) VALUES (245, 'EndDate', 'End Date', 'DepreciationListView', 'ShortDate', 'false');
+INSERT INTO "Fields" ("FieldID", "FieldName", "FieldLabel", "RecordType", FIELDTYPE, CANIMPORT) VALUES (246, 'EndBookValue', 'End Book Value', 'DepreciationListView', 'Currency', 'false');
+ALTER TABLE "Fields" ALTER COLUMN "FieldID" RESTART WITH 246;
 
-/* The three list grids: 1 assets, 2 personnel, 3 vendors (the same IDs in both grid tables). */
+/* The three list grids: 1 assets, 2 personnel, 3 vendors, and the grids of the record forms (the same
+   IDs in both grid tables; the code sets these IDs). */
 INSERT INTO "UserGrids" ("UserGridID", "GridName") VALUES (1, 'AssetsListView');
 INSERT INTO "UserGrids" ("UserGridID", "GridName") VALUES (2, 'PersonnelListView');
 INSERT INTO "UserGrids" ("UserGridID", "GridName") VALUES (3, 'VendorsListView');
-ALTER TABLE "UserGrids" ALTER COLUMN "UserGridID" RESTART WITH 3;
+INSERT INTO "UserGrids" ("UserGridID", "GridName") VALUES (4, 'ServiceLogListView');
+INSERT INTO "UserGrids" ("UserGridID", "GridName") VALUES (5, 'AssetHistoryListView');
+INSERT INTO "UserGrids" ("UserGridID", "GridName") VALUES (6, 'AssetsCheckedOutListView');
+INSERT INTO "UserGrids" ("UserGridID", "GridName") VALUES (11, 'PersonnelHistoryListView');
+INSERT INTO "UserGrids" ("UserGridID", "GridName") VALUES (12, 'DepreciationListView');
+ALTER TABLE "UserGrids" ALTER COLUMN "UserGridID" RESTART WITH 12;
 INSERT INTO "SystemGrids" ("GridID", "GridName") VALUES (1, 'AssetsListView');
 INSERT INTO "SystemGrids" ("GridID", "GridName") VALUES (2, 'PersonnelListView');
 INSERT INTO "SystemGrids" ("GridID", "GridName") VALUES (3, 'VendorsListView');
-ALTER TABLE "SystemGrids" ALTER COLUMN "GridID" RESTART WITH 3;
+INSERT INTO "SystemGrids" ("GridID", "GridName") VALUES (4, 'ServiceLogListView');
+INSERT INTO "SystemGrids" ("GridID", "GridName") VALUES (5, 'AssetHistoryListView');
+INSERT INTO "SystemGrids" ("GridID", "GridName") VALUES (6, 'AssetsCheckedOutListView');
+INSERT INTO "SystemGrids" ("GridID", "GridName") VALUES (11, 'PersonnelHistoryListView');
+INSERT INTO "SystemGrids" ("GridID", "GridName") VALUES (12, 'DepreciationListView');
+ALTER TABLE "SystemGrids" ALTER COLUMN "GridID" RESTART WITH 12;
 
+/* Default columns: each grid shows its fields but the vendor ones above (147-152), in FieldID order. */
 INSERT INTO "UserGridColumns" ("UserGrid_ID", "Field_ID", "ColumnName", "ColumnWidth", "ColumnOrder")
-  SELECT CASE f."RecordType" WHEN 'AssetsListView' THEN 1 WHEN 'PersonnelListView' THEN 2 ELSE 3 END,
-    f."FieldID", f."FieldLabel", 120, MOD(f."FieldID", 20) - 1
-  FROM "Fields" f WHERE f."RecordType" IN ('AssetsListView', 'PersonnelListView', 'VendorsListView');
+  SELECT g."GridID", f."FieldID", f."FieldLabel", 120, MOD(f."FieldID", 20) - 1
+  FROM "Fields" f JOIN "SystemGrids" g ON g."GridName" = f."RecordType"
+  WHERE f."FieldID" NOT BETWEEN 147 AND 152;
 INSERT INTO "SystemGridColumns" ("Grid_ID", "Field_ID", "ColumnName", "ColumnWidth", "ColumnOrder")
-  SELECT CASE f."RecordType" WHEN 'AssetsListView' THEN 1 WHEN 'PersonnelListView' THEN 2 ELSE 3 END,
-    f."FieldID", f."FieldLabel", 120, MOD(f."FieldID", 20) - 1
-  FROM "Fields" f WHERE f."RecordType" IN ('AssetsListView', 'PersonnelListView', 'VendorsListView');
+  SELECT g."GridID", f."FieldID", f."FieldLabel", 120, MOD(f."FieldID", 20) - 1
+  FROM "Fields" f JOIN "SystemGrids" g ON g."GridName" = f."RecordType"
+  WHERE f."FieldID" NOT BETWEEN 147 AND 152;
