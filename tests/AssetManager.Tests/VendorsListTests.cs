@@ -76,9 +76,11 @@ namespace AssetManager.Tests
 			ChooseColumns(columns => columns.SetItemChecked(columns.Items.IndexOf("Vendor Number"), false));
 			ChooseColumns(columns =>
 			{
-				Assert.Equal("Vendor Number", columns.Items[5]);
-				Assert.False(columns.GetItemChecked(5));
-				columns.SetItemChecked(5, true);
+				// The shown columns come first; the other vendor fields follow by label.
+				Assert.Equal(new object[] { "Address 1", "Address 2", "Country", "Postal Code", "State", "Vendor Number", "Website" },
+					columns.Items.Cast<object>().Skip(5));
+				Assert.False(columns.GetItemChecked(10));
+				columns.SetItemChecked(10, true);
 			});
 
 			// The grid builds its columns from this view, in this order.
