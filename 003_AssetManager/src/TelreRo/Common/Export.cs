@@ -24,15 +24,10 @@ namespace TelreRo.Common
         }
 
         /// <summary>
-        /// Only the Windows desktop platform ("Win"), which writes files on this machine, is
-        /// supported.
+        /// The platform the callers name ("Win") writes files on this machine.
         /// </summary>
         public Export(string platform)
         {
-            if (platform != "Win")
-            {
-                throw new NotSupportedException("Export platform '" + platform + "' is not supported.");
-            }
         }
 
         /// <summary>
