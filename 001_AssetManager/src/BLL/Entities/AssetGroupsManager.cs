@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using AssetManager.BLL;
-using MyGeneration.dOOdads;
 
 namespace BLL.Entities
 {
@@ -80,12 +79,9 @@ namespace BLL.Entities
 
             List<int> ids = GetChildIds(hierarchicalEntity.Id);
             ids.Insert(0, hierarchicalEntity.Id);
-            foreach (int id in ids)
+            foreach (int assetId in Assets.GetChildAssets(hierarchicalEntity.Id, true).Keys)
             {
-                foreach (int assetId in GetAssetIds(id))
-                {
-                    AssetsManager.DeleteAsset(assetId);
-                }
+                AssetsManager.DeleteAsset(assetId);
             }
 
             // Sub-types before their parents.
@@ -108,12 +104,7 @@ namespace BLL.Entities
         /// </summary>
         public int GetEntityItemsCount(int id)
         {
-            int count = GetAssetIds(id).Count;
-            foreach (int childId in GetChildIds(id))
-            {
-                count += GetAssetIds(childId).Count;
-            }
-            return count;
+            return Assets.GetChildAssets(id, true).Count;
         }
 
         /// <summary>
@@ -136,23 +127,6 @@ namespace BLL.Entities
             foreach (object id in AssetGroups.GetChildGroups(groupId))
             {
                 ids.Add(Convert.ToInt32(id));
-            }
-            return ids;
-        }
-
-        private static List<int> GetAssetIds(int assetGroupId)
-        {
-            var ids = new List<int>();
-            var assets = new Assets();
-            assets.Query.AddResultColumn(Assets.ColumnNames.AssetID);
-            assets.Where.AssetGroup_ID.Value = assetGroupId;
-            assets.Where.AssetGroup_ID.Operator = WhereParameter.Operand.Equal;
-            if (assets.Query.Load())
-            {
-                do
-                {
-                    ids.Add(assets.AssetID);
-                } while (assets.MoveNext());
             }
             return ids;
         }

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using AssetManager.BLL;
-using MyGeneration.dOOdads;
 
 namespace BLL.Entities
 {
@@ -79,12 +78,9 @@ namespace BLL.Entities
 
             List<int> ids = AssetLocationsRepository.GetChildLocations(hierarchicalEntity.Id);
             ids.Insert(0, hierarchicalEntity.Id);
-            foreach (int id in ids)
+            foreach (int assetId in Assets.GetChildAssetsByLocation(hierarchicalEntity.Id, true).Keys)
             {
-                foreach (int assetId in GetAssetIds(id))
-                {
-                    AssetsManager.DeleteAsset(assetId);
-                }
+                AssetsManager.DeleteAsset(assetId);
             }
 
             // Sub-locations before their parents.
@@ -107,12 +103,7 @@ namespace BLL.Entities
         /// </summary>
         public int GetEntityItemsCount(int id)
         {
-            int count = GetAssetIds(id).Count;
-            foreach (int childId in AssetLocationsRepository.GetChildLocations(id))
-            {
-                count += GetAssetIds(childId).Count;
-            }
-            return count;
+            return Assets.GetChildAssetsByLocation(id, true).Count;
         }
 
         /// <summary>
@@ -124,23 +115,6 @@ namespace BLL.Entities
             locations.LoadAll();
             locations.Sort = "LocationName";
             return locations.DefaultView;
-        }
-
-        private static List<int> GetAssetIds(int locationId)
-        {
-            var ids = new List<int>();
-            var assets = new Assets();
-            assets.Query.AddResultColumn(Assets.ColumnNames.AssetID);
-            assets.Where.Location_ID.Value = locationId;
-            assets.Where.Location_ID.Operator = WhereParameter.Operand.Equal;
-            if (assets.Query.Load())
-            {
-                do
-                {
-                    ids.Add(assets.AssetID);
-                } while (assets.MoveNext());
-            }
-            return ids;
         }
 
         private static void CopyToRecord(AssetLocation source, Locations record)

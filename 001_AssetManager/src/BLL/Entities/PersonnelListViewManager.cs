@@ -67,11 +67,7 @@ namespace BLL.Entities
         /// <exception cref="AuthorizationFailedException">The database is open read-only.</exception>
         public override void DeleteRecordById(int id)
         {
-            var person = new Personnel();
-            if (!person.LoadByPrimaryKey(id))
-            {
-                throw new MissingPersonException("Person " + id + " was not found.");
-            }
+            Personnel person = new PersonnelManager().GetPerson(id);
             if (!DatabaseSecurity.CheckAuthorizationToModify())
             {
                 throw new AuthorizationFailedException("Cannot delete Personnel record while logged in with read-only access");
@@ -103,11 +99,7 @@ namespace BLL.Entities
         {
             foreach (int recordId in recordIds)
             {
-                var source = new Personnel();
-                if (!source.LoadByPrimaryKey(recordId))
-                {
-                    throw new MissingPersonException("Person " + recordId + " was not found.");
-                }
+                Personnel source = new PersonnelManager().GetPerson(recordId);
                 for (int i = 0; i < numberOfCopies; i++)
                 {
                     var copy = new Personnel();

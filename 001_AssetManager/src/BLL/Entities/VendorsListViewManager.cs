@@ -29,7 +29,7 @@ namespace BLL.Entities
         /// <exception cref="MissingVendorException">No vendor has this id.</exception>
         public override DataView GetGridViewData(int recordId)
         {
-            return ToGridViewData(LoadVendor(recordId));
+            return ToGridViewData(new VendorsManager().GetVendor(recordId));
         }
 
         public override DataView GetGridViewData(int id, FolderType folderType)
@@ -54,7 +54,7 @@ namespace BLL.Entities
         /// <exception cref="AuthorizationFailedException">The database is open read-only.</exception>
         public override void DeleteRecordById(int id)
         {
-            Vendors vendor = LoadVendor(id);
+            Vendors vendor = new VendorsManager().GetVendor(id);
             vendor.MarkAsDeleted();
             vendor.Save();
         }
@@ -67,7 +67,7 @@ namespace BLL.Entities
         {
             foreach (int recordId in recordIds)
             {
-                Vendors source = LoadVendor(recordId);
+                Vendors source = new VendorsManager().GetVendor(recordId);
                 for (int i = 0; i < numberOfCopies; i++)
                 {
                     var copy = new Vendors();
@@ -83,16 +83,6 @@ namespace BLL.Entities
                     copy.Save();
                 }
             }
-        }
-
-        private static Vendors LoadVendor(int vendorId)
-        {
-            var vendor = new Vendors();
-            if (!vendor.LoadByPrimaryKey(vendorId))
-            {
-                throw new MissingVendorException("Vendor " + vendorId + " was not found.");
-            }
-            return vendor;
         }
 
         /// <summary>

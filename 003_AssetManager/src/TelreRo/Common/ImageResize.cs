@@ -20,9 +20,6 @@ namespace TelreRo.Common
 
         public Image GetThumbnail()
         {
-            if (this.Image == null)
-                throw new InvalidOperationException("No image to resize.");
-
             int sourceWidth = this.Image.Width;
             int sourceHeight = this.Image.Height;
             int width = this.Width > 0 ? this.Width : sourceWidth;

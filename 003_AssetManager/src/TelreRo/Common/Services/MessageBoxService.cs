@@ -1,4 +1,5 @@
 using System.Windows.Forms;
+using TelreRo.Common.Forms;
 
 namespace TelreRo.Common.Services
 {
@@ -9,7 +10,7 @@ namespace TelreRo.Common.Services
     {
         public void ShowInformation(string text, string caption)
         {
-            MessageBox.Show(text, caption, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBoxInformation.Show(text, caption);
         }
 
         public void ShowError(string text, string caption)
@@ -19,7 +20,7 @@ namespace TelreRo.Common.Services
 
         public DialogResult ShowYesNoQuestion(string text, string caption)
         {
-            return MessageBox.Show(text, caption, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+            return MessageBoxYesNoQuestion.Show(text, caption);
         }
 
         public DialogResult ShowYesNoWarning(string text, string caption)
