@@ -1,6 +1,4 @@
-using System;
 using System.IO;
-using System.Windows.Forms;
 
 namespace TelreRo.Common.Services
 {
@@ -32,13 +30,13 @@ namespace TelreRo.Common.Services
                 topic = selectedTab.Replace("tabPage", string.Empty) + ".htm";
             }
 
-            if (System.Environment.OSVersion.Platform == PlatformID.Win32NT && !string.IsNullOrEmpty(topic))
+            if (string.IsNullOrEmpty(topic))
             {
-                Help.ShowHelp(null, helpFile, HelpNavigator.Topic, topic);
+                DefaultBrowser.Open(helpFile);
             }
             else
             {
-                DefaultBrowser.Open(helpFile);
+                Utilities.OpenHelp(helpFile, topic);
             }
         }
     }
