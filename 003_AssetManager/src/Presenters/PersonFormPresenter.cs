@@ -279,7 +279,7 @@ namespace AssetManager.Presenters
         {
             var checkInFormPresenter = new CheckInFormPresenter(personForm.AssetsCheckedOutControl.SelectedAssets);
             checkInFormPresenter.CheckInComplete += checkInOutComplete;
-            mainFormService.AssetListPresenter?.AddCheckInCompleteListener(checkInFormPresenter);
+            mainFormService.AssetListPresenter.AddCheckInCompleteListener(checkInFormPresenter);
             checkInFormPresenter.OpenNew();
         }
 
@@ -295,7 +295,7 @@ namespace AssetManager.Presenters
             }
             var checkOutFormPresenter = new CheckOutFormPresenter(new int[0]);
             checkOutFormPresenter.CheckOutComplete += checkInOutComplete;
-            mainFormService.AssetListPresenter?.AddCheckOutCompleteListener(checkOutFormPresenter);
+            mainFormService.AssetListPresenter.AddCheckOutCompleteListener(checkOutFormPresenter);
             checkOutFormPresenter.OpenNew();
             checkOutFormPresenter.CheckOutForm.SetCustodian(person.PersonnelID, person.LongDisplayName);
             checkOutFormPresenter.CheckOutForm.PrepareForAssetScan();
