@@ -60,16 +60,11 @@ namespace AssetManager.Presenters
         /// <summary>
         /// Writes the record type's data to the CSV file.
         /// </summary>
-        /// <exception cref="ArgumentException">The record type has no export.</exception>
         public void ExportToFile(string recordType, string fileName)
         {
             var exportDataSource = new ExportDataSource(TelreRoDatabase.ConnectionString);
             exportDataSource.SelectedRecordType = recordType;
             exportDataSource.GetData();
-            if (exportDataSource.DataSource == null)
-            {
-                throw new ArgumentException("There is no export for record type '" + recordType + "'.", "recordType");
-            }
             new Export("Win").ExportDetails(exportDataSource.DataSource, Export.ExportFormat.CSV, fileName);
         }
     }
