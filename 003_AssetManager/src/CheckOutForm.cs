@@ -91,7 +91,6 @@ namespace AssetManager
             LabelScanResult.Visible = true;
         }
 
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         public int CustodianId
         {
             get { return _custodianId; }
@@ -99,7 +98,15 @@ namespace AssetManager
 
         public int[] AssetIDs
         {
-            get { return idsOf(listViewAssets.Items); }
+            get
+            {
+                int[] ids = new int[listViewAssets.Items.Count];
+                for (int i = 0; i < ids.Length; i++)
+                {
+                    ids[i] = Convert.ToInt32(listViewAssets.Items[i].Name);
+                }
+                return ids;
+            }
         }
 
         public int[] SelectedAssetIDs
@@ -149,16 +156,6 @@ namespace AssetManager
         public KryptonComboBox StatusSelection
         {
             get { return comboBoxStatus; }
-        }
-
-        private static int[] idsOf(ListView.ListViewItemCollection items)
-        {
-            int[] ids = new int[items.Count];
-            for (int i = 0; i < ids.Length; i++)
-            {
-                ids[i] = Convert.ToInt32(items[i].Name);
-            }
-            return ids;
         }
 
         private void Application_Idle(object sender, EventArgs e)

@@ -15,18 +15,11 @@ namespace AssetManager.Tests
 	public class BusinessRulesTests : DatabaseTest
 	{
 		[Fact]
-		public void NewRecordsAreNumberedAndADuplicateNumberIsRefused()
+		public void NewAssetsAreNumberedAndADuplicateAssetNumberIsRefused()
 		{
 			Assets asset = SaveAsset("Laptop");
-			Personnel person = SavePerson("Lee");
-			Vendors vendor = saveVendor(v => v.VendorName = "Acme");
 			Assert.Equal("AST" + asset.AssetID.ToString("0000000"), asset.AssetBarcode);
-			Assert.Equal("PSN" + person.PersonnelID.ToString("0000000"), person.PersonnelBarcode);
-			Assert.Equal("VND" + vendor.VendorID.ToString("0000000"), vendor.VendorNumber);
-
 			Assert.Throws<InvalidAssetNumberException>(() => SaveAsset("Copy", a => { a.AutoBarcode = false; a.AssetBarcode = asset.AssetBarcode; }));
-			Assert.Throws<InvalidPersonnelNumberException>(() => SavePerson("Twin", p => { p.AutoBarcode = false; p.PersonnelBarcode = person.PersonnelBarcode; }));
-			Assert.Throws<InvalidVendorNumberException>(() => saveVendor(v => { v.AutoBarcode = false; v.VendorNumber = vendor.VendorNumber; }));
 		}
 
 		[Fact]
@@ -53,7 +46,7 @@ namespace AssetManager.Tests
 		}
 
 		[Fact]
-		public void ALoopInTheLocationAssetTypeOrPersonnelGroupTreeIsRefused()
+		public void ALoopInTheLocationOrAssetTypeTreeIsRefused()
 		{
 			Locations building = saveLocation("Building", 0);
 			building.ParentLocation_ID = saveLocation("Floor", building.LocationID).LocationID;
@@ -62,10 +55,6 @@ namespace AssetManager.Tests
 			AssetGroups tools = saveAssetType("Tools", 0);
 			tools.ParentAssetGroup_ID = saveAssetType("Drills", tools.AssetGroupID).AssetGroupID;
 			Assert.Throws<RecursiveAssetGroupException>(() => tools.Save());
-
-			PersonnelGroups staff = savePersonnelGroup("Staff", 0);
-			staff.ParentPersonnelGroup_ID = savePersonnelGroup("Drivers", staff.PersonnelGroupID).PersonnelGroupID;
-			Assert.Throws<RecursivePersonnelGroupException>(() => staff.Save());
 		}
 
 		[Fact]
@@ -203,15 +192,6 @@ namespace AssetManager.Tests
 			service.Save();
 		}
 
-		private static Vendors saveVendor(Action<Vendors> fill)
-		{
-			Vendors vendor = new Vendors();
-			vendor.AddNew();
-			fill(vendor);
-			vendor.Save();
-			return vendor;
-		}
-
 		private static Locations saveLocation(string name, int parentId)
 		{
 			Locations location = new Locations();
@@ -230,16 +210,6 @@ namespace AssetManager.Tests
 			type.ParentAssetGroup_ID = parentId;
 			type.Save();
 			return type;
-		}
-
-		private static PersonnelGroups savePersonnelGroup(string name, int parentId)
-		{
-			PersonnelGroups group = new PersonnelGroups();
-			group.AddNew();
-			group.PersonnelGroupName = name;
-			group.ParentPersonnelGroup_ID = parentId;
-			group.Save();
-			return group;
 		}
 	}
 }

@@ -5,28 +5,28 @@ using Xunit;
 
 namespace AssetManager.Tests
 {
-    public class DatabaseTests
-    {
-        [Fact]
-        public void FirstStartCreatesTheDatabaseAtTheSchemaVersionTheCodeExpects()
-        {
-            string path = TestDatabase.CreateFresh();
+	public class DatabaseTests
+	{
+		[Fact]
+		public void FirstStartCreatesTheDatabaseAtTheSchemaVersionTheCodeExpects()
+		{
+			string path = TestDatabase.CreateFresh();
 
-            Assert.True(File.Exists(path));
-            Assert.False(TelreRoDatabase.OpenOrCreate());
-            Assert.Equal(36, SchemaVersion.DatabaseVersion);
-        }
+			Assert.True(File.Exists(path));
+			Assert.False(TelreRoDatabase.OpenOrCreate());
+			Assert.Equal(36, SchemaVersion.DatabaseVersion);
+		}
 
-        [Fact]
-        public void NamedUpdateScriptRuns()
-        {
-            TestDatabase.CreateFresh();
+		[Fact]
+		public void NamedUpdateScriptRuns()
+		{
+			TestDatabase.CreateFresh();
 
-            TelreRoDatabase.UpdateFromScript("DbUpdateScriptAddPersonNotesForImport");
+			TelreRoDatabase.UpdateFromScript("DbUpdateScriptAddPersonNotesForImport");
 
-            Fields fields = new Fields();
-            Assert.True(fields.LoadByPrimaryKey(78));
-            Assert.Equal("Personnel", fields.RecordType);
-        }
-    }
+			Fields fields = new Fields();
+			Assert.True(fields.LoadByPrimaryKey(78));
+			Assert.Equal("Personnel", fields.RecordType);
+		}
+	}
 }
