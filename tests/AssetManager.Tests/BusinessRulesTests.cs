@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Data;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -141,17 +140,20 @@ namespace AssetManager.Tests
 		}
 
 		/// <summary>
-		/// Runs the action with the platform's opener (xdg-open) replaced by a script that records
-		/// the link it is handed, and returns that link.
+		/// Runs the action with the opener stand-in (stubs/opener) first on the PATH, and returns the
+		/// link it was handed.
 		/// </summary>
 		private string opened(Action action)
 		{
-			string record = Path.Combine(this.Folder, "opened.txt");
-			string opener = Path.Combine(this.Folder, "xdg-open");
-			File.WriteAllText(opener, "#!/bin/sh\nprintf '%s' \"$1\" > \"" + record + ".part\" && mv \"" + record + ".part\" \"" + record + "\"\n");
-			Process.Start("chmod", "+x \"" + opener + "\"").WaitForExit();
+			string record = Path.Combine(this.Folder, "opener.log");
+			string stubs = AppDomain.CurrentDomain.BaseDirectory;
+			while (!Directory.Exists(Path.Combine(stubs, "stubs", "opener")))
+			{
+				stubs = Path.GetDirectoryName(stubs);
+			}
 			string path = Environment.GetEnvironmentVariable("PATH");
-			Environment.SetEnvironmentVariable("PATH", this.Folder + ":" + path);
+			Environment.SetEnvironmentVariable("OPENER_LOG", record);
+			Environment.SetEnvironmentVariable("PATH", Path.Combine(stubs, "stubs", "opener") + ":" + path);
 			try
 			{
 				action();
@@ -160,11 +162,12 @@ namespace AssetManager.Tests
 			{
 				Environment.SetEnvironmentVariable("PATH", path);
 			}
-			for (int wait = 0; wait < 50 && !File.Exists(record); wait++)
+			// The stand-in ends its line once the whole link is written.
+			for (int wait = 0; wait < 50 && !(File.Exists(record) && File.ReadAllText(record).EndsWith("\n")); wait++)
 			{
 				Thread.Sleep(100);
 			}
-			return File.ReadAllText(record);
+			return File.ReadAllText(record).TrimEnd('\n');
 		}
 
 		private static Assets checkOut(string name, Personnel custodian, DateTime dueDate)

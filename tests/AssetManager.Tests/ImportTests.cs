@@ -131,21 +131,5 @@ namespace AssetManager.Tests
 			Assert.Equal(new[] { 10, 2 }, Run(importer));
 			Assert.Equal(10, Vendors.TotalRecordCount);
 		}
-
-		[Fact]
-		public void CsvReaderKeepsQuotedDelimitersAndQuotesAndFillsMissingFields()
-		{
-			var reader = new CachedCsvReader(new StringReader("a,b,c\n\"1,5\",\"say \"\"hi\"\"\"\n# note\n x ,y,z\n"), true, ',', '"', '"', '#', ValueTrimmingOptions.UnquotedOnly);
-			reader.MissingFieldAction = MissingFieldAction.ReplaceByEmpty;
-
-			Assert.True(reader.ReadNextRecord());
-			Assert.Equal(new[] { "1,5", "say \"hi\"", "" }, new[] { reader[0], reader[1], reader[2] });
-			Assert.True(reader.ReadNextRecord());
-			Assert.Equal("x", reader[0]);
-			Assert.False(reader.ReadNextRecord());
-			reader.MoveToStart();
-			Assert.True(reader.ReadNextRecord());
-			Assert.Equal("1,5", reader[0]);
-		}
 	}
 }

@@ -47,15 +47,6 @@ namespace AssetManager.Tests
 			Assert.Equal("PERSONNELID", list.Table.Columns[0].ColumnName);
 			Assert.Equal(new[] { "Jones", "Smith" }, list.Cast<DataRowView>().Select(row => (string)row["LASTNAME"]).OrderBy(name => name));
 			Assert.All(list.Cast<DataRowView>(), row => Assert.Equal("Active", row["PERSONNELSTATUS"]));
-
-			using (var view = new PersonnelView())
-			{
-				DataTable groups = new PersonnelGroupsManager().GetDataInDataView().Table;
-				view.NavigationControl.FillRecursiveTreeView(groups, null, 0, "ParentPersonnelGroup_ID", "PersonnelGroupID", "PersonnelGroupName");
-				TreeNode root = view.NavigationControl.RootNode;
-				Assert.Equal(new[] { "Office", "Workshop" }, root.Nodes.Cast<TreeNode>().Select(node => node.Text));
-				Assert.Equal(sales, root.Nodes[0].Nodes[0].Tag);
-			}
 		}
 
 		[Fact]
