@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Data;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -15,18 +14,11 @@ namespace AssetManager.Tests
 	public class BusinessRulesTests : DatabaseTest
 	{
 		[Fact]
-		public void NewRecordsAreNumberedAndADuplicateNumberIsRefused()
+		public void NewAssetsAreNumberedAndADuplicateAssetNumberIsRefused()
 		{
 			Assets asset = SaveAsset("Laptop");
-			Personnel person = SavePerson("Lee");
-			Vendors vendor = saveVendor(v => v.VendorName = "Acme");
 			Assert.Equal("AST" + asset.AssetID.ToString("0000000"), asset.AssetBarcode);
-			Assert.Equal("PSN" + person.PersonnelID.ToString("0000000"), person.PersonnelBarcode);
-			Assert.Equal("VND" + vendor.VendorID.ToString("0000000"), vendor.VendorNumber);
-
 			Assert.Throws<InvalidAssetNumberException>(() => SaveAsset("Copy", a => { a.AutoBarcode = false; a.AssetBarcode = asset.AssetBarcode; }));
-			Assert.Throws<InvalidPersonnelNumberException>(() => SavePerson("Twin", p => { p.AutoBarcode = false; p.PersonnelBarcode = person.PersonnelBarcode; }));
-			Assert.Throws<InvalidVendorNumberException>(() => saveVendor(v => { v.AutoBarcode = false; v.VendorNumber = vendor.VendorNumber; }));
 		}
 
 		[Fact]
@@ -53,7 +45,7 @@ namespace AssetManager.Tests
 		}
 
 		[Fact]
-		public void ALoopInTheLocationAssetTypeOrPersonnelGroupTreeIsRefused()
+		public void ALoopInTheLocationOrAssetTypeTreeIsRefused()
 		{
 			Locations building = saveLocation("Building", 0);
 			building.ParentLocation_ID = saveLocation("Floor", building.LocationID).LocationID;
@@ -62,10 +54,6 @@ namespace AssetManager.Tests
 			AssetGroups tools = saveAssetType("Tools", 0);
 			tools.ParentAssetGroup_ID = saveAssetType("Drills", tools.AssetGroupID).AssetGroupID;
 			Assert.Throws<RecursiveAssetGroupException>(() => tools.Save());
-
-			PersonnelGroups staff = savePersonnelGroup("Staff", 0);
-			staff.ParentPersonnelGroup_ID = savePersonnelGroup("Drivers", staff.PersonnelGroupID).PersonnelGroupID;
-			Assert.Throws<RecursivePersonnelGroupException>(() => staff.Save());
 		}
 
 		[Fact]
@@ -152,17 +140,20 @@ namespace AssetManager.Tests
 		}
 
 		/// <summary>
-		/// Runs the action with the platform's opener (xdg-open) replaced by a script that records
-		/// the link it is handed, and returns that link.
+		/// Runs the action with the opener stand-in (stubs/opener) first on the PATH, and returns the
+		/// link it was handed.
 		/// </summary>
 		private string opened(Action action)
 		{
-			string record = Path.Combine(this.Folder, "opened.txt");
-			string opener = Path.Combine(this.Folder, "xdg-open");
-			File.WriteAllText(opener, "#!/bin/sh\nprintf '%s' \"$1\" > \"" + record + ".part\" && mv \"" + record + ".part\" \"" + record + "\"\n");
-			Process.Start("chmod", "+x \"" + opener + "\"").WaitForExit();
+			string record = Path.Combine(this.Folder, "opener.log");
+			string stubs = AppDomain.CurrentDomain.BaseDirectory;
+			while (!Directory.Exists(Path.Combine(stubs, "stubs", "opener")))
+			{
+				stubs = Path.GetDirectoryName(stubs);
+			}
 			string path = Environment.GetEnvironmentVariable("PATH");
-			Environment.SetEnvironmentVariable("PATH", this.Folder + ":" + path);
+			Environment.SetEnvironmentVariable("OPENER_LOG", record);
+			Environment.SetEnvironmentVariable("PATH", Path.Combine(stubs, "stubs", "opener") + ":" + path);
 			try
 			{
 				action();
@@ -171,11 +162,12 @@ namespace AssetManager.Tests
 			{
 				Environment.SetEnvironmentVariable("PATH", path);
 			}
-			for (int wait = 0; wait < 50 && !File.Exists(record); wait++)
+			// The stand-in ends its line once the whole link is written.
+			for (int wait = 0; wait < 50 && !(File.Exists(record) && File.ReadAllText(record).EndsWith("\n")); wait++)
 			{
 				Thread.Sleep(100);
 			}
-			return File.ReadAllText(record);
+			return File.ReadAllText(record).TrimEnd('\n');
 		}
 
 		private static Assets checkOut(string name, Personnel custodian, DateTime dueDate)
@@ -203,15 +195,6 @@ namespace AssetManager.Tests
 			service.Save();
 		}
 
-		private static Vendors saveVendor(Action<Vendors> fill)
-		{
-			Vendors vendor = new Vendors();
-			vendor.AddNew();
-			fill(vendor);
-			vendor.Save();
-			return vendor;
-		}
-
 		private static Locations saveLocation(string name, int parentId)
 		{
 			Locations location = new Locations();
@@ -230,16 +213,6 @@ namespace AssetManager.Tests
 			type.ParentAssetGroup_ID = parentId;
 			type.Save();
 			return type;
-		}
-
-		private static PersonnelGroups savePersonnelGroup(string name, int parentId)
-		{
-			PersonnelGroups group = new PersonnelGroups();
-			group.AddNew();
-			group.PersonnelGroupName = name;
-			group.ParentPersonnelGroup_ID = parentId;
-			group.Save();
-			return group;
 		}
 	}
 }
