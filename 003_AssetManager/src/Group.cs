@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using TelreRo.Common.Forms;
-using AssetManager.Userinterface.Forms;
 using AssetManager.UserControls;
 using AssetManager.Presenters;
 using AssetManager.Reports;

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
-using AssetManager.Userinterface.Forms;
 using AssetManager.BLL;
 using TelreRo.Common.Forms;
 using TelreRo.Common;

@@ -487,9 +487,11 @@ namespace AssetManager.UserControls
                 // least one row exists, and visits each row once.
                 if (personnel.Query.Load())
                 {
+                    // Assets checked in this way get the first status of the asset status list, as when a person is deleted.
+                    PickListValues assetStatuses = PickListValues.PickListDataSource((int)PickList.IDs.AssetStatus, false);
                     do
                     {
-                        personnel.CheckInAllCheckedOutAssets();
+                        personnel.CheckInAllCheckedOutAssets("Checked in when the group was deleted.", assetStatuses.PickListValueID);
                         personnel.ClearActivityHistory();
                         personnel.Save();
                     }
