@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 namespace AssetManager
 {
-  public partial class DBRateSelectionFieldValue : TwoPanelForm
+  public partial class DBRateSelectionFieldValue : TelreRo.Common.Forms.TwoPanelFormBase
   {
     public DBRateSelectionFieldValue()
     {

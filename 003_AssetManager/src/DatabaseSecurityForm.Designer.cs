@@ -6,6 +6,10 @@ namespace AssetManager
 
 		protected override void Dispose(bool disposing)
 		{
+			if (disposing)
+			{
+				System.Windows.Forms.Application.Idle -= Application_Idle;
+			}
 			if (disposing && (components != null))
 			{
 				components.Dispose();
@@ -47,6 +51,7 @@ namespace AssetManager
 			// buttonOk
 			// 
 			buttonOk.Location = new System.Drawing.Point(68, 14);
+			buttonOk.DialogResult = System.Windows.Forms.DialogResult.OK;
 			buttonOk.TabIndex = 0;
 			buttonOk.Values.Text = "Ok";
 			// 

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 
 using TelreRo.Common;
 using TelreRo.Common.Forms;
-using TelreRo.Common.BLL;
 using AssetManager.BLL;
 using MyGeneration.dOOdads;
 

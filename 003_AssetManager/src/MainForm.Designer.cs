@@ -27,6 +27,8 @@ namespace AssetManager
 			this.textBoxSearch = new System.Windows.Forms.TextBox();
 			this.toolStripMenuItemTools = new System.Windows.Forms.ToolStripMenuItem();
 			this.toolStripMenuItemOverdueReminder = new System.Windows.Forms.ToolStripMenuItem();
+			this.toolStripMenuItemSelectionFields = new System.Windows.Forms.ToolStripMenuItem();
+			this.toolStripMenuItemDatabaseSecurity = new System.Windows.Forms.ToolStripMenuItem();
 			this.toolStripMenuItemHelp = new System.Windows.Forms.ToolStripMenuItem();
 			this.toolStripMenuItemHelpContents = new System.Windows.Forms.ToolStripMenuItem();
 			this.kryptonPanel1 = new Krypton.Toolkit.KryptonPanel();
@@ -100,6 +102,8 @@ namespace AssetManager
 			// 
 			this.toolStripMenuItemTools.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
 			this.toolStripMenuItemScannerSetup,
+			this.toolStripMenuItemSelectionFields,
+			this.toolStripMenuItemDatabaseSecurity,
 			this.toolStripMenuItemOverdueReminder});
 			this.toolStripMenuItemTools.Name = "toolStripMenuItemTools";
 			this.toolStripMenuItemTools.Text = "&Tools";
@@ -109,6 +113,18 @@ namespace AssetManager
 			this.toolStripMenuItemScannerSetup.Name = "toolStripMenuItemScannerSetup";
 			this.toolStripMenuItemScannerSetup.Text = "Barcode &Scanner Setup...";
 			this.toolStripMenuItemScannerSetup.Click += new System.EventHandler(this.toolStripMenuItemScannerSetup_Click);
+			// 
+			// toolStripMenuItemSelectionFields
+			// 
+			this.toolStripMenuItemSelectionFields.Name = "toolStripMenuItemSelectionFields";
+			this.toolStripMenuItemSelectionFields.Text = "Selection &Fields...";
+			this.toolStripMenuItemSelectionFields.Click += new System.EventHandler(this.toolStripMenuItemSelectionFields_Click);
+			// 
+			// toolStripMenuItemDatabaseSecurity
+			// 
+			this.toolStripMenuItemDatabaseSecurity.Name = "toolStripMenuItemDatabaseSecurity";
+			this.toolStripMenuItemDatabaseSecurity.Text = "&Database Security...";
+			this.toolStripMenuItemDatabaseSecurity.Click += new System.EventHandler(this.toolStripMenuItemDatabaseSecurity_Click);
 			// 
 			// toolStripMenuItemOverdueReminder
 			// 
@@ -264,6 +280,8 @@ namespace AssetManager
 		private System.Windows.Forms.TextBox textBoxSearch;
 		private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemTools;
 		private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemOverdueReminder;
+		private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemSelectionFields;
+		private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemDatabaseSecurity;
 		private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemHelp;
 		private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemHelpContents;
 		private Krypton.Toolkit.KryptonPanel kryptonPanel1;

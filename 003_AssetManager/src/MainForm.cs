@@ -95,6 +95,17 @@ namespace AssetManager
 			PressedKeyQueue.Add(new global::BLL.PressedKeyInfo(e.KeyChar));
 		}
 
+		private void toolStripMenuItemSelectionFields_Click(object sender, EventArgs e)
+		{
+			using (SelectionFieldsManager selectionFieldsManager = new SelectionFieldsManager())
+				selectionFieldsManager.ShowDialog(this);
+		}
+
+		private void toolStripMenuItemDatabaseSecurity_Click(object sender, EventArgs e)
+		{
+			DatabaseSecurityPresenter.ShowDatabaseSecurity(this);
+		}
+
 		private void toolStripMenuItemOverdueReminder_Click(object sender, EventArgs e)
 		{
 			new global::BLL.OverdueCheckOutReminder().Send();

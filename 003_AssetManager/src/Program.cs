@@ -25,8 +25,12 @@ namespace AssetManager
 		/// </summary>
 		public static Presenters.ExportDataPresenter ExportDataPresenter { get; } = new Presenters.ExportDataPresenter();
 
+		/// <summary>
+		/// With the argument /recover the program opens the emergency password recovery form
+		/// instead of the main window.
+		/// </summary>
 		[STAThread]
-		static void Main()
+		static void Main(string[] args)
 		{
 			Application.EnableVisualStyles();
 			Application.SetCompatibleTextRenderingDefault(false);
@@ -35,6 +39,13 @@ namespace AssetManager
 			AppDomain.CurrentDomain.UnhandledException += (sender, e) => HandleUnhandledException(e.ExceptionObject as Exception);
 
 			OpenDatabase();
+			if (args.Length > 0 && string.Equals(args[0], "/recover", StringComparison.OrdinalIgnoreCase))
+			{
+				using (EmergencyPasswordRecoveryForm recoveryForm = new EmergencyPasswordRecoveryForm())
+					recoveryForm.ShowDialog();
+				return;
+			}
+			DatabaseSecurity.AuthenticateUser += Presenters.DatabaseSecurityPresenter.AuthenticateUser;
 			DatabaseSecurity.Initialize();
 
 			SetBarcodeTerminationCharacter();

@@ -578,6 +578,7 @@ namespace AssetManager
         {
             if (disposing)
             {
+                Application.Idle -= Application_Idle;
                 if (components != null)
                 {
                     components.Dispose();

@@ -5,6 +5,27 @@ namespace AssetManager.BLL
 {
     public class SystemLog : DAL._SystemLog
     {
+        private static string defaultAppUser;
+
+        /// <summary>
+        /// The program user that LogMessage names in each entry from now on.
+        /// </summary>
+        public static void SetDefaultAppUser(string appUser)
+        {
+            defaultAppUser = appUser;
+        }
+
+        /// <summary>
+        /// Writes one log entry: the source, the program user (when one is set) and the message.
+        /// </summary>
+        public static new void LogMessage(string source, string message)
+        {
+            SystemLog log = new SystemLog();
+            log.AddNew();
+            ((DAL._SystemLog)log).LogMessage = source + (defaultAppUser == null ? "" : " (" + defaultAppUser + ")") + ": " + message;
+            log.Save();
+        }
+
         public SystemLog()
         {
             this.ConnectionString = TelreRo.Common.DAL.TelreRoDatabase.ConnectionString;
