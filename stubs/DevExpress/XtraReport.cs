@@ -1,10 +1,15 @@
 // Stand-in for the DevExpress reporting suite (no registry serves it), with only the members the
-// program calls. A report keeps its page set-up (paper kind or custom size, orientation, printer);
-// its pages are drawn with System.Drawing by the report class itself (GetPageCount/DrawPage), onto
-// page images for the preview window and through a PrintDocument onto the printer.
+// program calls. A report keeps its page set-up (paper kind or custom size, orientation, printer),
+// its data and its bands of controls. CreateDocument asks for a new document; the bands are laid
+// out over the data rows (ReportLayout.cs) when the pages are first shown, printed or read, so a
+// page set-up changed after CreateDocument holds. A report may instead draw its pages itself
+// (GetPageCount/DrawPage). The pages are drawn with System.Drawing, onto page images for the
+// viewer and the preview window and through a PrintDocument onto the printer.
 // Sizes are in hundredths of an inch, the suite's default report unit and that of System.Drawing.Printing.
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
+using System.Data;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.Windows.Forms;
@@ -14,12 +19,19 @@ using DevExpress.XtraPrinting.Preview;
 
 namespace DevExpress.XtraReports.UI
 {
-	/// <summary>A report: page set-up and the pages drawn from its data.</summary>
-	public class XtraReport : Component
+	/// <summary>A report: page set-up, data, bands, and the pages laid out from them.</summary>
+	public class XtraReport : Component, ISupportInitialize
 	{
 		private DXPaperKind paperKind = DXPaperKind.Letter;
+		private List<ReportPage> pages;
 
-		public PrintingSystemBase PrintingSystem { get; } = new PrintingSystemBase();
+		public XtraReport()
+		{
+			this.PrintingSystem = new PrintingSystemBase(this);
+			this.Bands = new BandCollection(this);
+		}
+
+		public PrintingSystemBase PrintingSystem { get; }
 
 		/// <summary>The printer the report prints to; empty for the default printer.</summary>
 		public string PrinterName { get; set; } = string.Empty;
@@ -56,20 +68,97 @@ namespace DevExpress.XtraReports.UI
 			}
 		}
 
+		public BandCollection Bands { get; }
+
+		/// <summary>The font of every control that sets none of its own.</summary>
+		public Font Font { get; set; } = new Font("Times New Roman", 9.75f);
+
+		/// <summary>The suite version the report was designed with.</summary>
+		public string Version { get; set; }
+
+		/// <summary>The styles that tables name as their even and odd row styles.</summary>
+		public XRControlStyleSheet StyleSheet { get; } = new XRControlStyleSheet();
+
+		/// <summary>Whether the preview marks the margins; the stand-in's preview never does.</summary>
+		public bool ShowPreviewMarginLines { get; set; } = true;
+
+		/// <summary>The report itself, as its bands and controls see it.</summary>
+		public XtraReport Report
+		{
+			get { return this; }
+		}
+
+		/// <summary>The data row being printed while the report is laid out.</summary>
+		internal DataRowView CurrentRow { get; set; }
+
+		/// <summary>The pages, laid out from the bands and the data on first use after CreateDocument.</summary>
+		public IList<ReportPage> Pages
+		{
+			get { return this.pages ?? (this.pages = new ReportLayout(this).Run()); }
+		}
+
 		/// <summary>The page as printed: the paper turned when Landscape.</summary>
-		protected Size PageSize
+		protected internal Size PageSize
 		{
 			get { return this.Landscape ? new Size(this.PageHeight, this.PageWidth) : new Size(this.PageWidth, this.PageHeight); }
 		}
 
-		/// <summary>The number of pages the report's data fills.</summary>
+		/// <summary>
+		/// The value of a column (matched without regard to case) in the data row being printed;
+		/// null when there is no such row or column.
+		/// </summary>
+		public object GetCurrentColumnValue(string columnName)
+		{
+			DataRowView row = this.CurrentRow;
+			if (row == null || !row.DataView.Table.Columns.Contains(columnName))
+				return null;
+			return row[columnName];
+		}
+
+		/// <summary>Asks for a new document: the pages are laid out again when next shown, printed or read.</summary>
+		public void CreateDocument()
+		{
+			this.pages = null;
+		}
+
+		public void CreateDocument(bool buildPagesInBackground)
+		{
+			this.CreateDocument();
+		}
+
+		/// <summary>
+		/// The rows of the data source. A table is read through its default view, as a bound list
+		/// is, so the view's sort and filter hold. Null when the report has no data source.
+		/// </summary>
+		internal DataView GetDataView()
+		{
+			if (this.DataSource is DataTable table)
+				return table.DefaultView;
+			if (this.DataSource is DataSet set)
+				return set.Tables.Contains(this.DataMember) ? set.Tables[this.DataMember].DefaultView : set.Tables.Count > 0 ? set.Tables[0].DefaultView : null;
+			return this.DataSource as DataView;
+		}
+
+		/// <summary>The number of pages.</summary>
 		protected virtual int GetPageCount()
 		{
-			return 1;
+			return this.Pages.Count;
 		}
 
 		/// <summary>Draws one page; the origin is the page's top left corner, the unit 1/100 inch.</summary>
 		protected virtual void DrawPage(Graphics graphics, int pageIndex)
+		{
+			foreach (Brick brick in this.Pages[pageIndex].Bricks)
+			{
+				brick.Draw(graphics);
+			}
+		}
+
+		void ISupportInitialize.BeginInit()
+		{
+		}
+
+		void ISupportInitialize.EndInit()
 		{
 		}
 
@@ -105,6 +194,26 @@ namespace DevExpress.XtraReports.UI
 			return document;
 		}
 
+		/// <summary>Prints the pages after the printer dialog.</summary>
+		internal void PrintWithDialog(IWin32Window owner)
+		{
+			using (PrintDocument document = this.CreatePrintDocument())
+			using (var printDialog = new PrintDialog { Document = document, UseEXDialog = true })
+			{
+				try
+				{
+					if (printDialog.ShowDialog(owner) == DialogResult.OK)
+					{
+						document.Print();
+					}
+				}
+				catch (InvalidPrinterException ex)
+				{
+					MessageBox.Show(owner, ex.Message, "Print", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+				}
+			}
+		}
+
 		/// <summary>Images of the report's pages at the resolution given (dots per inch).</summary>
 		internal Bitmap[] RenderPages(float dpi)
 		{
@@ -125,13 +234,38 @@ namespace DevExpress.XtraReports.UI
 		}
 	}
 
+	/// <summary>Shows a report in a preview window of its own.</summary>
+	public class ReportPrintTool
+	{
+		private readonly XtraReport report;
+		private PrintPreviewFormEx previewForm;
+
+		/// <summary>With createDocument, the report's document is made anew before it is shown.</summary>
+		public ReportPrintTool(XtraReport report, bool createDocument)
+		{
+			this.report = report;
+			if (createDocument)
+				report.CreateDocument();
+		}
+
+		public Form PreviewForm
+		{
+			get { return this.previewForm ?? (this.previewForm = new PrintPreviewFormEx(this.report)); }
+		}
+
+		public void ShowPreview()
+		{
+			this.PreviewForm.Show();
+		}
+	}
+
 	/// <summary>Preview of a report in a window of its own.</summary>
 	public static class ReportPrintToolExtensions
 	{
 		/// <summary>Shows the report's pages in a preview window, from which they can be printed.</summary>
 		public static void ShowPreview(this XtraReport report)
 		{
-			new PrintPreviewFormEx(report).Show();
+			new ReportPrintTool(report, false).ShowPreview();
 		}
 	}
 }

@@ -4,7 +4,7 @@ using System.Linq;
 using AssetManager.BLL;
 using AssetManager.Reports;
 using MyGeneration.dOOdads;
-using TelreRo.Common;
+using DevExpress.XtraReports.UI;
 using Xunit;
 
 namespace AssetManager.Tests
@@ -57,13 +57,12 @@ namespace AssetManager.Tests
 			assets.UpdateCustodianColumn();
 
 			var report = new AssetsCheckedOut("CUSTODIAN", "Custodian", "Checked Out Assets") { DataSource = assets.DefaultView.Table };
-			List<ReportLine> lines = report.LayOut();
+			report.CreateDocument();
 
-			var groupsAndRows = lines.Where(line => line.Kind == ReportLineKind.GroupHeader || line.Kind == ReportLineKind.Row)
-				.Select(line => line.Kind == ReportLineKind.Row ? line.Texts[1] : line.Texts[0]);
-			Assert.Equal(new[] { "Custodian: Lee, Ann", "Laptop", "Monitor", "Custodian: Ray, Bob", "Printer" }, groupsAndRows);
-			Assert.Equal(2, lines.Count(line => line.Kind == ReportLineKind.ColumnHeader));
-			Assert.All(lines, line => Assert.Equal(0, line.Page));
+			Assert.Equal(1, report.Pages.Count);
+			var groupsAndRows = report.Pages[0].Bricks.Where(brick => brick.Name == "GroupByCUSTODIAN" || brick.Name == "ASSETNAME").Select(brick => brick.Text);
+			Assert.Equal(new[] { "Lee, Ann", "Laptop", "Monitor", "Ray, Bob", "Printer" }, groupsAndRows);
+			Assert.Equal(2, report.Pages[0].Bricks.Count(brick => brick.Name == "ASSETNAMECaption"));
 		}
 	}
 }

@@ -1,3 +1,5 @@
+using System.Globalization;
+using DevExpress.XtraReports.UI;
 using TelreRo.Common;
 
 namespace AssetManager.Reports
@@ -9,14 +11,23 @@ namespace AssetManager.Reports
     public class AssetsCheckedOut : TelreRoReport
     {
         public AssetsCheckedOut(string groupByField, string groupByDisplayName, string title)
-            : base(title, groupByField, groupByDisplayName)
         {
-            this.Columns.Add(new ReportColumn("ASSETBARCODE", "Asset Number", 1.2f));
-            this.Columns.Add(new ReportColumn("ASSETNAME", "Asset Name", 2f));
-            this.Columns.Add(new ReportColumn("SERIALNUMBER", "Serial Number", 1.3f));
-            this.Columns.Add(new ReportColumn("CUSTODIAN", "Custodian", 1.5f));
-            this.Columns.Add(new ReportColumn("CHECKOUTDATE", "Checked Out", 1.1f));
-            this.Columns.Add(new ReportColumn("DUEDATE", "Due Date", 1.1f));
+            string date = "{0:" + DateTimeFormatInfo.CurrentInfo.ShortDatePattern + "}";
+            ReportColumn[] columns =
+            {
+                new ReportColumn("ASSETBARCODE", "Asset Number", 1.2),
+                new ReportColumn("ASSETNAME", "Asset Name", 2),
+                new ReportColumn("SERIALNUMBER", "Serial Number", 1.3),
+                new ReportColumn("CUSTODIAN", "Custodian", 1.5),
+                new ReportColumn("CHECKOUTDATE", "Checked Out", 1.1, date),
+                new ReportColumn("DUEDATE", "Due Date", 1.1, date)
+            };
+
+            this.AddTitleBands(title + " By " + groupByDisplayName, title.StartsWith("Overdue") ? "Overdue Checkout" : "Checked Out");
+            GroupHeaderBand group = this.AddGroup(groupByField, groupByDisplayName, 0);
+            group.RepeatEveryPage = true;
+            this.AddTable(group, group.HeightF, true, columns);
+            this.AddTable(this.GetBand<DetailBand>(), 0, false, columns);
             this.SizeControlsToFitWidth();
         }
     }

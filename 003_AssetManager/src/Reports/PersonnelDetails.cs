@@ -1,16 +1,14 @@
-using System;
-using System.Collections.Generic;
-using System.Data;
-using System.Drawing;
-using System.IO;
-using BLL.Extensions;
+using DevExpress.Drawing;
+using DevExpress.Utils;
+using DevExpress.XtraPrinting;
+using DevExpress.XtraReports.UI;
 using TelreRo.Common;
 
 namespace AssetManager.Reports
 {
     /// <summary>
-    /// The details of each person, grouped by the chosen column: a block with the name and number,
-    /// the person's fields and notes, and the person's picture at the right.
+    /// The details of each person, grouped by the chosen column: the name and number, the
+    /// person's fields and notes, and the person's picture at the right.
     /// </summary>
     public class PersonnelDetails : TelreRoReport
     {
@@ -27,36 +25,29 @@ namespace AssetManager.Reports
         };
 
         public PersonnelDetails(string groupByField, string groupByDisplayName)
-            : base("Personnel Details", groupByField, groupByDisplayName)
         {
-        }
+            this.AddTitleBands("Personnel Details", "Personnel Details");
+            this.AddGroup(groupByField, groupByDisplayName, 0);
 
-        protected override ReportLine GetDetailLine(DataRowView row)
-        {
-            var texts = new List<string> { GetText(row, "DISPLAYNAME") };
-            for (int i = 0; i < Fields.GetLength(0); i++)
+            DetailBand detail = this.GetBand<DetailBand>();
+            XRLabel name = this.AddLabel(detail, string.Empty, 0, 5, 550, 25, new DXFont("Microsoft Sans Serif", 11F, DXFontStyle.Bold, DXGraphicsUnit.Point, 0));
+            name.DataBindings.Add("Text", null, ".DISPLAYNAME");
+            float top = 30;
+            for (int i = 0; i < Fields.GetLength(0); i++, top += 18)
             {
-                texts.Add(Fields[i, 1] + ":");
-                texts.Add(GetText(row, Fields[i, 0]));
+                this.AddLabel(detail, Fields[i, 1] + ":", 0, top, 130, 18, null);
+                this.AddLabel(detail, string.Empty, 130, top, 420, 18, null).DataBindings.Add("Text", null, "." + Fields[i, 0]);
             }
-            texts.Add("Notes:");
-            texts.Add(GetText(row, "NotesString").ConvertRtfToText(false).Trim());
-            return new ReportLine(ReportLineKind.Record, texts.ToArray()) { Picture = GetPicture(row) };
-        }
-
-        /// <summary>The person's picture; none when the data holds none or it is no image.</summary>
-        private static Image GetPicture(DataRowView row)
-        {
-            if (!row.DataView.Table.Columns.Contains("FileData") || !(row["FileData"] is byte[] data))
-                return null;
-            try
-            {
-                return Image.FromStream(new MemoryStream(data));
-            }
-            catch (ArgumentException)
-            {
-                return null;
-            }
+            this.AddLabel(detail, "Notes:", 0, top, 130, 18, null);
+            var notes = new XRRichText { LocationFloat = new PointFloat(130, top), SizeF = new System.Drawing.SizeF(420, 18), Padding = new PaddingInfo(2, 2, 0, 0, 100F) };
+            notes.DataBindings.Add("Rtf", null, ".NotesString");
+            detail.Controls.Add(notes);
+            var picture = new XRPictureBox { LocationFloat = new PointFloat(550, 5), SizeF = new System.Drawing.SizeF(150, 150), Sizing = ImageSizeMode.ZoomImage };
+            picture.DataBindings.Add("Image", null, ".FileData");
+            detail.Controls.Add(picture);
+            detail.HeightF = top + 30;
+            this.RightAlignedControls.Add(picture);
+            this.SizeControlsToFitWidth();
         }
     }
 }

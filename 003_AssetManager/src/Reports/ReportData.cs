@@ -1,9 +1,7 @@
 using System;
 using System.Globalization;
 using System.Windows.Forms;
-using AssetManager.UserInterface;
 using BLL;
-using DAL;
 using DevExpress.XtraReports.UI;
 using DateTimePicker = System.Windows.Forms.DateTimePicker;
 

@@ -1,51 +1,49 @@
-using System;
 using System.Collections.Generic;
-using System.Data;
 using System.Drawing;
 using System.Linq;
+using DevExpress.Drawing;
+using DevExpress.Utils;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
 
 namespace TelreRo.Common
 {
     /// <summary>
-    /// Base of the program's reports. A report is laid out as lines placed down the pages: the
-    /// title, the lines of the report header, then the data rows grouped by one column (before each
-    /// group a header of the column's display name and value, rows as a table under column headings
-    /// or as blocks of fields), then the lines of the report footer. Each page ends with the print
-    /// date and its page number. Sizes are in hundredths of an inch.
+    /// Base of the program's reports: an XtraReport laid out in bands and controls. It fits the
+    /// report's full-width and right-aligned controls to the paper, shows the report's custom
+    /// header, footer and logo, and breaks the page after each outermost group on request. The
+    /// helpers build the parts the list reports share: the title and page footer bands, groups,
+    /// and tables of columns. Sizes are in hundredths of an inch.
     /// </summary>
-    public abstract class TelreRoReport : XtraReport
+    public class TelreRoReport : XtraReport
     {
-        // World-unit fonts keep their size (1/100 inch) on the preview's page images and on the printer.
-        private static readonly Font TitleFont = new Font(FontFamily.GenericSansSerif, 24f, FontStyle.Bold, GraphicsUnit.World);
-        private static readonly Font HeadingFont = new Font(FontFamily.GenericSansSerif, 15f, FontStyle.Bold, GraphicsUnit.World);
-        private static readonly Font BodyFont = new Font(FontFamily.GenericSansSerif, 13f, FontStyle.Regular, GraphicsUnit.World);
-        private static readonly Font BoldFont = new Font(FontFamily.GenericSansSerif, 13f, FontStyle.Bold, GraphicsUnit.World);
+        private static readonly Font BodyFont = new DXFont("Microsoft Sans Serif", 9F, DXFontStyle.Regular, DXGraphicsUnit.Point, 0);
+        private static readonly Font BoldFont = new DXFont("Microsoft Sans Serif", 9F, DXFontStyle.Bold, DXGraphicsUnit.Point, 0);
+        private static readonly Font ItalicFont = new DXFont("Microsoft Sans Serif", 9F, DXFontStyle.Italic, DXGraphicsUnit.Point, 0);
+        private static readonly Font TitleFont = new DXFont("Microsoft Sans Serif", 18F, DXFontStyle.Bold, DXGraphicsUnit.Point, 0);
+        private static readonly Font GroupFont = new DXFont("Microsoft Sans Serif", 14.25F, DXFontStyle.Bold, DXGraphicsUnit.Point, 0);
+        private static readonly PaddingInfo CellPadding = new PaddingInfo(2, 2, 0, 0, 100F);
 
-        private const float Padding = 4f;
-        private const float FooterHeight = 30f;
-        private const float LabelWidth = 130f;
-        private const float PictureSize = 150f;
-
-        private List<ReportLine> placedLines = new List<ReportLine>();
-        private int pageCount = 1;
-
-        protected TelreRoReport(string title, string groupByField, string groupByDisplayName)
+        public TelreRoReport()
         {
-            this.Title = title;
-            this.GroupByField = groupByField;
-            this.GroupByDisplayName = groupByDisplayName;
+            this.Font = BodyFont;
+            this.Margins = new DXMargins(50, 50, 50, 50);
         }
 
-        private string Title { get; }
+        /// <summary>Controls that SizeControlsToFitWidth stretches to the right margin.</summary>
+        protected List<XRControl> FullWidthControls { get; } = new List<XRControl>();
 
-        private string GroupByField { get; }
+        /// <summary>Controls that SizeControlsToFitWidth moves against the right margin.</summary>
+        protected List<XRControl> RightAlignedControls { get; } = new List<XRControl>();
 
-        private string GroupByDisplayName { get; }
+        /// <summary>The picture box that shows the report's logo.</summary>
+        protected XRPictureBox PictureBox { get; set; }
 
-        /// <summary>The columns of the data rows when they are laid out as a table.</summary>
-        protected List<ReportColumn> Columns { get; } = new List<ReportColumn>();
+        /// <summary>The report's custom header, as LoadCustomLabels read it.</summary>
+        public string CustomHeader { get; private set; } = string.Empty;
+
+        /// <summary>The report's custom footer, as LoadCustomLabels read it.</summary>
+        public string CustomFooter { get; private set; } = string.Empty;
 
         /// <summary>The height of the paper chosen in PaperKind; the page's own height for a paper of no standard size.</summary>
         public int DefaultPageHeight
@@ -59,315 +57,194 @@ namespace TelreRo.Common
             get { Size size = PageSizeInfo.GetPageSize(this.PaperKind); return size.IsEmpty ? this.PageWidth : size.Width; }
         }
 
+        /// <summary>Whether a new page starts after each group of the outermost group footer.</summary>
+        public bool PageBreak
+        {
+            get { return this.OuterGroupFooter?.PageBreak == DevExpress.XtraReports.UI.PageBreak.AfterBand; }
+            set
+            {
+                if (this.OuterGroupFooter != null)
+                    this.OuterGroupFooter.PageBreak = value ? DevExpress.XtraReports.UI.PageBreak.AfterBand : DevExpress.XtraReports.UI.PageBreak.None;
+            }
+        }
+
+        private GroupFooterBand OuterGroupFooter
+        {
+            get { return this.Bands.OfType<GroupFooterBand>().OrderByDescending(footer => footer.Level).FirstOrDefault(); }
+        }
+
         /// <summary>The width between the page margins.</summary>
         private float ContentWidth
         {
             get { return this.PageSize.Width - this.Margins.Left - this.Margins.Right; }
         }
 
-        /// <summary>Shares the width between the margins out among the columns, in proportion to their weights.</summary>
+        /// <summary>
+        /// Fits the controls to the page: the full-width ones reach the right margin (a table keeps
+        /// the weights of its cells), the right-aligned ones stand against it.
+        /// </summary>
         public void SizeControlsToFitWidth()
         {
-            float weights = this.Columns.Sum(column => column.Weight);
-            foreach (ReportColumn column in this.Columns)
+            foreach (XRControl control in this.FullWidthControls)
             {
-                column.Width = this.ContentWidth * column.Weight / weights;
+                control.WidthF = this.ContentWidth - control.LocationFloat.X;
+            }
+            foreach (XRControl control in this.RightAlignedControls)
+            {
+                control.LocationFloat = new PointFloat(this.ContentWidth - control.WidthF, control.LocationFloat.Y);
             }
         }
 
         /// <summary>
-        /// The rows of the data source. A table is read through its default view, as a bound list
-        /// is, so the view's sort and filter hold.
+        /// Reads the custom header, footer and logo of the report named (the Options dialog's
+        /// report options). Nothing stores them yet, so they are empty.
         /// </summary>
-        private IEnumerable<DataRowView> GetRows()
+        protected void LoadCustomLabels(string reportName)
         {
-            DataView view = this.DataSource as DataView;
-            if (this.DataSource is DataTable table)
-                view = table.DefaultView;
-            else if (this.DataSource is DataSet set && set.Tables.Contains(this.DataMember))
-                view = set.Tables[this.DataMember].DefaultView;
-            return view == null ? Enumerable.Empty<DataRowView>() : view.Cast<DataRowView>();
+            this.CustomHeader = string.Empty;
+            this.CustomFooter = string.Empty;
+            if (this.PictureBox != null)
+                this.PictureBox.Image = null;
         }
 
-        /// <summary>A column's value as the report prints it: dates without time; empty for null or a column the data lacks.</summary>
-        protected static string GetText(DataRowView row, string columnName)
+        /// <summary>The report's band of that kind, added when it has none.</summary>
+        protected T GetBand<T>() where T : Band, new()
         {
-            if (string.IsNullOrEmpty(columnName) || !row.DataView.Table.Columns.Contains(columnName))
-                return string.Empty;
-            object value = row[columnName];
-            if (value is DateTime date)
-                return date.ToShortDateString();
-            return Convert.ToString(value);
-        }
-
-        /// <summary>The lines under the title; none unless a report adds them.</summary>
-        protected virtual IEnumerable<ReportLine> GetHeaderLines()
-        {
-            return Enumerable.Empty<ReportLine>();
-        }
-
-        /// <summary>The line of one data row: by default a table row of the columns' values.</summary>
-        protected virtual ReportLine GetDetailLine(DataRowView row)
-        {
-            return new ReportLine(ReportLineKind.Row, this.Columns.Select(column => GetText(row, column.FieldName)).ToArray());
-        }
-
-        /// <summary>The lines after the data rows; none unless a report adds them.</summary>
-        protected virtual IEnumerable<ReportLine> GetFooterLines()
-        {
-            return Enumerable.Empty<ReportLine>();
-        }
-
-        /// <summary>
-        /// Places the report's lines on the pages. The groups follow in ascending order of their
-        /// value, the rows of a group in the order of the data. Headings, group headers and column
-        /// headings stay on the page of the line after them, and a table continued on a new page
-        /// repeats its column headings.
-        /// </summary>
-        public List<ReportLine> LayOut()
-        {
-            var sequence = new List<ReportLine> { new ReportLine(ReportLineKind.Title, this.Title) };
-            sequence.AddRange(this.GetHeaderLines());
-            var headings = new ReportLine(ReportLineKind.ColumnHeader, this.Columns.Select(column => column.Caption).ToArray());
-            bool grouped = !string.IsNullOrEmpty(this.GroupByField);
-            foreach (var group in this.GetRows().GroupBy(row => grouped ? GetText(row, this.GroupByField) : string.Empty)
-                                                .OrderBy(group => group.Key, StringComparer.CurrentCultureIgnoreCase))
+            T band = this.Bands.OfType<T>().FirstOrDefault();
+            if (band == null)
             {
-                bool first = true;
-                foreach (DataRowView row in group)
-                {
-                    ReportLine detail = this.GetDetailLine(row);
-                    if (first && grouped)
-                        sequence.Add(new ReportLine(ReportLineKind.GroupHeader, this.GroupByDisplayName + ": " + group.Key));
-                    if (first && detail.Kind == ReportLineKind.Row)
-                        sequence.Add(headings.Copy());
-                    sequence.Add(detail);
-                    first = false;
-                }
+                band = new T { HeightF = 0 };
+                this.Bands.Add(band);
             }
-            sequence.AddRange(this.GetFooterLines());
+            return band;
+        }
 
-            using (var bitmap = new Bitmap(1, 1))
-            using (Graphics graphics = Graphics.FromImage(bitmap))
+        /// <summary>Adds a label to the band, which grows to hold it.</summary>
+        protected XRLabel AddLabel(Band band, string text, float left, float top, float width, float height, Font font)
+        {
+            var label = new XRLabel
             {
-                sequence.ForEach(line => this.Measure(graphics, line));
-            }
-
-            var lines = new List<ReportLine>();
-            float bottom = this.PageSize.Height - this.Margins.Bottom - FooterHeight;
-            float top = this.Margins.Top;
-            int page = 0;
-            ReportLine tableHeadings = null;
-            Action<ReportLine> place = line =>
-            {
-                line.Page = page;
-                line.Top = top;
-                top += line.Height;
-                lines.Add(line);
+                Text = text,
+                Font = font ?? BodyFont,
+                LocationFloat = new PointFloat(left, top),
+                SizeF = new SizeF(width, height),
+                Padding = CellPadding,
+                TextAlignment = TextAlignment.MiddleLeft
             };
-            for (int i = 0; i < sequence.Count; i++)
+            this.AddControl(band, label);
+            return label;
+        }
+
+        private void AddControl(Band band, XRControl control)
+        {
+            band.Controls.Add(control);
+            band.HeightF = System.Math.Max(band.HeightF, control.LocationFloat.Y + control.HeightF);
+        }
+
+        /// <summary>
+        /// Adds the report header (the custom header, the title and the logo) and the page footer
+        /// (the custom footer, the page number and the print date), with the custom labels of the
+        /// report named.
+        /// </summary>
+        protected void AddTitleBands(string title, string reportName)
+        {
+            ReportHeaderBand header = this.GetBand<ReportHeaderBand>();
+            XRLabel customHeader = this.AddLabel(header, string.Empty, 0, 0, 500, 25, ItalicFont);
+            XRLabel titleLabel = this.AddLabel(header, title, 0, 25, 500, 42, TitleFont);
+            titleLabel.Name = "Title";
+            titleLabel.ForeColor = Color.MidnightBlue;
+            var logo = new XRPictureBox { LocationFloat = new PointFloat(500, 10), SizeF = new SizeF(200, 50), Sizing = ImageSizeMode.ZoomImage };
+            this.AddControl(header, logo);
+            this.FullWidthControls.Add(titleLabel);
+            this.RightAlignedControls.Add(logo);
+            this.PictureBox = logo;
+
+            PageFooterBand footer = this.GetBand<PageFooterBand>();
+            this.AddLabel(footer, "Page ", 0, 8, 50, 25, null);
+            this.AddControl(footer, new XRPageInfo { LocationFloat = new PointFloat(50, 8), SizeF = new SizeF(75, 25), Padding = CellPadding, TextAlignment = TextAlignment.MiddleLeft });
+            XRLabel customFooter = this.AddLabel(footer, string.Empty, 125, 8, 375, 25, ItalicFont);
+            customFooter.TextAlignment = TextAlignment.MiddleCenter;
+            var date = new XRPageInfo { PageInfo = PageInfo.DateTime, LocationFloat = new PointFloat(500, 8), SizeF = new SizeF(200, 25), Padding = CellPadding, TextAlignment = TextAlignment.MiddleRight };
+            this.AddControl(footer, date);
+            this.RightAlignedControls.Add(date);
+
+            this.LoadCustomLabels(reportName);
+            customHeader.Text = this.CustomHeader;
+            customFooter.Text = this.CustomFooter;
+        }
+
+        /// <summary>
+        /// Groups the rows on a column: a header band at the level given (higher is further out)
+        /// showing the column's value (a label named "GroupBy" and the column), and a footer band of the same level, after which PageBreak
+        /// breaks the page for the outermost group.
+        /// </summary>
+        protected GroupHeaderBand AddGroup(string fieldName, string displayName, int level)
+        {
+            var header = new GroupHeaderBand { Level = level, HeightF = 0 };
+            header.GroupFields.Add(new GroupField(fieldName));
+            XRLabel label = this.AddLabel(header, displayName, 0, 8, 700, 25, level > 0 ? GroupFont : BoldFont);
+            label.Name = "GroupBy" + fieldName;
+            label.CanGrow = false;
+            label.BackColor = level > 0 ? Color.FromArgb(201, 214, 237) : Color.Empty;
+            label.DataBindings.Add("Text", null, "." + fieldName);
+            this.FullWidthControls.Add(label);
+            this.Bands.Add(header);
+            this.Bands.Add(new GroupFooterBand { Level = level, HeightF = 10 });
+            return header;
+        }
+
+        /// <summary>
+        /// Adds a full-width table of one row to the band, a cell for each column sharing the width
+        /// by the columns' weights: the headings (cells named after the column and "Caption"), or
+        /// the columns' values in their formats (cells named after the column).
+        /// </summary>
+        protected XRTable AddTable(Band band, float top, bool headings, IEnumerable<ReportColumn> columns)
+        {
+            var row = new XRTableRow();
+            foreach (ReportColumn column in columns)
             {
-                ReportLine line = sequence[i];
-                float height = line.Height;
-                for (int next = i; next + 1 < sequence.Count && KeepsWithNext(sequence[next]); next++)
-                    height += sequence[next + 1].Height;
-                if (top + height > bottom && top > this.Margins.Top)
-                {
-                    page++;
-                    top = this.Margins.Top;
-                    if (line.Kind == ReportLineKind.Row && tableHeadings != null)
-                        place(tableHeadings.Copy());
-                }
-                if (line.Kind == ReportLineKind.ColumnHeader)
-                    tableHeadings = line;
-                else if (line.Kind != ReportLineKind.Row)
-                    tableHeadings = null;
-                place(line);
+                var cell = new XRTableCell { Name = headings ? column.FieldName + "Caption" : column.FieldName, Weight = column.Weight, Padding = CellPadding, TextAlignment = TextAlignment.MiddleLeft };
+                if (headings)
+                    cell.Text = column.Caption;
+                else
+                    cell.DataBindings.Add("Text", null, "." + column.FieldName, column.FormatString);
+                row.Cells.Add(cell);
             }
-
-            return lines;
-        }
-
-        private static bool KeepsWithNext(ReportLine line)
-        {
-            return line.Kind == ReportLineKind.Heading || line.Kind == ReportLineKind.GroupHeader || line.Kind == ReportLineKind.ColumnHeader;
-        }
-
-        protected override int GetPageCount()
-        {
-            this.placedLines = this.LayOut();
-            this.pageCount = this.placedLines.Count == 0 ? 1 : this.placedLines[this.placedLines.Count - 1].Page + 1;
-            return this.pageCount;
-        }
-
-        protected override void DrawPage(Graphics graphics, int pageIndex)
-        {
-            foreach (ReportLine line in this.placedLines.Where(line => line.Page == pageIndex))
+            var table = new XRTable { LocationFloat = new PointFloat(0, top), SizeF = new SizeF(700, 25), Font = headings ? BoldFont : BodyFont };
+            table.Rows.Add(row);
+            if (headings)
             {
-                this.Draw(graphics, line);
+                table.BackColor = Color.FromArgb(235, 227, 214);
             }
-
-            float top = this.PageSize.Height - this.Margins.Bottom - FooterHeight + 10;
-            float left = this.Margins.Left;
-            graphics.DrawString(DateTime.Now.ToString("g"), BodyFont, Brushes.Black, left, top);
-            using (var right = new StringFormat { Alignment = StringAlignment.Far })
+            else
             {
-                graphics.DrawString("Page " + (pageIndex + 1) + " of " + this.pageCount, BodyFont, Brushes.Black,
-                    new RectangleF(left, top, this.ContentWidth, FooterHeight), right);
+                table.Borders = BorderSide.Left | BorderSide.Right | BorderSide.Bottom;
+                table.BorderColor = Color.FromArgb(199, 209, 228);
             }
-        }
-
-        private Font GetFont(ReportLine line)
-        {
-            switch (line.Kind)
-            {
-                case ReportLineKind.Title: return TitleFont;
-                case ReportLineKind.GroupHeader:
-                case ReportLineKind.Heading: return HeadingFont;
-                case ReportLineKind.ColumnHeader: return BoldFont;
-                default: return BodyFont;
-            }
-        }
-
-        private float TextHeight(Graphics graphics, string text, Font font, float width)
-        {
-            // Measured a little narrower than drawn, so text that fits on the measuring graphics
-            // also fits on a scaled page image.
-            return graphics.MeasureString(string.IsNullOrEmpty(text) ? " " : text, font, (int)Math.Max(1, width - 3 * Padding)).Height;
-        }
-
-        /// <summary>Sets the line's height from its texts wrapped in their widths.</summary>
-        private void Measure(Graphics graphics, ReportLine line)
-        {
-            Font font = this.GetFont(line);
-            float height;
-            switch (line.Kind)
-            {
-                case ReportLineKind.Row:
-                case ReportLineKind.ColumnHeader:
-                    height = line.Texts.Select((text, i) => this.TextHeight(graphics, text, font, this.Columns[i].Width)).DefaultIfEmpty(0).Max();
-                    break;
-                case ReportLineKind.Record:
-                    float valueWidth = this.ContentWidth - LabelWidth - (line.Picture == null ? 0 : PictureSize);
-                    height = this.TextHeight(graphics, line.Texts[0], HeadingFont, this.ContentWidth) + Padding;
-                    for (int i = 1; i + 1 < line.Texts.Length; i += 2)
-                        height += this.TextHeight(graphics, line.Texts[i + 1], font, valueWidth);
-                    height = Math.Max(height, line.Picture == null ? 0 : PictureSize) + 4 * Padding;
-                    break;
-                default:
-                    height = this.TextHeight(graphics, line.Texts[0], font, this.ContentWidth);
-                    break;
-            }
-            line.Height = height + 2 * Padding + (line.Kind == ReportLineKind.Title || line.Kind == ReportLineKind.GroupHeader || line.Kind == ReportLineKind.Heading ? 3 * Padding : 0);
-        }
-
-        private void Draw(Graphics graphics, ReportLine line)
-        {
-            Font font = this.GetFont(line);
-            float left = this.Margins.Left;
-            // A heading's extra space is above it, that of the title and a group header below them.
-            float top = line.Top + (line.Kind == ReportLineKind.Heading ? 4 * Padding : Padding);
-            switch (line.Kind)
-            {
-                case ReportLineKind.Row:
-                case ReportLineKind.ColumnHeader:
-                    if (line.Kind == ReportLineKind.ColumnHeader)
-                        graphics.FillRectangle(Brushes.Gainsboro, left, line.Top, this.ContentWidth, line.Height);
-                    for (int i = 0; i < line.Texts.Length; i++)
-                    {
-                        graphics.DrawString(line.Texts[i], font, Brushes.Black, new RectangleF(left + Padding, top, this.Columns[i].Width - 2 * Padding, line.Height));
-                        left += this.Columns[i].Width;
-                    }
-                    graphics.DrawLine(Pens.Silver, this.Margins.Left, line.Top + line.Height, this.Margins.Left + this.ContentWidth, line.Top + line.Height);
-                    break;
-                case ReportLineKind.Record:
-                    float valueWidth = this.ContentWidth - LabelWidth - (line.Picture == null ? 0 : PictureSize);
-                    graphics.DrawString(line.Texts[0], HeadingFont, Brushes.Black, new RectangleF(left + Padding, top, this.ContentWidth - 2 * Padding, line.Height));
-                    top += this.TextHeight(graphics, line.Texts[0], HeadingFont, this.ContentWidth) + Padding;
-                    for (int i = 1; i + 1 < line.Texts.Length; i += 2)
-                    {
-                        graphics.DrawString(line.Texts[i], BoldFont, Brushes.Black, left + Padding, top);
-                        graphics.DrawString(line.Texts[i + 1], font, Brushes.Black, new RectangleF(left + LabelWidth + Padding, top, valueWidth - 2 * Padding, line.Height));
-                        top += this.TextHeight(graphics, line.Texts[i + 1], font, valueWidth);
-                    }
-                    if (line.Picture != null)
-                    {
-                        float scale = Math.Min(PictureSize / line.Picture.Width, PictureSize / line.Picture.Height);
-                        graphics.DrawImage(line.Picture, left + this.ContentWidth - PictureSize, line.Top + 2 * Padding, line.Picture.Width * scale, line.Picture.Height * scale);
-                    }
-                    graphics.DrawLine(Pens.Silver, left, line.Top + line.Height - Padding, left + this.ContentWidth, line.Top + line.Height - Padding);
-                    break;
-                case ReportLineKind.Signature:
-                    graphics.DrawString(line.Texts[0], font, Brushes.Black, left + Padding, top);
-                    break;
-                default:
-                    graphics.DrawString(line.Texts[0], font, Brushes.Black, new RectangleF(left + Padding, top, this.ContentWidth - 2 * Padding, line.Height));
-                    if (line.Kind == ReportLineKind.GroupHeader)
-                        graphics.DrawLine(Pens.Black, left, line.Top + line.Height - 2 * Padding, left + this.ContentWidth, line.Top + line.Height - 2 * Padding);
-                    break;
-            }
+            this.AddControl(band, table);
+            this.FullWidthControls.Add(table);
+            return table;
         }
     }
 
-    /// <summary>A column of a report's table: the data column it shows, its heading and its share of the width.</summary>
+    /// <summary>A column of a report's table: the data column it shows, its heading, its share of the width and its format.</summary>
     public class ReportColumn
     {
-        public ReportColumn(string fieldName, string caption, float weight)
+        public ReportColumn(string fieldName, string caption, double weight, string formatString = null)
         {
             this.FieldName = fieldName;
             this.Caption = caption;
             this.Weight = weight;
+            this.FormatString = formatString;
         }
 
         public string FieldName { get; }
 
         public string Caption { get; }
 
-        public float Weight { get; }
+        public double Weight { get; }
 
-        public float Width { get; set; }
-    }
-
-    public enum ReportLineKind
-    {
-        Title,
-        Heading,
-        Text,
-        GroupHeader,
-        ColumnHeader,
-        Row,
-        Record,
-        Signature
-    }
-
-    /// <summary>
-    /// One line of a laid-out report: its kind and texts (a table row: one text per column; a record:
-    /// its heading, then label and value pairs), and where it stands: page, top and height.
-    /// </summary>
-    public class ReportLine
-    {
-        public ReportLine(ReportLineKind kind, params string[] texts)
-        {
-            this.Kind = kind;
-            this.Texts = texts;
-        }
-
-        public ReportLineKind Kind { get; }
-
-        public string[] Texts { get; }
-
-        /// <summary>The picture shown at the right of a record.</summary>
-        public Image Picture { get; set; }
-
-        public int Page { get; set; }
-
-        public float Top { get; set; }
-
-        public float Height { get; set; }
-
-        public ReportLine Copy()
-        {
-            return new ReportLine(this.Kind, this.Texts) { Picture = this.Picture, Height = this.Height };
-        }
+        /// <summary>A composite format such as "{0:C2}"; null prints the value as it is.</summary>
+        public string FormatString { get; }
     }
 }
