@@ -38,6 +38,7 @@ namespace AssetManager
 			this.assetsControl = new AssetManager.UserControls.AssetsView();
 			this.personnelControl = new AssetManager.UserControls.PersonnelView();
 			this.vendorsControl = new AssetManager.UserControls.VendorsView();
+			this.reportsControl = new AssetManager.UserControls.ReportsView();
 			this.statusStrip1 = new System.Windows.Forms.StatusStrip();
 			this.toolStripStatusLabelRowCount = new System.Windows.Forms.ToolStripStatusLabel();
 			this.toolStripStatusLabelLoadTime = new System.Windows.Forms.ToolStripStatusLabel();
@@ -205,8 +206,14 @@ namespace AssetManager
 			// 
 			// tabPageReports
 			// 
+			this.tabPageReports.Controls.Add(this.reportsControl);
 			this.tabPageReports.Name = "tabPageReports";
 			this.tabPageReports.Text = "Reports";
+			// 
+			// reportsControl
+			// 
+			this.reportsControl.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.reportsControl.Name = "reportsControl";
 			// 
 			// statusStrip1
 			// 
@@ -275,6 +282,7 @@ namespace AssetManager
 		private AssetManager.UserControls.AssetsView assetsControl;
 		private AssetManager.UserControls.PersonnelView personnelControl;
 		private AssetManager.UserControls.VendorsView vendorsControl;
+		private AssetManager.UserControls.ReportsView reportsControl;
 		private System.Windows.Forms.StatusStrip statusStrip1;
 		private System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabelRowCount;
 		private System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabelLoadTime;

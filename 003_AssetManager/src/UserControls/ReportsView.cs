@@ -17,8 +17,6 @@ using AssetManager.BLL;
 using TelreRo.Common.Services;
 using DevExpress.XtraPrinting.Preview;
 using TelreRo.Common.Forms.Controls;
-using TelreRo.Common.Reports;
-using TelreRo.Common.Compatibility;
 
 namespace AssetManager.UserControls
 {
@@ -89,9 +87,9 @@ namespace AssetManager.UserControls
         }
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        public AssetManager.UserControls.supportClasses.gridViewBase GridView
+        public AssetManager.UserControls.gridViewBase GridView
         {
-            get { return new AssetManager.UserControls.supportClasses.gridViewBase(); }
+            get { return new AssetManager.UserControls.gridViewBase(); }
             set { throw new Exception("Not implemented"); }
         }
 
@@ -232,7 +230,7 @@ namespace AssetManager.UserControls
 
             _report.Landscape = AppSettings.Default.DefaultLandscapeLabel;
 
-            _report.PaperKind = AppSettings.Default.DefaultBarcodePaperKind;
+            _report.PaperKind = (DevExpress.Drawing.Printing.DXPaperKind)AppSettings.Default.DefaultBarcodePaperKind;
             // Only a custom paper kind takes its name and size from settings. Standard kinds carry
             // their own dimensions.
             if (_report.PaperKind == DevExpress.Drawing.Printing.DXPaperKind.Custom)
@@ -294,7 +292,7 @@ namespace AssetManager.UserControls
 
             _report.Landscape = AppSettings.Default.DefaultLandscapeLabel;
 
-            _report.PaperKind = AppSettings.Default.DefaultBarcodePaperKind;
+            _report.PaperKind = (DevExpress.Drawing.Printing.DXPaperKind)AppSettings.Default.DefaultBarcodePaperKind;
             if (_report.PaperKind == DevExpress.Drawing.Printing.DXPaperKind.Custom)
             {
                 _report.PrintingSystem.PageSettings.PaperName = AppSettings.Default.DefaultBarcodePaperName;

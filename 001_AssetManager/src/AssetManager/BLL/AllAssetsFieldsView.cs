@@ -423,6 +423,8 @@ namespace AssetManager.BLL
 
         /// <summary>
         /// Skips null or empty names so optional report fields can be passed straight through.
+        /// The view's columns are upper case; a field name from the settings ("Location") is
+        /// taken in upper case.
         /// </summary>
         private void AddQueryColumn(string columnName)
         {
@@ -430,7 +432,7 @@ namespace AssetManager.BLL
             {
                 return;
             }
-            base.Query.AddResultColumn(columnName);
+            base.Query.AddResultColumn(columnName.ToUpperInvariant());
         }
 
         #endregion
