@@ -555,7 +555,7 @@ namespace DevExpress.XtraReports.UI
 			return top - bounds.Top;
 		}
 
-		/// <summary>A control's print, followed by those of the controls inside it; returns its height, grown to its text and contents.</summary>
+		/// <summary>A control's print (its text only when it holds no controls), followed by those of the controls inside it; returns its height, grown to its text and contents.</summary>
 		private float LayOutBox(XRControl control, RectangleF bounds, List<Brick> bricks)
 		{
 			Brick brick = this.CreateBrick(control);
@@ -600,7 +600,7 @@ namespace DevExpress.XtraReports.UI
 				brick.Image = pictureBox.Image;
 				brick.Sizing = pictureBox.Sizing;
 			}
-			else
+			else if (control.Controls.Count == 0)
 				brick.Text = control.Text;
 			return brick;
 		}

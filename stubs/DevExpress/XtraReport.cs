@@ -23,6 +23,7 @@ namespace DevExpress.XtraReports.UI
 	public class XtraReport : Component, ISupportInitialize
 	{
 		private DXPaperKind paperKind = DXPaperKind.Letter;
+		private bool landscape;
 		private List<ReportPage> pages;
 
 		public XtraReport()
@@ -36,12 +37,26 @@ namespace DevExpress.XtraReports.UI
 		/// <summary>The printer the report prints to; empty for the default printer.</summary>
 		public string PrinterName { get; set; } = string.Empty;
 
-		public bool Landscape { get; set; }
+		/// <summary>Whether the paper is turned; turning it swaps the page's width and height.</summary>
+		public bool Landscape
+		{
+			get { return this.landscape; }
+			set
+			{
+				if (value != this.landscape)
+				{
+					int width = this.PageWidth;
+					this.PageWidth = this.PageHeight;
+					this.PageHeight = width;
+				}
+				this.landscape = value;
+			}
+		}
 
-		/// <summary>The paper's width, in portrait; set with PaperKind unless that is Custom.</summary>
+		/// <summary>The page's width as printed (the paper's height when Landscape); set with PaperKind unless that is Custom.</summary>
 		public int PageWidth { get; set; } = 850;
 
-		/// <summary>The paper's height, in portrait; set with PaperKind unless that is Custom.</summary>
+		/// <summary>The page's height as printed; set with PaperKind unless that is Custom.</summary>
 		public int PageHeight { get; set; } = 1100;
 
 		/// <summary>The report's data: a DataTable, DataView or DataSet (with DataMember naming the table).</summary>
@@ -52,7 +67,7 @@ namespace DevExpress.XtraReports.UI
 		/// <summary>The page margins, inside which the report lays out its content.</summary>
 		public Margins Margins { get; set; } = new Margins(100, 100, 100, 100);
 
-		/// <summary>Choosing a standard paper sets the page size to it; Custom keeps the size set.</summary>
+		/// <summary>Choosing a standard paper sets the page size to it, turned when Landscape; Custom keeps the size set.</summary>
 		public DXPaperKind PaperKind
 		{
 			get { return this.paperKind; }
@@ -62,8 +77,8 @@ namespace DevExpress.XtraReports.UI
 				Size size = PageSizeInfo.GetPageSize(value);
 				if (!size.IsEmpty)
 				{
-					this.PageWidth = size.Width;
-					this.PageHeight = size.Height;
+					this.PageWidth = this.landscape ? size.Height : size.Width;
+					this.PageHeight = this.landscape ? size.Width : size.Height;
 				}
 			}
 		}
@@ -97,10 +112,10 @@ namespace DevExpress.XtraReports.UI
 			get { return this.pages ?? (this.pages = new ReportLayout(this).Run()); }
 		}
 
-		/// <summary>The page as printed: the paper turned when Landscape.</summary>
+		/// <summary>The page as printed.</summary>
 		protected internal Size PageSize
 		{
-			get { return this.Landscape ? new Size(this.PageHeight, this.PageWidth) : new Size(this.PageWidth, this.PageHeight); }
+			get { return new Size(this.PageWidth, this.PageHeight); }
 		}
 
 		/// <summary>
@@ -172,7 +187,9 @@ namespace DevExpress.XtraReports.UI
 			}
 
 			string paperName = this.paperKind == DXPaperKind.Custom ? this.PrintingSystem.PageSettings.PaperName : this.paperKind.ToString();
-			document.DefaultPageSettings.PaperSize = new System.Drawing.Printing.PaperSize(paperName, this.PageWidth, this.PageHeight);
+			document.DefaultPageSettings.PaperSize = this.landscape
+				? new System.Drawing.Printing.PaperSize(paperName, this.PageHeight, this.PageWidth)
+				: new System.Drawing.Printing.PaperSize(paperName, this.PageWidth, this.PageHeight);
 			document.DefaultPageSettings.Landscape = this.Landscape;
 			document.DefaultPageSettings.Margins = new Margins(0, 0, 0, 0);
 			document.OriginAtMargins = false;

@@ -45,16 +45,16 @@ namespace TelreRo.Common
         /// <summary>The report's custom footer, as LoadCustomLabels read it.</summary>
         public string CustomFooter { get; private set; } = string.Empty;
 
-        /// <summary>The height of the paper chosen in PaperKind; the page's own height for a paper of no standard size.</summary>
+        /// <summary>The page height of the paper chosen in PaperKind, turned when Landscape; the page's own height for a paper of no standard size.</summary>
         public int DefaultPageHeight
         {
-            get { Size size = PageSizeInfo.GetPageSize(this.PaperKind); return size.IsEmpty ? this.PageHeight : size.Height; }
+            get { Size size = PageSizeInfo.GetPageSize(this.PaperKind); return size.IsEmpty ? this.PageHeight : this.Landscape ? size.Width : size.Height; }
         }
 
-        /// <summary>The width of the paper chosen in PaperKind; the page's own width for a paper of no standard size.</summary>
+        /// <summary>The page width of the paper chosen in PaperKind, turned when Landscape; the page's own width for a paper of no standard size.</summary>
         public int DefaultPageWidth
         {
-            get { Size size = PageSizeInfo.GetPageSize(this.PaperKind); return size.IsEmpty ? this.PageWidth : size.Width; }
+            get { Size size = PageSizeInfo.GetPageSize(this.PaperKind); return size.IsEmpty ? this.PageWidth : this.Landscape ? size.Height : size.Width; }
         }
 
         /// <summary>Whether a new page starts after each group of the outermost group footer.</summary>
