@@ -280,17 +280,16 @@ namespace DevExpress.XtraReports.UI
 
 	/// <summary>
 	/// A summary of the column bound to a label's Text: with Running None (the default) the label
-	/// shows the bound value itself; otherwise the function of the column over the rows of the
-	/// group, the report or the page, formatted with FormatString.
+	/// shows the bound value itself; otherwise the sum of the column over the rows of the group,
+	/// the report or the page, formatted with FormatString.
 	/// </summary>
 	public class XRSummary
 	{
 		public SummaryRunning Running { get; set; }
 
-		public SummaryFunc Func { get; set; }
-
 		public string FormatString { get; set; } = string.Empty;
 
+		/// <summary>Whether empty values are left out; a sum leaves them out either way.</summary>
 		public bool IgnoreNullValues { get; set; }
 	}
 
@@ -300,13 +299,6 @@ namespace DevExpress.XtraReports.UI
 		Group,
 		Report,
 		Page
-	}
-
-	public enum SummaryFunc
-	{
-		Sum,
-		Count,
-		Avg
 	}
 
 	/// <summary>A data column bound to a property of a control.</summary>
@@ -360,19 +352,6 @@ namespace DevExpress.XtraReports.UI
 			return binding;
 		}
 
-		/// <summary>The binding of the property; null when it is not bound.</summary>
-		public XRBinding this[string propertyName]
-		{
-			get
-			{
-				foreach (XRBinding binding in this)
-				{
-					if (binding.PropertyName == propertyName)
-						return binding;
-				}
-				return null;
-			}
-		}
 	}
 
 	/// <summary>The controls of a band or control, the rows of a table or the cells of a row; each added item gets the owner as its parent.</summary>

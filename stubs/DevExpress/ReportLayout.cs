@@ -19,13 +19,6 @@ namespace DevExpress.XtraReports.UI
 	/// <summary>One laid-out page: the controls printed on it.</summary>
 	public class ReportPage
 	{
-		internal ReportPage(int index)
-		{
-			this.Index = index;
-		}
-
-		public int Index { get; }
-
 		public List<Brick> Bricks { get; } = new List<Brick>();
 	}
 
@@ -278,7 +271,7 @@ namespace DevExpress.XtraReports.UI
 
 		private void NewPage(bool repeatHeaders)
 		{
-			this.pages.Add(new ReportPage(this.pages.Count));
+			this.pages.Add(new ReportPage());
 			this.pageRows.Add(new List<int>());
 			this.pageIndex = this.pages.Count - 1;
 			this.y = this.top;
@@ -412,7 +405,7 @@ namespace DevExpress.XtraReports.UI
 			}
 		}
 
-		/// <summary>The summary of the bound column over the rows its running scope covers.</summary>
+		/// <summary>The sum of the bound column over the rows its running scope covers (empty values add nothing).</summary>
 		private string Summarize(XRSummary summary, XRBinding binding)
 		{
 			IEnumerable<int> range;
@@ -435,32 +428,14 @@ namespace DevExpress.XtraReports.UI
 				range = Enumerable.Range(0, Math.Max(0, end + 1));
 			}
 
-			var values = new List<decimal>();
-			int count = 0;
+			decimal sum = 0;
 			foreach (int row in range)
 			{
-				DataRowView data = this.rows[row];
-				object value = data.DataView.Table.Columns.Contains(binding.ColumnName) ? data[binding.ColumnName] : null;
-				bool empty = value == null || value is DBNull;
-				if (!empty)
-					values.Add(Convert.ToDecimal(value, CultureInfo.InvariantCulture));
-				if (!empty || !summary.IgnoreNullValues)
-					count++;
+				object value = Value(this.rows[row], binding.ColumnName);
+				if (value != null && !(value is DBNull))
+					sum += Convert.ToDecimal(value, CultureInfo.InvariantCulture);
 			}
-			object result;
-			switch (summary.Func)
-			{
-				case SummaryFunc.Count:
-					result = count;
-					break;
-				case SummaryFunc.Avg:
-					result = count == 0 ? 0m : values.Sum() / count;
-					break;
-				default:
-					result = values.Sum();
-					break;
-			}
-			return FormatValue(result, string.IsNullOrEmpty(summary.FormatString) ? binding.FormatString : summary.FormatString);
+			return FormatValue(sum, string.IsNullOrEmpty(summary.FormatString) ? binding.FormatString : summary.FormatString);
 		}
 
 		/// <summary>The group a band belongs to: its own for a group header or footer, the innermost for the detail band; -1 for none.</summary>

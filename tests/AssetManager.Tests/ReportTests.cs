@@ -59,7 +59,7 @@ namespace AssetManager.Tests
 			var report = new AssetsCheckedOut("CUSTODIAN", "Custodian", "Checked Out Assets") { DataSource = assets.DefaultView.Table };
 			report.CreateDocument();
 
-			Assert.Equal(1, report.Pages.Count);
+			Assert.Single(report.Pages);
 			var groupsAndRows = report.Pages[0].Bricks.Where(brick => brick.Name == "GroupByCUSTODIAN" || brick.Name == "ASSETNAME").Select(brick => brick.Text);
 			Assert.Equal(new[] { "Lee, Ann", "Laptop", "Monitor", "Ray, Bob", "Printer" }, groupsAndRows);
 			Assert.Equal(2, report.Pages[0].Bricks.Count(brick => brick.Name == "ASSETNAMECaption"));

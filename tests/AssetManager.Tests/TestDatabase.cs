@@ -18,6 +18,8 @@ namespace AssetManager.Tests
             string folder = Path.Combine(Path.GetTempPath(), "AssetManagerTests", Guid.NewGuid().ToString("N"));
             TelreRoDatabase.DatabasePath = Path.Combine(folder, "AssetManager.fdb");
             TelreRoDatabase.OpenOrCreate();
+            // The depreciation calculator keeps the assets view it reads for the program's run.
+            global::BLL.Depreciation.DepreciationCalculator.AllAssetData.ConnectionString = TelreRoDatabase.ConnectionString;
             return TelreRoDatabase.DatabasePath;
         }
     }
