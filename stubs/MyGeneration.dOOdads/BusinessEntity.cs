@@ -110,9 +110,10 @@ namespace MyGeneration.dOOdads
 			this.query = null;
 		}
 
+		/// <summary>True when the column is NULL, or when nothing was loaded (a key that was not found).</summary>
 		public bool IsColumnNull(string column)
 		{
-			return this.current.IsNull(column);
+			return this.current == null || this.current.IsNull(column);
 		}
 
 		public void SetColumnNull(string column)

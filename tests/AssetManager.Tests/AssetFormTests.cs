@@ -65,16 +65,62 @@ namespace AssetManager.Tests
 		public void AssetWithoutALocationIsNotSaved()
 		{
 			var messages = new RecordedMessages();
-			var form = new AssetForm();
-			new AssetFormPresenter(-1, form, new HelpServiceFactory().CreateAssetManagerHelpService(), new CursorService(), messages,
-				new LicenseManagerFactory().GetLicenseManagerService(), new TrialManagerServiceFactory().GetTrialManagerService(),
-				new Services.MainFormService()).OpenForm(null);
+			AssetForm form = open(-1, messages);
 			Enter(form, "textBoxDescription", "Text", "Laptop");
 			Enter(form, "comboBoxAssetType", "SelectedValue", typeId);
 			((Button)Find(form, "buttonSave")).PerformClick();
 
 			Assert.Equal("Missing location", messages.Caption);
 			Assert.Equal(0, Assets.TotalRecordCount);
+		}
+
+		[Fact]
+		public void NewAssetClosesOnSaveAndCloseWithoutAskingToSave()
+		{
+			var messages = new RecordedMessages();
+			AssetForm form = open(-1, messages);
+			Enter(form, "textBoxDescription", "Text", "Laptop");
+			Enter(form, "comboBoxAssetType", "SelectedValue", typeId);
+			Enter(form, "comboBoxLocation", "SelectedValue", locationId);
+			((Button)Find(form, "buttonSaveAndClose")).PerformClick();
+
+			Assert.Null(messages.Question);
+			Assert.True(form.IsDisposed);
+			Assert.Equal(1, Assets.TotalRecordCount);
+		}
+
+		[Fact]
+		public void UnchangedAssetClosesWithoutAskingAndAChangedOneClosesAfterNo()
+		{
+			Assets asset = SaveAsset("Laptop", saved => { saved.AssetGroup_ID = typeId; saved.Location_ID = locationId; });
+			var messages = new RecordedMessages();
+			AssetForm form = open(asset.AssetID, messages);
+			((Button)Find(form, "buttonClose")).PerformClick();
+			Assert.Null(messages.Question);
+			Assert.True(form.IsDisposed);
+
+			form = open(asset.AssetID, messages);
+			Enter(form, "textBoxDescription", "Text", "Old laptop");
+			((Button)Find(form, "buttonClose")).PerformClick();
+			Assert.Equal("Save changes?", messages.Question);
+			Assert.True(form.IsDisposed);
+			asset.LoadByPrimaryKey(asset.AssetID);
+			Assert.Equal("Laptop", asset.AssetName);
+		}
+
+		[Fact]
+		public void AfterMissingAssetTypeTheFocusCanLeaveTheEmptyTypeBox()
+		{
+			var messages = new RecordedMessages();
+			AssetForm form = open(-1, messages);
+			Enter(form, "textBoxDescription", "Text", "Laptop");
+			((Button)Find(form, "buttonSave")).PerformClick();
+			Assert.Equal("Missing asset type", messages.Caption);
+			Assert.True(Find(form, "comboBoxAssetType").Focused);
+
+			Find(form, "textBoxDescription").Focus();
+
+			Assert.True(Find(form, "textBoxDescription").Focused);
 		}
 
 		[Fact]
@@ -102,6 +148,19 @@ namespace AssetManager.Tests
 		}
 
 		/// <summary>
+		/// Opens the asset (-1 for a new one) in the form as the list does, with the messages
+		/// recorded.
+		/// </summary>
+		private static AssetForm open(int assetId, RecordedMessages messages, AssetForm form = null)
+		{
+			form = form ?? new AssetForm();
+			new AssetFormPresenter(assetId, form, new HelpServiceFactory().CreateAssetManagerHelpService(), new CursorService(), messages,
+				new LicenseManagerFactory().GetLicenseManagerService(), new TrialManagerServiceFactory().GetTrialManagerService(),
+				new Services.MainFormService()).OpenForm(null);
+			return form;
+		}
+
+		/// <summary>
 		/// Sets a control's value as the user would and lets its binding write it to the asset, as
 		/// leaving the control does.
 		/// </summary>
@@ -120,10 +179,24 @@ namespace AssetManager.Tests
 		private class RecordedMessages : MessageBoxService, IMessageBoxService
 		{
 			public string Caption;
+			public string Question;
+			public DialogResult Answer = DialogResult.No;
 
 			void IMessageBoxService.ShowInformation(string text, string caption)
 			{
 				Caption = caption;
+			}
+
+			DialogResult IMessageBoxService.ShowYesNoQuestion(string text, string caption)
+			{
+				Question = caption;
+				return Answer;
+			}
+
+			DialogResult IMessageBoxService.ShowYesNoCancelQuestion(string text, string caption)
+			{
+				Question = caption;
+				return Answer;
 			}
 		}
 	}

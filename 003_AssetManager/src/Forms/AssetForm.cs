@@ -96,6 +96,19 @@ namespace AssetManager.Forms
             Close();
         }
 
+        /// <summary>
+        /// Mono validates every control before a form closes, where .NET validates only the one
+        /// with the focus (whose edit is written when the focus leaves it for the Close button).
+        /// Each binding then wrote its control back to the asset: empty boxes over empty columns
+        /// and, after a new asset's first save, the number box that does not show the number yet,
+        /// so the form was dirty with nothing changed; and a pick list with nothing chosen failed
+        /// its validation, which cancelled the closing whatever the answer to the save question.
+        /// </summary>
+        public override bool ValidateChildren()
+        {
+            return true;
+        }
+
         public void ShowView()
         {
             Show();

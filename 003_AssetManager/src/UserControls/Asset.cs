@@ -166,7 +166,9 @@ namespace AssetManager.UserControls
 
                 //Databinding
                 comboBoxAssetType.DataBindings.Clear();
-                comboBoxAssetType.DataBindings.Add("SelectedValue", DataSource, "AssetGroup_ID");
+                // With nothing chosen (or a new name typed) the box writes 0, "no type"; the empty value
+                // does not fit the int, which failed the validation and kept the focus in the box.
+                comboBoxAssetType.DataBindings.Add("SelectedValue", DataSource, "AssetGroup_ID").DataSourceNullValue = 0;
             }
         }
 
@@ -181,7 +183,8 @@ namespace AssetManager.UserControls
 
                 //Databinding
                 comboBoxLocation.DataBindings.Clear();
-                comboBoxLocation.DataBindings.Add("SelectedValue", DataSource, "Location_ID");
+                // As the asset type: nothing chosen writes 0.
+                comboBoxLocation.DataBindings.Add("SelectedValue", DataSource, "Location_ID").DataSourceNullValue = 0;
             }
         }
 
