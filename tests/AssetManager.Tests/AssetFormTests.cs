@@ -124,6 +124,19 @@ namespace AssetManager.Tests
 		}
 
 		[Fact]
+		public void ChangedDepreciationMethodRecalculatesTheSchedule()
+		{
+			Assets asset = SaveAsset("Van", saved => { saved.PurchasePrice = 1200; saved.RECOVERYPERIOD = 5; });
+			AssetForm form = open(asset.AssetID, new RecordedMessages());
+			PickListValues methods = PickListValues.PickListDataSource((int)PickList.IDs.DepreciationMethod, false);
+			methods.Filter = "DisplayText = 'Straight Line'";
+			((ComboBox)Find(form, "kzComboBoxDepreciationMethod")).SelectedValue = methods.PickListValueID;
+
+			var schedule = (System.Data.DataView)((UserControls.GridBase)Find(form, "gridBaseDepreciation")).GridView.DataSource;
+			Assert.NotEmpty(schedule);
+		}
+
+		[Fact]
 		public void EleventhAssetShowsTheTrialNoticeAndOpensNoForm()
 		{
 			for (int i = 0; i < 10; i++)

@@ -103,6 +103,8 @@ namespace AssetManager.Presenters
             assetControl.AssetGeneralPanel.ConditionDataSource = PickListValues.PickListDataSource((int)PickList.IDs.AssetCondition, true).DefaultView;
             loadVendors();
             assetControl.AssetFinancePanel.DepreciationMethodDataSource = PickListValues.PickListDataSource((int)PickList.IDs.DepreciationMethod, false).DefaultView;
+            // From here on a changed depreciation method or recovery period recalculates the schedule.
+            assetControl.AssetFinancePanel.IsLoaded = true;
             assetForm.IsDirty = false;
             assetForm.ShowView();
         }
