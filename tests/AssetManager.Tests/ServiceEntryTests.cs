@@ -32,5 +32,21 @@ namespace AssetManager.Tests
 			Assert.Equal(new DateTime(2030, 1, 15), asset.NextServiceDueDate);
 			Assert.Empty(Application.OpenForms.OfType<ServiceEntryForm>());
 		}
+
+		[Fact]
+		public void ServiceEntryButtonsLieBelowTheNotesInsideTheForm()
+		{
+			var presenter = new ServiceEntryFormPresenter(SaveAsset("Printer").AssetID);
+			presenter.OpenNew();
+			ServiceEntryForm form = presenter.ServiceEntryForm;
+			Control notes = form.Controls.Find("textBoxNotes", true).Single();
+			foreach (string name in new[] { "buttonSaveAndClose", "buttonClose" })
+			{
+				Control button = form.Controls.Find(name, true).Single();
+				Assert.True(button.Top >= notes.Bottom, name);
+				Assert.True(form.ClientRectangle.Contains(button.Bounds), name);
+			}
+			form.Dispose();
+		}
 	}
 }

@@ -70,7 +70,7 @@ namespace AssetManager.Forms
             this.panelMain.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panelMain.Location = new System.Drawing.Point(0, 0);
             this.panelMain.Name = "panelMain";
-            this.panelMain.Size = new System.Drawing.Size(434, 362);
+            this.panelMain.Size = new System.Drawing.Size(434, 401);
             this.panelMain.TabIndex = 0;
             // 
             // labelDescription
@@ -239,7 +239,7 @@ namespace AssetManager.Forms
             // 
             // buttonSaveAndClose
             // 
-            this.buttonSaveAndClose.Location = new System.Drawing.Point(232, 322);
+            this.buttonSaveAndClose.Location = new System.Drawing.Point(232, 364);
             this.buttonSaveAndClose.Name = "buttonSaveAndClose";
             this.buttonSaveAndClose.Size = new System.Drawing.Size(95, 25);
             this.buttonSaveAndClose.TabIndex = 20;
@@ -248,7 +248,7 @@ namespace AssetManager.Forms
             // 
             // buttonClose
             // 
-            this.buttonClose.Location = new System.Drawing.Point(333, 322);
+            this.buttonClose.Location = new System.Drawing.Point(333, 364);
             this.buttonClose.Name = "buttonClose";
             this.buttonClose.Size = new System.Drawing.Size(85, 25);
             this.buttonClose.TabIndex = 21;
@@ -259,7 +259,7 @@ namespace AssetManager.Forms
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(434, 362);
+            this.ClientSize = new System.Drawing.Size(434, 401);
             this.Controls.Add(this.panelMain);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
