@@ -6,6 +6,7 @@ using AssetManager.Factories;
 using AssetManager.Forms;
 using AssetManager.Interfaces;
 using AssetManager.Presenters;
+using AssetManager.UserControls;
 using BLL.Entities;
 using TelreRo.Common.Services;
 using Xunit;
@@ -67,6 +68,45 @@ namespace AssetManager.Tests
 
 			Assert.Equal("Duplicate personnel number", messages.Caption);
 			Assert.Equal(1, Personnel.TotalRecordCount);
+		}
+
+		[Fact]
+		public void CheckedOutAndHistoryTabsCountTheirRows()
+		{
+			var person = new PersonnelManager().CreateNewPerson(0);
+			person.LastName = "Lee";
+			person.Save();
+			var laptop = new Assets();
+			laptop.AddNew();
+			laptop.AssetName = "Laptop";
+			laptop.IsCheckedOut = "true";
+			laptop.Custodian_Personnel_ID = person.PersonnelID;
+			laptop.Save();
+			var history = new AssetHistory();
+			history.AddNew();
+			history.Asset_ID = laptop.AssetID;
+			history.Personnel_ID = person.PersonnelID;
+			history.EntryType = "CheckOut";
+			history.DateCreated = DateTime.Now;
+			history.Save();
+			var form = new PersonForm();
+			// The test host's path lacks "Manager", so the grids are set up here as the two tab
+			// controls set them up in the program.
+			setUpGrid(form.AssetsCheckedOutControl, 6);
+			setUpGrid(form.PersonnelHistoryControl, 11);
+			new PersonFormPresenter(person.PersonnelID, form, new HelpServiceFactory().CreateAssetManagerHelpService(), new CursorService(), new MessageBoxService(),
+				new DefaultBrowserService(), new LicenseManagerFactory().GetLicenseManagerService(), new TrialManagerServiceFactory().GetTrialManagerService(),
+				new PersonnelManager(), new Services.MainFormService()).OpenForm(null);
+
+			Assert.Equal("Checked Out (1)", Find(form, "tabPageCheckedOut").Text);
+			Assert.Equal("History (1)", Find(form, "tabPageHistory").Text);
+		}
+
+		private static void setUpGrid(Control tabControl, int gridId)
+		{
+			var grid = (GridBase)tabControl.Controls.Find("gridBase1", true).Single();
+			grid.GridId = gridId;
+			grid.SetColumns();
 		}
 
 		private static Control Find(Form form, string name)

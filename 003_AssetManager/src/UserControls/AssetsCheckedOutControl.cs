@@ -18,10 +18,11 @@ namespace AssetManager.UserControls
         /// <summary>
         /// The setter ignores null, so assigning null keeps the previous rows. A non-null value
         /// must be an AllAssetsFieldsView, or the cast throws. The custodian column is refreshed
-        /// before binding.
+        /// before binding. Mono's grid raises no RowsAdded for the rows of a data source, so the
+        /// tab is counted after binding.
         /// </summary>
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        public Object DataSource { get { return gridBase1.DataSource; } set { if (value == null) return; ((AllAssetsFieldsView)value).UpdateCustodianColumn();  gridBase1.GridView.DataSource = ((BusinessEntity)value).DefaultView;  gridBase1.AutoResizeColumns(); } }
+        public Object DataSource { get { return gridBase1.DataSource; } set { if (value == null) return; ((AllAssetsFieldsView)value).UpdateCustodianColumn();  gridBase1.GridView.DataSource = ((BusinessEntity)value).DefaultView;  gridBase1.AutoResizeColumns(); GridView_RowsAdded(this, null); } }
 
         public event EventHandler OpenAssetRecord;
         public event EventHandler CheckInAsset;

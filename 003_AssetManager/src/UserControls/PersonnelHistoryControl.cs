@@ -51,6 +51,8 @@ namespace AssetManager.UserControls
                 if (value == null) { return; }
                 gridBase1.GridView.DataSource = ((BusinessEntity)value).DefaultView;
                 gridBase1.AutoResizeColumns();
+                // Mono's grid raises no RowsAdded for the rows of a data source, so the tab is counted here.
+                GridView_RowsAdded(this, null);
             }
         }
 

@@ -61,6 +61,8 @@ namespace AssetManager.UserControls
 
 				gridBase1.DataSource = ((MyGeneration.dOOdads.BusinessEntity)value).DefaultView;
 				gridBase1.AutoResizeColumns();
+				// Mono's grid raises no RowsAdded for the rows of a data source, so the tab is counted here.
+				GridView_RowsAdded(this, null);
 			}
 		}
 
