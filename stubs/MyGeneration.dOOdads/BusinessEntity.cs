@@ -302,6 +302,11 @@ namespace MyGeneration.dOOdads
 				this.position = index;
 				this.current = row0;
 			}
+			else if (row0 != null && row0.RowState == DataRowState.Detached)
+			{
+				// A deleted row stays current, detached: the data layer reads its state after the save.
+				this.current = row0;
+			}
 		}
 
 		private object Insert(FbCommand command, DataRow row, HashSet<string> stored)

@@ -137,6 +137,34 @@ namespace AssetManager.Tests
 		}
 
 		[Fact]
+		public void ServiceTabCountsTheEntriesAndDeleteRemovesTheSelectedOne()
+		{
+			Assets asset = SaveAsset("Printer", saved => { saved.AssetGroup_ID = typeId; saved.Location_ID = locationId; });
+			var service = new Service();
+			service.AddNew();
+			service.Asset_ID = asset.AssetID;
+			service.Description = "Replace toner";
+			service.Save();
+			var form = new AssetForm();
+			// The test host's path lacks "Manager", so the grid is set up here as ServiceLog sets it
+			// up in the program.
+			var grid = (UserControls.GridBase)((Control)form.AssetControl.ServiceLogControl).Controls.Find("gridBase1", true).Single();
+			grid.GridId = 4;
+			grid.SetColumns();
+			grid.IncludeDefaultContextMenu = true;
+			var messages = new RecordedMessages { Answer = DialogResult.Yes };
+			open(asset.AssetID, messages, form);
+			Assert.Equal("Service (1)", form.AssetControl.ServiceTab.Text);
+
+			grid.GridView.Rows[0].Selected = true;
+			grid.GridView.ContextMenuStrip.Items["deleteItemToolStripMenuItem"].PerformClick();
+
+			Assert.Equal("Delete service entries", messages.Question);
+			Assert.False(new Service().LoadByPrimaryKey(service.ServiceID));
+			Assert.Equal("Service (0)", form.AssetControl.ServiceTab.Text);
+		}
+
+		[Fact]
 		public void EleventhAssetShowsTheTrialNoticeAndOpensNoForm()
 		{
 			for (int i = 0; i < 10; i++)

@@ -109,6 +109,7 @@ namespace AssetManager.UserControls
             this.gridBase1.WarnUserOnDelete = true;
             this.gridBase1.ZeroItemsMessage = "To add an item to this grid, use the toolbar buttons, or right-click anywhere on " +
                 "the grid to select from the context menu.";
+            this.gridBase1.DeleteItemClicked += new System.EventHandler<DataGridViewSelectedRowCollectionEventArgs>(this.gridBase1_DeleteItemClicked);
             // 
             // ServiceLog
             // 
