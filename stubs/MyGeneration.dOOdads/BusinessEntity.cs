@@ -110,9 +110,10 @@ namespace MyGeneration.dOOdads
 			this.query = null;
 		}
 
+		/// <summary>True when the column is NULL, or when nothing was loaded (a key that was not found).</summary>
 		public bool IsColumnNull(string column)
 		{
-			return this.current.IsNull(column);
+			return this.current == null || this.current.IsNull(column);
 		}
 
 		public void SetColumnNull(string column)
@@ -299,6 +300,11 @@ namespace MyGeneration.dOOdads
 			if (index >= 0)
 			{
 				this.position = index;
+				this.current = row0;
+			}
+			else if (row0 != null && row0.RowState == DataRowState.Detached)
+			{
+				// A deleted row stays current, detached: the data layer reads its state after the save.
 				this.current = row0;
 			}
 		}
