@@ -197,7 +197,7 @@ namespace DevExpress.XtraReports.UI
 	}
 
 	/// <summary>Rich text; the stand-in prints the text of the RTF, without its formatting.</summary>
-	public class XRRichText : XRControl, ISupportInitialize
+	public class XRRichText : XRRichTextBase, ISupportInitialize
 	{
 		public string Rtf { get; set; } = string.Empty;
 

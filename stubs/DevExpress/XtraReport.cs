@@ -20,7 +20,7 @@ using DevExpress.XtraPrinting.Preview;
 namespace DevExpress.XtraReports.UI
 {
 	/// <summary>A report: page set-up, data, bands, and the pages laid out from them.</summary>
-	public class XtraReport : Component, ISupportInitialize
+	public partial class XtraReport : Component, ISupportInitialize
 	{
 		private DXPaperKind paperKind = DXPaperKind.Letter;
 		private bool landscape;
