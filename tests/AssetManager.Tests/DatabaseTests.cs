@@ -14,7 +14,7 @@ namespace AssetManager.Tests
 
 			Assert.True(File.Exists(path));
 			Assert.False(TelreRoDatabase.OpenOrCreate());
-			Assert.Equal(36, SchemaVersion.DatabaseVersion);
+			Assert.Equal(37, SchemaVersion.DatabaseVersion);
 		}
 
 		[Fact]

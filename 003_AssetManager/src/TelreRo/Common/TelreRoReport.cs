@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Drawing;
+using System.IO;
 using System.Linq;
 using DevExpress.Drawing;
 using DevExpress.Utils;
@@ -96,15 +97,17 @@ namespace TelreRo.Common
         }
 
         /// <summary>
-        /// Reads the custom header, footer and logo of the report named (the Options dialog's
-        /// report options). Nothing stores them yet, so they are empty.
+        /// Reads the custom header, footer and logo of the report named, as the Options dialog's
+        /// report options stored them in REPORTS; the logo goes into PictureBox.
         /// </summary>
         protected void LoadCustomLabels(string reportName)
         {
-            this.CustomHeader = string.Empty;
-            this.CustomFooter = string.Empty;
+            var reports = new TelreRo.Common.BLL.Reports(TelreRo.Common.DAL.TelreRoDatabase.ConnectionString);
+            bool found = reports.LoadByReportName(reportName);
+            this.CustomHeader = found ? reports.CUSTOMHEADER : string.Empty;
+            this.CustomFooter = found ? reports.CUSTOMFOOTER : string.Empty;
             if (this.PictureBox != null)
-                this.PictureBox.Image = null;
+                this.PictureBox.Image = found && reports.LOGO != null ? Image.FromStream(new MemoryStream(reports.LOGO)) : null;
         }
 
         /// <summary>The report's band of that kind, added when it has none.</summary>

@@ -18,7 +18,7 @@ namespace TelreRo.Common.DAL
         /// <summary>
         /// The schema version CreateDatabase.sql builds (its SCHEMAVERSION row).
         /// </summary>
-        public const int CurrentSchemaVersion = 36;
+        public const int CurrentSchemaVersion = 37;
 
         private static string databasePath;
 
@@ -91,11 +91,14 @@ namespace TelreRo.Common.DAL
         }
 
         /// <summary>
-        /// Brings an older database up to CurrentSchemaVersion. The tables this program creates
-        /// already hold every column, so the upgrade records the current version.
+        /// Brings an older database up to CurrentSchemaVersion: one older than 37 gets the report
+        /// options (DbUpdateScriptAddReportOptions); the other tables this program creates already
+        /// hold every column. Then the current version is recorded.
         /// </summary>
         public static void UpgradeSchema()
         {
+            if (global::AssetManager.BLL.SchemaVersion.DatabaseVersion < 37)
+                UpdateFromScript("DbUpdateScriptAddReportOptions");
             using (FbConnection connection = new FbConnection(ConnectionString))
             {
                 connection.Open();
