@@ -2,7 +2,6 @@ using System.Windows.Forms;
 using AssetManager.BLL;
 using AssetManager.DAL;
 using TelreRo.Common.DAL;
-using TelreRo.Common.DAL.DataAccess.Controls;
 using MyGeneration.dOOdads;
 
 namespace AssetManager.Presenters {

@@ -1,9 +1,8 @@
-// The report classes of the report list that are not written yet, and the entry of the Options
-// dialog, which is not written yet either: each stands here with the constructor and members that
-// ReportsView calls, so the Reports tab builds. A report shows its title and says that it is not
-// written yet. Each is written as its own file beside its siblings, and its entry here goes then.
+// The report classes of the report list that are not written yet: each stands here with the
+// constructor and members that ReportsView calls, so the Reports tab builds. A report shows its
+// title and says that it is not written yet. Each is written as its own file beside its siblings,
+// and its entry here goes then.
 using System;
-using System.Windows.Forms;
 using DevExpress.XtraReports.UI;
 using TelreRo.Common;
 
@@ -105,18 +104,5 @@ namespace AssetManager.Reports
         public WarrantyReport(string groupByField, string groupByDisplayName) : base("Warranty Expiration") { }
 
         public void SetWarrantyFilter(DateTime start, DateTime end) { }
-    }
-}
-
-namespace AssetManager.Presenters
-{
-    /// <summary>The entry of the Options dialog (Presenters/OptionsFormPresenter.cs, not in the build until the dialog is written).</summary>
-    internal class OptionsFormPresenter
-    {
-        public static DialogResult OpenForm(string reportName)
-        {
-            new TelreRo.Common.Services.MessageBoxService().ShowInformation("The report options are not available yet.", "Options");
-            return DialogResult.Cancel;
-        }
     }
 }
