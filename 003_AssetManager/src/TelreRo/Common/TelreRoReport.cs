@@ -225,6 +225,47 @@ namespace TelreRo.Common
             this.FullWidthControls.Add(table);
             return table;
         }
+
+        /// <summary>
+        /// Adds a full-width row of totals under the band's controls, in line with the columns of
+        /// AddTable: the caption in the first cell, and in the cells of the fields named the sum of
+        /// that column over the group or the report (cells named after the column and "Total").
+        /// </summary>
+        protected XRTable AddTotals(Band band, string caption, SummaryRunning running, IEnumerable<ReportColumn> columns, params string[] fields)
+        {
+            XRTable table = this.AddTable(band, band.HeightF, false, columns);
+            table.Font = BoldFont;
+            foreach (XRTableCell cell in table.Rows[0].Cells)
+            {
+                if (fields.Contains(cell.Name))
+                {
+                    cell.Summary = new XRSummary { Running = running, IgnoreNullValues = true };
+                    cell.Name += "Total";
+                }
+                else
+                {
+                    cell.DataBindings.Clear();
+                }
+            }
+            table.Rows[0].Cells[0].Text = caption;
+            return table;
+        }
+
+        /// <summary>
+        /// Shows a column of a table made by AddTable as rich text: its cell holds a rich text
+        /// control bound to the column (named after it), as wide as the cell when it prints.
+        /// </summary>
+        protected void ShowAsRichText(XRTable table, string fieldName)
+        {
+            XRTableRow row = table.Rows[0];
+            XRTableCell cell = row.Cells.First(c => c.Name == fieldName);
+            var text = new XRRichText { Name = fieldName, SizeF = new SizeF(cell.WidthF, table.HeightF), Padding = CellPadding };
+            text.DataBindings.Add("Rtf", null, "." + fieldName);
+            cell.Name += "Cell";
+            cell.DataBindings.Clear();
+            cell.Controls.Add(text);
+            cell.BeforePrint += (sender, e) => text.WidthF = (float)(table.WidthF * cell.Weight / row.Cells.Sum(c => c.Weight));
+        }
     }
 
     /// <summary>A column of a report's table: the data column it shows, its heading, its share of the width and its format.</summary>
