@@ -68,6 +68,7 @@ namespace AssetManager.Presenters
             assetForm.AssetControl.ServiceLogControl.NewServiceEntryButtonClicked += serviceLog_NewServiceEntryButtonClicked;
             assetForm.AssetControl.ServiceLogControl.ServiceEntryClicked += serviceLog_ServiceEntryClicked;
             assetForm.AssetControl.ServiceLogControl.DeleteServiceEntryClicked += serviceLog_DeleteServiceEntryClicked;
+            assetForm.AssetControl.ServiceLogControl.ServiceReportButtonClicked += serviceLog_ServiceReportButtonClicked;
             assetForm.AssetControl.AssetHistoryControl.OpenHistoryRecordClicked += (sender, e) => new PersonnelHistoryFormPresenter((int)sender, false).OpenForm();
             assetForm.AssetControl.AssetHistoryControl.OpenCompleteHistoryClicked += (sender, e) => new PersonnelHistoryFormPresenter((int)sender, true).OpenForm();
         }
@@ -370,6 +371,25 @@ namespace AssetManager.Presenters
                 DatabaseSecurityPresenter.DisplayAuthorizationFailedMessage();
             }
             assetForm.AssetControl.RefreshServiceLogDataSource();
+        }
+
+        /// <summary>
+        /// Shows the completed service report of the asset's entries, in order of completion, in
+        /// a preview window.
+        /// </summary>
+        private void serviceLog_ServiceReportButtonClicked(object sender, EventArgs e)
+        {
+            var services = new SERVICECOMPLETEDVIEW();
+            services.Where.ASSET_ID.Value = asset.AssetID;
+            services.Where.ASSET_ID.Operator = MyGeneration.dOOdads.WhereParameter.Operand.Equal;
+            services.Query.Load();
+            services.Sort = "COMPLETIONDATE ASC";
+            services.UpdateNotesField();
+            System.Data.DataTable table = services.DefaultView.Table;
+            AssetManager.DAL.DataUtilities.SetNansToNull(ref table);
+            var report = new Reports.CompletedServiceReport("ASSETNAMEANDNUMBER", "Asset") { DataSource = table, DataMember = table.TableName };
+            report.CreateDocument();
+            new DevExpress.XtraReports.UI.ReportPrintTool(report, false).ShowPreview();
         }
 
         /// <summary>

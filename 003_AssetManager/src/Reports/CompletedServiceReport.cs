@@ -20,7 +20,7 @@ namespace AssetManager.Reports
                 new ReportColumn("ASSETNAMEANDNUMBER", "Asset", 1.6),
                 new ReportColumn("SERVICETYPE", "Type", 0.9),
                 new ReportColumn("DESCRIPTION", "Service", 1.6),
-                new ReportColumn("PERSONNELNAMEANDNUMBER", "Performed By", 1.2),
+                new ReportColumn("SERVICEPERSONNELNAME", "Performed By", 1.2),
                 new ReportColumn("PONUMBER", "PO Number", 0.8),
                 new ReportColumn("NEXTDUEDATE", "Next Due", 0.9, date),
                 new ReportColumn("RTFNotes", "Notes", 1.6)
