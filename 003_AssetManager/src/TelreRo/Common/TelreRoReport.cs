@@ -229,7 +229,8 @@ namespace TelreRo.Common
         /// <summary>
         /// Adds a full-width row of totals under the band's controls, in line with the columns of
         /// AddTable: the caption in the first cell, and in the cells of the fields named the sum of
-        /// that column over the group or the report (cells named after the column and "Total").
+        /// that column over the group or the report (cells named after the column and "Total"); the
+        /// other cells are blank.
         /// </summary>
         protected XRTable AddTotals(Band band, string caption, SummaryRunning running, IEnumerable<ReportColumn> columns, params string[] fields)
         {
@@ -244,6 +245,7 @@ namespace TelreRo.Common
                 }
                 else
                 {
+                    cell.Name = null;
                     cell.DataBindings.Clear();
                 }
             }
