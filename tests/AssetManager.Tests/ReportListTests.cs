@@ -60,6 +60,9 @@ namespace AssetManager.Tests
 			SaveService(laptop, "Screen repair", -20, null, 100, 50, 8);
 			SaveService(printer, "Toner", -60, -2, 20, 30, 2);
 
+			// The calculator keeps its asset view, with the database it was made for, from the first
+			// test that used it.
+			DepreciationCalculator.AllAssetData.ConnectionString = TelreRo.Common.DAL.TelreRoDatabase.ConnectionString;
 			this.view = new ReportsView { Dock = DockStyle.Fill };
 			this.form.Controls.Add(this.view);
 			this.form.Show();
