@@ -38,7 +38,7 @@ namespace AssetManager.Reports
             { "CURRENTVALUE", "Current Value" },
             { "SCRAPVALUE", "Scrap Value" },
             { "DEPRECIATIONMETHOD", "Depreciation" },
-            { "DATEWARRANTYEXPIRES", "Warranty Expires" }
+            { "DATEWARRANTYEXPIRES", "Warranty End" }
         };
 
         public AssetDetails(string groupByField, string groupByDisplayName)
@@ -53,7 +53,7 @@ namespace AssetManager.Reports
             XRLabel number = this.AddLabel(detail, string.Empty, 350, 5, 200, 25, null);
             number.DataBindings.Add("Text", null, ".ASSETBARCODE");
             float top = this.AddFields(detail, GeneralFields, 0, 30);
-            this.AddFields(detail, FinanceFields, 275, 30);
+            this.AddFields(detail, FinanceFields, 280, 30);
             this.AddLabel(detail, "Notes:", 0, top, 100, 18, null);
             var notes = new XRRichText { LocationFloat = new PointFloat(100, top), SizeF = new System.Drawing.SizeF(450, 18), Padding = new PaddingInfo(2, 2, 0, 0, 100F) };
             notes.DataBindings.Add("Rtf", null, ".NotesString");
@@ -74,8 +74,8 @@ namespace AssetManager.Reports
             {
                 string field = fields[i, 0];
                 string format = field.StartsWith("DATE") || field == "DUEDATE" ? date : field.EndsWith("PRICE") || field.EndsWith("VALUE") ? "{0:C2}" : null;
-                this.AddLabel(detail, fields[i, 1] + ":", left, top, 100, 18, null);
-                XRLabel value = this.AddLabel(detail, string.Empty, left + 100, top, 175, 18, null);
+                this.AddLabel(detail, fields[i, 1] + ":", left, top, 110, 18, null);
+                XRLabel value = this.AddLabel(detail, string.Empty, left + 110, top, 165, 18, null);
                 value.Name = field;
                 value.DataBindings.Add("Text", null, "." + field, format);
             }

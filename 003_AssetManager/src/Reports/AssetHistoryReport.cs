@@ -25,6 +25,7 @@ namespace AssetManager.Reports
                 new ReportColumn("Notes", "Notes", 1.5)
             };
 
+            this.Landscape = true;
             this.AddTitleBands("Asset History By " + groupByDisplayName, "Asset History");
             ReportHeaderBand header = this.GetBand<ReportHeaderBand>();
             this.dateFilter = this.AddLabel(header, string.Empty, 0, header.HeightF, 700, 25, null);

@@ -27,6 +27,7 @@ namespace AssetManager.Reports
                 new ReportColumn("CURRENTVALUE", "Current Value", 1, "{0:C2}")
             };
 
+            this.Landscape = true;
             this.AddTitleBands("Asset List (Finance) By " + groupByDisplayName, "Asset List (Finance)");
             ReportHeaderBand header = this.GetBand<ReportHeaderBand>();
             this.headerInformation = this.AddLabel(header, string.Empty, 0, header.HeightF, 700, 25, null);

@@ -26,6 +26,7 @@ namespace AssetManager.Reports
                 new ReportColumn("RTFNotes", "Notes", 1.6)
             };
 
+            this.Landscape = true;
             this.AddTitleBands("Completed Service By " + groupByDisplayName, "Completed Service");
             GroupHeaderBand group = this.AddGroup(groupByField, groupByDisplayName, 0);
             group.RepeatEveryPage = true;

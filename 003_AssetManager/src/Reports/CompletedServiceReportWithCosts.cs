@@ -24,8 +24,8 @@ namespace AssetManager.Reports
             string date = "{0:" + DateTimeFormatInfo.CurrentInfo.ShortDatePattern + "}";
             ReportColumn[] columns =
             {
-                new ReportColumn("COMPLETIONDATE", "Completed", 0.9, date),
-                new ReportColumn("DESCRIPTION", "Service", 2.8),
+                new ReportColumn("COMPLETIONDATE", "Completed", 1.2, date),
+                new ReportColumn("DESCRIPTION", "Service", 2.5),
                 new ReportColumn("NEXTDUEDATE", "Next Due", 1, date),
                 new ReportColumn("LABORCOST", "Labor", 0.8, "{0:C2}"),
                 new ReportColumn("PARTSCOST", "Parts", 0.8, "{0:C2}"),

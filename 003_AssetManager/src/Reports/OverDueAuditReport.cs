@@ -23,12 +23,12 @@ namespace AssetManager.Reports
             ReportColumn[] columns =
             {
                 new ReportColumn("ASSETBARCODE", "Asset Number", 1.1),
-                new ReportColumn("ASSETNAME", "Asset Name", 1.8),
+                new ReportColumn("ASSETNAME", "Asset Name", 1.5),
                 new ReportColumn("ASSETTYPE", "Type", 1.1),
                 new ReportColumn("LOCATION", "Location", 1.2),
                 new ReportColumn("SERIALNUMBER", "Serial Number", 1.1),
                 new ReportColumn("CUSTODIAN", "Custodian", 1.2),
-                new ReportColumn("LASTAUDITDATE", "Last Audit", 0.9, "{0:" + DateTimeFormatInfo.CurrentInfo.ShortDatePattern + "}")
+                new ReportColumn("LASTAUDITDATE", "Last Audit", 1.1, "{0:" + DateTimeFormatInfo.CurrentInfo.ShortDatePattern + "}")
             };
 
             this.AddTitleBands(reportName + " By " + groupByDisplayName, reportName);

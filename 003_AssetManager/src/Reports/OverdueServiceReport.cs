@@ -23,6 +23,7 @@ namespace AssetManager.Reports
                 new ReportColumn("RTFNotes", "Notes", 1.8)
             };
 
+            this.Landscape = true;
             this.AddTitleBands("Overdue Service By " + groupByDisplayName, "Overdue Service");
             GroupHeaderBand group = this.AddGroup(groupByField, groupByDisplayName, 0);
             group.RepeatEveryPage = true;

@@ -26,6 +26,7 @@ namespace AssetManager.Reports
                 new ReportColumn("RTFNotes", "Notes", 1.8)
             };
 
+            this.Landscape = true;
             this.AddTitleBands("Scheduled Service By " + groupByDisplayName, "Scheduled Service");
             ReportHeaderBand header = this.GetBand<ReportHeaderBand>();
             this.filter = this.AddLabel(header, string.Empty, 0, header.HeightF, 700, 25, null);

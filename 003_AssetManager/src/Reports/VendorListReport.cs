@@ -13,7 +13,7 @@ namespace AssetManager.Reports
         {
             ReportColumn[] columns =
             {
-                new ReportColumn("VENDORNUMBER", "Number", 0.8),
+                new ReportColumn("VENDORNUMBER", "Number", 1.1),
                 new ReportColumn("VENDORNAME", "Vendor", 1.6),
                 new ReportColumn("CONTACTNAME", "Contact", 1.2),
                 new ReportColumn("PHONENUMBER", "Phone", 1.1),
@@ -23,6 +23,7 @@ namespace AssetManager.Reports
                 new ReportColumn("WEBSITE", "Web Site", 1.3)
             };
 
+            this.Landscape = true;
             this.AddTitleBands("Vendor List", "Vendor List");
             // A group header with no group field prints once before the rows, and again at the
             // top of each page they run on to.

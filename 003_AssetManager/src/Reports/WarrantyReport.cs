@@ -19,11 +19,11 @@ namespace AssetManager.Reports
             ReportColumn[] columns =
             {
                 new ReportColumn("ASSETBARCODE", "Asset Number", 1.1),
-                new ReportColumn("ASSETNAME", "Asset Name", 1.8),
+                new ReportColumn("ASSETNAME", "Asset Name", 1.6),
                 new ReportColumn("ASSETTYPE", "Type", 1.1),
                 new ReportColumn("SERIALNUMBER", "Serial Number", 1.1),
                 new ReportColumn("VENDOR", "Vendor", 1.3),
-                new ReportColumn("DATEPURCHASED", "Purchased", 0.9, date),
+                new ReportColumn("DATEPURCHASED", "Purchased", 1, date),
                 new ReportColumn("DATEWARRANTYEXPIRES", "Warranty Expires", 1, date)
             };
 
