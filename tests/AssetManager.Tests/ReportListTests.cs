@@ -60,9 +60,6 @@ namespace AssetManager.Tests
 			SaveService(laptop, "Screen repair", -20, null, 100, 50, 8);
 			SaveService(printer, "Toner", -60, -2, 20, 30, 2);
 
-			// The calculator keeps its asset view, with the database it was made for, from the first
-			// test that used it.
-			DepreciationCalculator.AllAssetData.ConnectionString = TelreRo.Common.DAL.TelreRoDatabase.ConnectionString;
 			this.view = new ReportsView { Dock = DockStyle.Fill };
 			this.form.Controls.Add(this.view);
 			this.form.Show();
@@ -116,7 +113,6 @@ namespace AssetManager.Tests
 
 			Assert.Empty(Texts(report, "ASSETNAME"));
 			Assert.Equal(new[] { "Office", "Warehouse" }, Texts(report, "Location"));
-			Assert.Equal(new[] { "2", "1", "3" }, Texts(report, "ASSETIDTotal"));
 			Assert.Equal(new[] { 1150m, 300m, 1450m }.Select(Money), Texts(report, "PURCHASEPRICETotal"));
 			Assert.Equal(new[] { 920m, 250m, 1170m }.Select(Money), Texts(report, "CURRENTVALUETotal"));
 			Assert.Contains("This report contains assets with no purchase date entered and assets purchased between " + today.AddDays(-30).ToShortDateString() + " and " + today.ToShortDateString() + ".", Texts(report, null));
@@ -227,7 +223,7 @@ namespace AssetManager.Tests
 		{
 			return report.Pages.SelectMany(page => page.Bricks)
 				.Where(brick => brick.Name == name
-					|| string.Equals(brick.Control.DataBindings["Text"]?.ColumnName ?? brick.Control.DataBindings["Rtf"]?.ColumnName, name, StringComparison.OrdinalIgnoreCase))
+					|| string.Equals(brick.Control.DataBindings.FirstOrDefault(binding => binding.PropertyName != "Image")?.ColumnName, name, StringComparison.OrdinalIgnoreCase))
 				.Select(brick => brick.Text)
 				.ToList();
 		}

@@ -1,13 +1,11 @@
-using System.Linq;
 using DevExpress.XtraReports.UI;
 using TelreRo.Common;
 
 namespace AssetManager.Reports
 {
     /// <summary>
-    /// A line for each value of the chosen column rather than a row for each asset: the number
-    /// of assets, their purchase prices and their current values summed, then the totals of the
-    /// report.
+    /// A line for each value of the chosen column rather than a row for each asset: the purchase
+    /// prices and the current values of its assets summed, then the totals of the report.
     /// </summary>
     public class AssetFinanceSummaryReport : TelreRoReport
     {
@@ -18,7 +16,6 @@ namespace AssetManager.Reports
             ReportColumn[] columns =
             {
                 new ReportColumn(groupByField, groupByDisplayName, 2.5),
-                new ReportColumn("ASSETID", "Assets", 0.8),
                 new ReportColumn("PURCHASEPRICE", "Purchase Price", 1.2, "{0:C2}"),
                 new ReportColumn("CURRENTVALUE", "Current Value", 1.2, "{0:C2}")
             };
@@ -36,14 +33,10 @@ namespace AssetManager.Reports
             var footer = new GroupFooterBand { HeightF = 0 };
             this.Bands.Add(group);
             this.Bands.Add(footer);
-            XRTable line = this.AddTotals(footer, string.Empty, SummaryRunning.Group, columns, "ASSETID", "PURCHASEPRICE", "CURRENTVALUE");
+            XRTable line = this.AddTotals(footer, string.Empty, SummaryRunning.Group, columns, "PURCHASEPRICE", "CURRENTVALUE");
             line.Font = null;
             line.Rows[0].Cells[0].DataBindings.Add("Text", null, "." + groupByField);
-            XRTable totals = this.AddTotals(this.GetBand<ReportFooterBand>(), "Totals:", SummaryRunning.Report, columns, "ASSETID", "PURCHASEPRICE", "CURRENTVALUE");
-            foreach (XRTable table in new[] { line, totals })
-            {
-                table.Rows[0].Cells.First(cell => cell.Name == "ASSETIDTotal").Summary.Func = SummaryFunc.Count;
-            }
+            this.AddTotals(this.GetBand<ReportFooterBand>(), "Totals:", SummaryRunning.Report, columns, "PURCHASEPRICE", "CURRENTVALUE");
             this.SizeControlsToFitWidth();
         }
 
