@@ -310,6 +310,21 @@ namespace Krypton.Toolkit
         }
 
         public PaletteState StateCommon { get; }
+
+        /// <summary>
+        /// Mono leaves the box's own text change pending when the text stays the same (the first
+        /// 0), and then takes the next key typed for it, so Value never reads what was typed. The
+        /// pending change ends with the set.
+        /// </summary>
+        public override string Text
+        {
+            get { return base.Text; }
+            set
+            {
+                base.Text = value;
+                this.ChangingText = false;
+            }
+        }
     }
 
     /// <summary>List box; <see cref="ListBox"/> is the list itself.</summary>

@@ -1,5 +1,8 @@
+using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
 using AssetManager.BLL;
 using AssetManager.DAL;
 using AssetManager.Reports;
@@ -44,6 +47,24 @@ namespace AssetManager.Tests
 			Assert.Equal(new PointF(293.75f, 50f), labels[2].Bounds.Location);
 			Assert.Equal("Laptop", labels[0].Description);
 			Assert.StartsWith("AST", labels[0].Barcode);
+		}
+
+		[Fact]
+		public void SkipTypedInTheLabelOptionsIsTaken()
+		{
+			using (var options = new BarcodeReportOptions())
+			{
+				options.Show();
+				Find(options, "numericUpDownSkipLabels").Text = "2";
+				((Button)Find(options, "buttonOk")).PerformClick();
+
+				Assert.Equal(2, options.SkipLabels);
+			}
+		}
+
+		private static Control Find(Form form, string name)
+		{
+			return form.Controls.Find(name, true).Single();
 		}
 	}
 }
