@@ -87,6 +87,38 @@ namespace AssetManager.Tests
 			}
 		}
 
+		[Fact]
+		public void CheckOutAndCheckInFromTheToolbarShowInTheList()
+		{
+			AddAsset("ThinkPad", AddFolder(new AssetGroupsManager(), "Laptops"), AddFolder(new AssetLocationsManager(), "Office"));
+			var person = new Personnel();
+			person.AddNew();
+			person.FirstName = "Ann";
+			person.LastName = "Lee";
+			person.Save();
+			using (var form = new Form())
+			{
+				AssetsView view = ShowPresentedView(form, new NoMainForm());
+				view.Grid.GridView.Rows[0].Selected = true;
+
+				Toolbar(view).Items["toolStripButtonCheckOut"].PerformClick();
+				using (CheckOutForm checkOut = Application.OpenForms.OfType<CheckOutForm>().Single())
+				{
+					checkOut.Controls.Find("textBoxBadge", true)[0].Text = person.PersonnelBarcode;
+					((Button)checkOut.Controls.Find("buttonFindPerson", true)[0]).PerformClick();
+					((Button)checkOut.Controls.Find("buttonOk", true)[0]).PerformClick();
+				}
+				Assert.Equal("Lee, Ann", ((System.Data.DataRowView)view.Grid.GridView.Rows[0].DataBoundItem)["CUSTODIAN"]);
+
+				Toolbar(view).Items["toolStripButtonCheckIn"].PerformClick();
+				using (CheckInForm checkIn = Application.OpenForms.OfType<CheckInForm>().Single())
+				{
+					((Button)checkIn.Controls.Find("buttonOk", true)[0]).PerformClick();
+				}
+				Assert.Equal("", System.Convert.ToString(((System.Data.DataRowView)view.Grid.GridView.Rows[0].DataBoundItem)["CUSTODIAN"]));
+			}
+		}
+
 		/// <summary>
 		/// The assets view on a form with its presenter, the grid set up as the view factory sets it
 		/// up on the main window.
@@ -118,6 +150,11 @@ namespace AssetManager.Tests
 			asset.AssetGroup_ID = assetGroupId;
 			asset.Location_ID = locationId;
 			asset.Save();
+		}
+
+		private static ToolStrip Toolbar(AssetsView view)
+		{
+			return (ToolStrip)view.Controls.Find("toolStrip1", true)[0];
 		}
 
 		private static string[] AssetNames(AssetsView view)

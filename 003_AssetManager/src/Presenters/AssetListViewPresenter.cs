@@ -338,6 +338,7 @@ namespace AssetManager.Presenters
                 // A new presenter is created on every click, and the field keeps only the latest
                 // one.
                 _checkOutFormPresenter = new CheckOutFormPresenter(assetIds);
+                AddCheckOutCompleteListener(_checkOutFormPresenter);
                 _checkOutFormPresenter.OpenNew();
                 // Focus goes to the badge field, so the person taking the asset is scanned first.
                 _checkOutFormPresenter.CheckOutForm.PrepareForBadgeScan();
@@ -389,6 +390,7 @@ namespace AssetManager.Presenters
                 }
 
                 _checkInFormPresenter = new CheckInFormPresenter(assetIds);
+                AddCheckInCompleteListener(_checkInFormPresenter);
                 _checkInFormPresenter.OpenNew();
                 // For check-in the asset is scanned first, unlike check-out, which starts with the
                 // badge scan.
