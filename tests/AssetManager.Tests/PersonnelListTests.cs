@@ -3,6 +3,7 @@ using System.Linq;
 using System.Windows.Forms;
 using AssetManager.BLL;
 using AssetManager.Factories;
+using AssetManager.Forms;
 using AssetManager.Presenters;
 using AssetManager.Services;
 using AssetManager.UserControls;
@@ -72,6 +73,27 @@ namespace AssetManager.Tests
 				Assert.True(noticeShown);
 			}
 			Assert.Equal(10, Personnel.TotalRecordCount);
+		}
+
+		[Fact]
+		public void APersonSavedAsInactiveLeavesTheActiveListAndTheOthersKeepTheirRows()
+		{
+			foreach (string lastName in new[] { "Lee", "Smith", "Brown" })
+				AddPerson(lastName, 0, Personnel.Status.Active);
+			using (var form = new Form())
+			{
+				PersonnelView view = ShowPresentedView(form);
+				string[] others = LastNames(view).Take(2).ToArray();
+				view.Grid.GridView.Rows[2].Selected = true;
+				view.Grid.GridView.ContextMenuStrip.Items["editItemToolStripMenuItem"].PerformClick();
+				using (PersonForm personForm = Application.OpenForms.OfType<PersonForm>().Single())
+				{
+					((ComboBox)personForm.Controls.Find("comboBoxStatus", true)[0]).SelectedValue = (int)Personnel.Status.Inactive;
+					((Button)personForm.Controls.Find("buttonSave", true)[0]).PerformClick();
+				}
+
+				Assert.Equal(others, LastNames(view));
+			}
 		}
 
 		/// <summary>

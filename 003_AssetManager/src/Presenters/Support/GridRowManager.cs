@@ -71,14 +71,16 @@ namespace AssetManager.Presenters.Support
 
             var dataTable = ((DataView)_bindingSource.DataSource).Table!;
 
-            // Copy the values from row to the corresponding row in the DataTable
+            // Copy the values from row to the corresponding row in the DataTable. The row is taken
+            // once: a filtered view drops it as soon as a write leaves it outside the filter.
             if (dataTable != null && dataTable.Columns.Count > 0)
             {
+                DataRow row = ((DataRowView)_bindingSource[rowIndex]).Row;
                 foreach (DataColumn column in updatedRow.Table.Columns)
                 {
                     if (dataTable.Columns.Contains(column.ColumnName))
                     {
-                        ((DataRowView)_bindingSource[rowIndex])[column.ColumnName] = updatedRow[column.ColumnName];
+                        row[column.ColumnName] = updatedRow[column.ColumnName];
                     }
                 }
             }
