@@ -75,9 +75,9 @@ namespace AssetManager
                         var sf = new ServiceAgreementFormPresenter();
                         sf.OpenEdit(_serviceagreements.ServiceAgreementID);
                     }
-                    // The results form is closed rather than shown when the match opened an edit
-                    // form directly.
-                    if(_showForm) SearchForm.Close();
+                    // The results form is hidden rather than shown when the match opened an edit
+                    // form directly; closing a form never shown would dispose it.
+                    if(_showForm) SearchForm.Hide();
                 }
                 else
                 {
