@@ -95,6 +95,26 @@ namespace AssetManager
 			PressedKeyQueue.Add(new global::BLL.PressedKeyInfo(e.KeyChar));
 		}
 
+		/// <summary>
+		/// Enter and Tab, which end a scan, raise no KeyPress where a grid or the tab strip takes them,
+		/// so they go to the scanner queue when they are let go.
+		/// </summary>
+		private void MainForm_KeyUp(object sender, KeyEventArgs e)
+		{
+			if (e.KeyData == Keys.Enter || e.KeyData == Keys.Tab)
+				MainForm_KeyPress(sender, new KeyPressEventArgs(e.KeyData == Keys.Enter ? '\r' : '\t'));
+		}
+
+		/// <summary>
+		/// Menu and toolbar mnemonics take Alt, as under Windows. Mono fires them on a plain letter
+		/// where the focused control takes no characters (the tab strip), so a scan would open a menu
+		/// or a new record instead of reaching the scanner queue.
+		/// </summary>
+		protected override bool ProcessMnemonic(char charCode)
+		{
+			return (ModifierKeys & Keys.Alt) == Keys.Alt && base.ProcessMnemonic(charCode);
+		}
+
 		private void toolStripMenuItemOverdueReminder_Click(object sender, EventArgs e)
 		{
 			new global::BLL.OverdueCheckOutReminder().Send();

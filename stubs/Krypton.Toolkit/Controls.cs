@@ -353,6 +353,16 @@ namespace Krypton.Toolkit
             this.StateNormal = new PaletteState(null);
         }
 
+        /// <summary>
+        /// Mono starts editing a cell on a typed key whatever the edit mode. The program begins no
+        /// edit itself, so with EditProgrammatically no edit begins.
+        /// </summary>
+        protected override void OnCellBeginEdit(DataGridViewCellCancelEventArgs e)
+        {
+            e.Cancel = this.EditMode == DataGridViewEditMode.EditProgrammatically;
+            base.OnCellBeginEdit(e);
+        }
+
         public PaletteState StateCommon { get; }
 
         public PaletteState StateNormal { get; }
