@@ -57,6 +57,36 @@ namespace AssetManager.Tests
 		}
 
 		[Fact]
+		public void CopiesTakeTheAssetsPictureAndFilesAndADeletionTakesThemAway()
+		{
+			int id = AddAsset("Laptop", AddFolder(FolderType.Type, "Laptops").Id, AddFolder(FolderType.Location, "Office").Id);
+			// Keyed as the asset form's picture and attachment controls key them.
+			var files = new AssetManager.BLL.FileAttachments();
+			foreach (string name in new[] { "front.png", "manual.pdf" })
+			{
+				files.AddNew();
+				files.RecordType = "Asset";
+				files.Record_ID = id;
+				files.FileName = name;
+				files.FileData = new byte[] { 1, 2, 3 };
+				files.IsPicture = name == "front.png";
+			}
+			files.Save();
+
+			new AssetsListViewManager().CopyRecords(new[] { id }, 2, true, true);
+			var assets = new AssetListViewWithPictures();
+			assets.LoadAll();
+			Assert.Equal(3, assets.RowCount);
+			Assert.All(assets.DefaultView.Table.Rows.Cast<DataRow>(), row => Assert.Equal(new byte[] { 1, 2, 3 }, row["FileData"]));
+
+			AssetsManager.DeleteAsset(id);
+			var left = new AssetManager.BLL.FileAttachments();
+			left.LoadAll();
+			Assert.Equal(4, left.RowCount);
+			Assert.DoesNotContain(left.DefaultView.Table.Rows.Cast<DataRow>(), row => (int)row["Record_ID"] == id);
+		}
+
+		[Fact]
 		public void AuditRecordsTheAuditOfEachAssetListed()
 		{
 			int laptops = AddFolder(FolderType.Type, "Laptops").Id;

@@ -415,7 +415,7 @@ CREATE VIEW ASSETLISTWITHPICTURES (ASSETID, LOCATION_ID, ASSETGROUP_ID, VENDOR_I
     v.PURCHASEORDERNUMBER, v.DATEPURCHASED, v.DATEINSERVICE, v.PURCHASEPRICE, v.SCRAPVALUE, v.DATEWARRANTYEXPIRES,
     v.VENDOR, v.DEPRECIATIONMETHOD, v.RECOVERYPERIOD, v.LASTAUDITDATE, v.NOTES,
     (SELECT FIRST 1 f."FileData" FROM "FileAttachments" f
-      WHERE f."RecordType" = 'Assets' AND f."Record_ID" = v.ASSETID AND f."IsPicture" = 'true'
+      WHERE f."RecordType" = 'Asset' AND f."Record_ID" = v.ASSETID AND f."IsPicture" = 'true'
       ORDER BY f."FileAttachmentID")
   FROM "AllAssetsFieldView" v;
 

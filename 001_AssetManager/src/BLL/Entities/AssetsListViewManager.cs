@@ -130,7 +130,7 @@ namespace BLL.Entities
         private static void CopyFiles(int sourceAssetId, int copyAssetId, bool includePicture, bool includeFileAttachments)
         {
             var files = new FileAttachments();
-            files.Where.RecordType.Value = "Assets";
+            files.Where.RecordType.Value = "Asset";
             files.Where.RecordType.Operator = WhereParameter.Operand.Equal;
             files.Where.Record_ID.Value = sourceAssetId;
             files.Where.Record_ID.Operator = WhereParameter.Operand.Equal;
@@ -145,7 +145,7 @@ namespace BLL.Entities
                 if (files.IsPicture ? includePicture : includeFileAttachments)
                 {
                     copies.AddNew();
-                    copies.RecordType = "Assets";
+                    copies.RecordType = "Asset";
                     copies.Record_ID = copyAssetId;
                     copies.FileName = files.FileName;
                     copies.FileData = files.FileData;

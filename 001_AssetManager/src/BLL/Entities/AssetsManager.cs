@@ -88,7 +88,7 @@ namespace BLL.Entities
             Assets asset = LoadAsset(assetId);
 
             var files = new FileAttachments();
-            files.Where.RecordType.Value = "Assets";
+            files.Where.RecordType.Value = "Asset";
             files.Where.RecordType.Operator = WhereParameter.Operand.Equal;
             files.Where.Record_ID.Value = assetId;
             files.Where.Record_ID.Operator = WhereParameter.Operand.Equal;
