@@ -1,9 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using AssetManager.BLL;
 using AssetManager.Presenters;
+using AssetManager.Reports;
 using Xunit;
 
 namespace AssetManager.Tests
@@ -18,7 +20,7 @@ namespace AssetManager.Tests
 
 		public void Dispose()
 		{
-			foreach (Form form in Application.OpenForms.OfType<Form>().Where(form => form is CheckOutForm || form is CheckInForm).ToList())
+			foreach (Form form in Application.OpenForms.OfType<Form>().ToList())
 				form.Dispose();
 		}
 
@@ -133,6 +135,68 @@ namespace AssetManager.Tests
 			Assert.True(history.Query.Load());
 			Assert.Equal(person.PersonnelID, history.Personnel_ID);
 			Assert.Equal("Screen cracked", history.Comments);
+		}
+
+		[Fact]
+		public void TheReceiptsOfTheDialogsCarryTheirCommentsAndTheCheckOutReceiptTheLoanAgreement()
+		{
+			Personnel person = AddPerson("Ann", "Lee");
+			var agreement = new LoanAgreements();
+			agreement.AddNew();
+			agreement.AgreementText = "Return it within a week.";
+			agreement.Save();
+			Assets laptop = AddAsset("Laptop");
+			laptop.LoanAgreement_ID = (int)agreement.DataRow["AgreementID"];
+			laptop.Save();
+			Assets desk = AddAsset("Desk");
+
+			CheckOutForm checkOut = OpenCheckOut(laptop.AssetID, person, "For the site visit");
+			((Button)Find(checkOut, "buttonOk")).PerformClick();
+			CheckInOutReceipt receipt = ShownReceipt();
+			Assert.Equal("For the site visit", receipt.Comments);
+			Assert.Equal("Return it within a week.", receipt.LoanAgreementText);
+			checkOut = OpenCheckOut(desk.AssetID, person, "Desk too");
+			((Button)Find(checkOut, "buttonOk")).PerformClick();
+			Assert.Equal("", ShownReceipt().LoanAgreementText);
+
+			var checkIn = new CheckInFormPresenter(new[] { laptop.AssetID, desk.AssetID });
+			checkIn.OpenNew();
+			checkIn.CheckInForm.Comments = "Screen cracked";
+			checkIn.CheckInForm.PrintCheckInReceipt = true;
+			((Button)Find(checkIn.CheckInForm, "buttonOk")).PerformClick();
+			Assert.Equal("Screen cracked", ShownReceipt().Comments);
+		}
+
+		/// <summary>
+		/// The check-out dialog with the asset listed for the person, the comments typed and the
+		/// receipt asked for.
+		/// </summary>
+		private static CheckOutForm OpenCheckOut(int assetId, Personnel person, string comments)
+		{
+			var presenter = new CheckOutFormPresenter(new[] { assetId });
+			presenter.OpenNew();
+			Find(presenter.CheckOutForm, "textBoxBadge").Text = person.PersonnelBarcode;
+			((Button)Find(presenter.CheckOutForm, "buttonFindPerson")).PerformClick();
+			presenter.CheckOutForm.Comments = comments;
+			presenter.CheckOutForm.PrintCheckOutReceipt = true;
+			return presenter.CheckOutForm;
+		}
+
+		/// <summary>
+		/// The receipt held by the preview window opened last.
+		/// </summary>
+		private static CheckInOutReceipt ShownReceipt()
+		{
+			Form preview = Application.OpenForms.OfType<Form>().Last();
+			for (Type type = preview.GetType(); type != null; type = type.BaseType)
+			{
+				foreach (FieldInfo field in type.GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public))
+				{
+					if (field.GetValue(preview) is CheckInOutReceipt receipt)
+						return receipt;
+				}
+			}
+			return null;
 		}
 	}
 }

@@ -180,15 +180,16 @@ namespace AssetManager.Presenters
             {
                 Personnel custodian = new Personnel();
                 custodian.LoadByPrimaryKey(custodianId);
-                ShowReceipt("Check Out Receipt", "Assets Checked Out:", custodian.LongDisplayName, receiptAssetIds, comments);
+                ShowReceipt("Check Out Receipt", "Assets Checked Out:", custodian.LongDisplayName, receiptAssetIds, comments,
+                    AssetManager.UserControls.AssetsCheckedOutControl.getAgreements(receiptAssetIds.ToArray()));
             }
         }
 
         /// <summary>
-        /// Previews the receipt of the assets on the default paper: the custodian, the assets
-        /// and the comments.
+        /// Previews the receipt of the assets on the default paper: the custodian, the assets,
+        /// the comments and the loan agreements (none by default).
         /// </summary>
-        internal static void ShowReceipt(string title, string listHeading, string custodian, List<int> assetIds, string comments)
+        internal static void ShowReceipt(string title, string listHeading, string custodian, List<int> assetIds, string comments, string loanAgreementText = "")
         {
             AllAssetsFieldsView assets = new AllAssetsFieldsView();
             foreach (int assetId in assetIds)
@@ -203,6 +204,7 @@ namespace AssetManager.Presenters
             receipt.DataSource = assets.DefaultView.Table;
             receipt.Custodian = custodian;
             receipt.Comments = comments;
+            receipt.LoanAgreementText = loanAgreementText;
             receipt.PaperKind = (DXPaperKind)AppSettings.Default.DefaultPaperKind;
             receipt.SizeControlsToFitWidth();
             receipt.ShowPreview();

@@ -269,7 +269,7 @@ namespace AssetManager.UserControls
         /// agreement texts. Each distinct text appears once, and texts are separated by a blank
         /// line.
         /// </summary>
-        string getAgreements(int[] AssetIDs)
+        internal static string getAgreements(int[] AssetIDs)
         {
             var AllAgreements = string.Empty;
             var assetsView = new Assets();
@@ -293,9 +293,9 @@ namespace AssetManager.UserControls
                 agreementIDParameter.Operator = WhereParameter.Operand.Equal;
                 agreementIDParameter.Conjuction = WhereParameter.Conj.Or;
             } while (assetsView.MoveNext());
-            view.Query.Load();
-            // Like the loop above, this body executes at least once before MoveNext is checked,
-            // whatever the result count.
+            // Assets with no agreement find none, and there is no text to read.
+            if (!view.Query.Load())
+                return AllAgreements;
             do
             {
                 // This check uses substring matching, the same as in checkOutComments, so an
