@@ -119,6 +119,36 @@ namespace AssetManager.Tests
 			}
 		}
 
+		[Fact]
+		public void RefreshAfterShowColumnsHidColumnsFillsTheColumnsLeft()
+		{
+			AddAsset("ThinkPad", AddFolder(new AssetGroupsManager(), "Laptops"), AddFolder(new AssetLocationsManager(), "Office"));
+			using (var form = new Form())
+			{
+				AssetsView view = ShowPresentedView(form, new NoMainForm());
+				var timer = new Timer { Interval = 200 };
+				timer.Tick += (sender, e) =>
+				{
+					foreach (SelectColumns dialog in Application.OpenForms.OfType<SelectColumns>().ToList())
+					{
+						var columns = (CheckedListBox)dialog.Controls.Find("checkedListBoxColumns", true)[0];
+						columns.SetItemChecked(columns.Items.IndexOf("Status"), false);
+						columns.SetItemChecked(columns.Items.IndexOf("Current Value"), false);
+						((Button)dialog.Controls.Find("kryptonButtonOk", true)[0]).PerformClick();
+					}
+				};
+				timer.Start();
+				view.Grid.GridView.ContextMenuStrip.Items["selectColumnsToolStripMenuItem"].PerformClick();
+				timer.Stop();
+				Toolbar(view).Items["toolStripButtonRefresh"].PerformClick();
+
+				Assert.Equal(new[] { "Barcode", "Description", "Asset Type", "Location", "Custodian", "Due Date" },
+					view.Grid.GridView.Columns.Cast<DataGridViewColumn>().Select(column => column.HeaderText));
+				Assert.Equal(new[] { "ThinkPad", "Laptops", "Office", "", "" },
+					view.Grid.GridView.Rows[0].Cells.Cast<DataGridViewCell>().Skip(1).Select(cell => System.Convert.ToString(cell.Value)));
+			}
+		}
+
 		/// <summary>
 		/// The assets view on a form with its presenter, the grid set up as the view factory sets it
 		/// up on the main window.

@@ -361,6 +361,9 @@ namespace AssetManager.Presenters {
 				// folder.
 				var dataView = id == 0 ? ListViewEntity.GetGridViewData() : ListViewEntity.GetGridViewData(id, folderType);
 				SetBindingSource(dataView, KeyFieldName);
+				// Bound again, so the grid's columns (which Show Columns may have changed) are matched
+				// to the columns this load brought.
+				((ViewBase)ListViewPage).Grid.DataSource = null;
 				((ViewBase)ListViewPage).Grid.DataSource = BindingSource;
 				((ViewBase)ListViewPage).Grid.GridView.ClearSelection();
 			} finally {
