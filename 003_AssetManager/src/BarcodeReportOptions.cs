@@ -25,11 +25,8 @@ namespace AssetManager
         {
             this.InitializeComponent();
 
-            var vendors = new LabelVendors();
-            vendors.LoadAll();
             comboBoxLabelVendor.DisplayMember = "MANUFACTURER";
             comboBoxLabelVendor.ValueMember = "MANUFACTURER";
-            comboBoxLabelVendor.DataSource = vendors.DefaultView;
             SelectLabel(AppSettings.Default.DefaultLabelVendor, AppSettings.Default.DefaultLabelTemplateName);
 
             comboBoxPrinter.Items.Add(DefaultPrinterText);
@@ -62,8 +59,14 @@ namespace AssetManager
             get { return comboBoxLabelTemplate.SelectedValue == null ? -1 : Convert.ToInt32(comboBoxLabelTemplate.SelectedValue); }
         }
 
+        /// <summary>
+        /// The makers are read again: "*Custom*" is one only while it has templates.
+        /// </summary>
         private void SelectLabel(string vendor, string templateName)
         {
+            var vendors = new LabelVendors();
+            vendors.LoadAll();
+            comboBoxLabelVendor.DataSource = vendors.DefaultView;
             comboBoxLabelVendor.SelectedIndex = IndexOrFirst(comboBoxLabelVendor, vendor);
             BindLabelTemplates();
             comboBoxLabelTemplate.SelectedIndex = IndexOrFirst(comboBoxLabelTemplate, templateName);
@@ -120,9 +123,13 @@ namespace AssetManager
             ShowSelectedLabel();
         }
 
+        /// <summary>
+        /// A new template starts as a copy of the selected one, its number across included.
+        /// </summary>
         private void kryptonButtonNewTemplate_Click(object sender, EventArgs e)
         {
-            EditTemplate(null, true);
+            var label = new Labels();
+            EditTemplate(label.LoadByPrimaryKey(SelectedLabelId) ? label : null, true);
         }
 
         private void kryptonButtonEditTemplate_Click(object sender, EventArgs e)

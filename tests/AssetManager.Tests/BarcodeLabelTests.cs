@@ -62,6 +62,68 @@ namespace AssetManager.Tests
 			}
 		}
 
+		[Fact]
+		public void ANewTemplateCopiesTheSelectedOneCanBeEditedAndLaysOutTheLabels()
+		{
+			foreach (string name in new[] { "Laptop", "Printer", "Monitor", "Scanner", "Router" })
+			{
+				var asset = new Assets();
+				asset.AddNew();
+				asset.AssetName = name;
+				asset.Save();
+			}
+			int across;
+			int templateId;
+			using (var options = new BarcodeReportOptions())
+			{
+				options.Show();
+				var source = new Labels();
+				source.LoadByPrimaryKey(Convert.ToInt32(((ComboBox)Find(options, "comboBoxLabelTemplate")).SelectedValue));
+				across = source.NUMBERACROSS;
+				int opened = 0;
+				var timer = new Timer { Interval = 200 };
+				timer.Tick += (sender, e) =>
+				{
+					foreach (LabelTemplateForm form in Application.OpenForms.OfType<LabelTemplateForm>().ToList())
+					{
+						// New... sets the sizes; Edit... then widens the label.
+						if (opened++ == 0)
+						{
+							((NumericUpDown)Find(form, "numericUpDownLabelHeight")).Value = 1.5m;
+							((NumericUpDown)Find(form, "numericUpDownTopMargin")).Value = 0.5m;
+							((NumericUpDown)Find(form, "numericUpDownLeftMargin")).Value = 0.25m;
+							((NumericUpDown)Find(form, "numericUpDownHorizontalSpace")).Value = 0.25m;
+							((NumericUpDown)Find(form, "numericUpDownVerticalSpace")).Value = 0.5m;
+						}
+						((NumericUpDown)Find(form, "numericUpDownLabelWidth")).Value = opened == 1 ? 2m : 2.5m;
+						((Button)Find(form, "buttonOk")).PerformClick();
+					}
+				};
+				timer.Start();
+				((Button)Find(options, "kryptonButtonNewTemplate")).PerformClick();
+				Assert.Equal("Copy of " + source.PRODUCTNUMBER, Find(options, "comboBoxLabelTemplate").Text);
+				((Button)Find(options, "kryptonButtonEditTemplate")).PerformClick();
+				timer.Stop();
+				templateId = Convert.ToInt32(((ComboBox)Find(options, "comboBoxLabelTemplate")).SelectedValue);
+			}
+
+			var template = new Labels();
+			template.LoadByPrimaryKey(templateId);
+			var assets = new Assets();
+			assets.LoadAll();
+			var report = new BarcodeReport
+			{
+				SelectedLabel = template,
+				BarCodeDataSource = new BarcodeDataSource(Assets.AssetBarcodeDataTable(assets, false), "AssetBarcode", "AssetName")
+			};
+			List<BarcodeLabel> labels = report.LayOutLabels();
+
+			Assert.Equal("*Custom*", template.MANUFACTURER);
+			Assert.Equal(new RectangleF(25f, 50f, 250f, 150f), labels[0].Bounds);
+			Assert.Equal(new PointF(300f, 50f), labels[1].Bounds.Location);
+			Assert.Equal(new PointF(25f, 250f), labels[across].Bounds.Location);
+		}
+
 		private static Control Find(Form form, string name)
 		{
 			return form.Controls.Find(name, true).Single();
