@@ -149,6 +149,34 @@ namespace AssetManager.Tests
 			}
 		}
 
+		[Fact]
+		public void AfterTheSelectedAssetTypeIsDeletedTheListShowsTheNodeSelectedThen()
+		{
+			int office = AddFolder(new AssetLocationsManager(), "Office");
+			int computers = AddFolder(new AssetGroupsManager(), "Computers");
+			AddAsset("ThinkPad", computers, office);
+			AddAsset("Office chair", AddFolder(new AssetGroupsManager(), "Chairs"), office);
+			using (var form = new Form())
+			{
+				AssetsView view = ShowPresentedView(form, new NoMainForm());
+				TreeView types = view.NavigationControl.AssetTypeTreeView;
+				view.NavigationControl.SelectByGroupId(computers);
+				var timer = new Timer { Interval = 200 };
+				timer.Tick += (sender, e) =>
+				{
+					foreach (Form question in Application.OpenForms.Cast<Form>().Where(open => open.Modal).ToList())
+						question.DialogResult = DialogResult.Yes;
+				};
+				timer.Start();
+				types.ContextMenuStrip.Items[3].PerformClick();
+				timer.Stop();
+
+				Assert.Equal(new[] { "Chairs" }, types.Nodes[0].Nodes.Cast<TreeNode>().Select(node => node.Text));
+				Assert.Equal(types.SelectedNode.Text, view.RightHeader.Text);
+				Assert.Equal(new[] { "Office chair" }, AssetNames(view));
+			}
+		}
+
 		/// <summary>
 		/// The assets view on a form with its presenter, the grid set up as the view factory sets it
 		/// up on the main window.

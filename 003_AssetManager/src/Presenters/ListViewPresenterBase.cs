@@ -308,8 +308,14 @@ namespace AssetManager.Presenters {
 		/// Removes the nodeToDelete from the treeView.
 		/// </summary>
 		protected void DeleteHierarchicalEntityFromTreeView(TreeNode nodeToDelete, object sender, EventArgs e) {
+			TreeView treeView = nodeToDelete.TreeView;
 			TreeViewManager treeViewManager = new TreeViewManager();
 			treeViewManager.RemoveNodeFromTreeView(nodeToDelete);
+			// Removing the selected node leaves none selected, and nothing reloads the list: the
+			// root is selected, which lists its rows.
+			if (treeView.SelectedNode == null) {
+				treeView.SelectedNode = treeView.Nodes[0];
+			}
 		}
 		#endregion
 
