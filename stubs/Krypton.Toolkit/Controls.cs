@@ -310,6 +310,21 @@ namespace Krypton.Toolkit
         }
 
         public PaletteState StateCommon { get; }
+
+        /// <summary>
+        /// Mono leaves the box's own text change pending when the text stays the same (the first
+        /// 0), and then takes the next key typed for it, so Value never reads what was typed. The
+        /// pending change ends with the set.
+        /// </summary>
+        public override string Text
+        {
+            get { return base.Text; }
+            set
+            {
+                base.Text = value;
+                this.ChangingText = false;
+            }
+        }
     }
 
     /// <summary>List box; <see cref="ListBox"/> is the list itself.</summary>
@@ -336,6 +351,16 @@ namespace Krypton.Toolkit
         {
             this.StateCommon = new PaletteState(null);
             this.StateNormal = new PaletteState(null);
+        }
+
+        /// <summary>
+        /// Mono starts editing a cell on a typed key whatever the edit mode. The program begins no
+        /// edit itself, so with EditProgrammatically no edit begins.
+        /// </summary>
+        protected override void OnCellBeginEdit(DataGridViewCellCancelEventArgs e)
+        {
+            e.Cancel = this.EditMode == DataGridViewEditMode.EditProgrammatically;
+            base.OnCellBeginEdit(e);
         }
 
         public PaletteState StateCommon { get; }

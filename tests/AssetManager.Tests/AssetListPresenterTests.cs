@@ -87,6 +87,96 @@ namespace AssetManager.Tests
 			}
 		}
 
+		[Fact]
+		public void CheckOutAndCheckInFromTheToolbarShowInTheList()
+		{
+			AddAsset("ThinkPad", AddFolder(new AssetGroupsManager(), "Laptops"), AddFolder(new AssetLocationsManager(), "Office"));
+			var person = new Personnel();
+			person.AddNew();
+			person.FirstName = "Ann";
+			person.LastName = "Lee";
+			person.Save();
+			using (var form = new Form())
+			{
+				AssetsView view = ShowPresentedView(form, new NoMainForm());
+				view.Grid.GridView.Rows[0].Selected = true;
+
+				Toolbar(view).Items["toolStripButtonCheckOut"].PerformClick();
+				using (CheckOutForm checkOut = Application.OpenForms.OfType<CheckOutForm>().Single())
+				{
+					checkOut.Controls.Find("textBoxBadge", true)[0].Text = person.PersonnelBarcode;
+					((Button)checkOut.Controls.Find("buttonFindPerson", true)[0]).PerformClick();
+					((Button)checkOut.Controls.Find("buttonOk", true)[0]).PerformClick();
+				}
+				Assert.Equal("Lee, Ann", ((System.Data.DataRowView)view.Grid.GridView.Rows[0].DataBoundItem)["CUSTODIAN"]);
+
+				Toolbar(view).Items["toolStripButtonCheckIn"].PerformClick();
+				using (CheckInForm checkIn = Application.OpenForms.OfType<CheckInForm>().Single())
+				{
+					((Button)checkIn.Controls.Find("buttonOk", true)[0]).PerformClick();
+				}
+				Assert.Equal("", System.Convert.ToString(((System.Data.DataRowView)view.Grid.GridView.Rows[0].DataBoundItem)["CUSTODIAN"]));
+			}
+		}
+
+		[Fact]
+		public void RefreshAfterShowColumnsHidColumnsFillsTheColumnsLeft()
+		{
+			AddAsset("ThinkPad", AddFolder(new AssetGroupsManager(), "Laptops"), AddFolder(new AssetLocationsManager(), "Office"));
+			using (var form = new Form())
+			{
+				AssetsView view = ShowPresentedView(form, new NoMainForm());
+				var timer = new Timer { Interval = 200 };
+				timer.Tick += (sender, e) =>
+				{
+					foreach (SelectColumns dialog in Application.OpenForms.OfType<SelectColumns>().ToList())
+					{
+						var columns = (CheckedListBox)dialog.Controls.Find("checkedListBoxColumns", true)[0];
+						columns.SetItemChecked(columns.Items.IndexOf("Status"), false);
+						columns.SetItemChecked(columns.Items.IndexOf("Current Value"), false);
+						((Button)dialog.Controls.Find("kryptonButtonOk", true)[0]).PerformClick();
+					}
+				};
+				timer.Start();
+				view.Grid.GridView.ContextMenuStrip.Items["selectColumnsToolStripMenuItem"].PerformClick();
+				timer.Stop();
+				Toolbar(view).Items["toolStripButtonRefresh"].PerformClick();
+
+				Assert.Equal(new[] { "Barcode", "Description", "Asset Type", "Location", "Custodian", "Due Date" },
+					view.Grid.GridView.Columns.Cast<DataGridViewColumn>().Select(column => column.HeaderText));
+				Assert.Equal(new[] { "ThinkPad", "Laptops", "Office", "", "" },
+					view.Grid.GridView.Rows[0].Cells.Cast<DataGridViewCell>().Skip(1).Select(cell => System.Convert.ToString(cell.Value)));
+			}
+		}
+
+		[Fact]
+		public void AfterTheSelectedAssetTypeIsDeletedTheListShowsTheNodeSelectedThen()
+		{
+			int office = AddFolder(new AssetLocationsManager(), "Office");
+			int computers = AddFolder(new AssetGroupsManager(), "Computers");
+			AddAsset("ThinkPad", computers, office);
+			AddAsset("Office chair", AddFolder(new AssetGroupsManager(), "Chairs"), office);
+			using (var form = new Form())
+			{
+				AssetsView view = ShowPresentedView(form, new NoMainForm());
+				TreeView types = view.NavigationControl.AssetTypeTreeView;
+				view.NavigationControl.SelectByGroupId(computers);
+				var timer = new Timer { Interval = 200 };
+				timer.Tick += (sender, e) =>
+				{
+					foreach (Form question in Application.OpenForms.Cast<Form>().Where(open => open.Modal).ToList())
+						question.DialogResult = DialogResult.Yes;
+				};
+				timer.Start();
+				types.ContextMenuStrip.Items[3].PerformClick();
+				timer.Stop();
+
+				Assert.Equal(new[] { "Chairs" }, types.Nodes[0].Nodes.Cast<TreeNode>().Select(node => node.Text));
+				Assert.Equal(types.SelectedNode.Text, view.RightHeader.Text);
+				Assert.Equal(new[] { "Office chair" }, AssetNames(view));
+			}
+		}
+
 		/// <summary>
 		/// The assets view on a form with its presenter, the grid set up as the view factory sets it
 		/// up on the main window.
@@ -118,6 +208,11 @@ namespace AssetManager.Tests
 			asset.AssetGroup_ID = assetGroupId;
 			asset.Location_ID = locationId;
 			asset.Save();
+		}
+
+		private static ToolStrip Toolbar(AssetsView view)
+		{
+			return (ToolStrip)view.Controls.Find("toolStrip1", true)[0];
 		}
 
 		private static string[] AssetNames(AssetsView view)

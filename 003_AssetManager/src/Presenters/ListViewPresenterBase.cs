@@ -308,8 +308,14 @@ namespace AssetManager.Presenters {
 		/// Removes the nodeToDelete from the treeView.
 		/// </summary>
 		protected void DeleteHierarchicalEntityFromTreeView(TreeNode nodeToDelete, object sender, EventArgs e) {
+			TreeView treeView = nodeToDelete.TreeView;
 			TreeViewManager treeViewManager = new TreeViewManager();
 			treeViewManager.RemoveNodeFromTreeView(nodeToDelete);
+			// Removing the selected node leaves none selected, and nothing reloads the list: the
+			// root is selected, which lists its rows.
+			if (treeView.SelectedNode == null) {
+				treeView.SelectedNode = treeView.Nodes[0];
+			}
 		}
 		#endregion
 
@@ -361,6 +367,9 @@ namespace AssetManager.Presenters {
 				// folder.
 				var dataView = id == 0 ? ListViewEntity.GetGridViewData() : ListViewEntity.GetGridViewData(id, folderType);
 				SetBindingSource(dataView, KeyFieldName);
+				// Bound again, so the grid's columns (which Show Columns may have changed) are matched
+				// to the columns this load brought.
+				((ViewBase)ListViewPage).Grid.DataSource = null;
 				((ViewBase)ListViewPage).Grid.DataSource = BindingSource;
 				((ViewBase)ListViewPage).Grid.GridView.ClearSelection();
 			} finally {
