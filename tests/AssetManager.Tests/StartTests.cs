@@ -7,6 +7,12 @@ namespace AssetManager.Tests
 {
 	public class StartTests
 	{
+		/// <summary>The program opens its database before it makes the main window (the reports tab reads it).</summary>
+		public StartTests()
+		{
+			TestDatabase.CreateFresh();
+		}
+
 		[Fact]
 		public void MainWindowHoldsTheControlTreeThatTheViewFactoryLooksUp()
 		{
