@@ -28,17 +28,23 @@ namespace AssetManager.Tests
 		}
 
 		/// <summary>
-		/// Runs the action; each modal window it opens is handed once to answer.
+		/// Runs the action; each modal window it opens is handed to answer. Mono may drop an answer
+		/// given before the window's modal loop starts, so the newest window, still open a second
+		/// after its answer, is answered again.
 		/// </summary>
 		private static void Answering(Action<Form> answer, Action action)
 		{
-			var answered = new HashSet<Form>();
+			var answered = new Dictionary<Form, int>();
+			int ticks = 0;
 			using (Timer timer = new Timer { Interval = 200 })
 			{
 				timer.Tick += (sender, e) =>
 				{
-					foreach (Form form in Application.OpenForms.Cast<Form>().Where(form => form.Modal && answered.Add(form)).ToList())
+					ticks++;
+					List<Form> modal = Application.OpenForms.Cast<Form>().Where(form => form.Modal).ToList();
+					foreach (Form form in modal.Where(form => !answered.ContainsKey(form) || (form == modal.Last() && ticks - answered[form] >= 5)))
 					{
+						answered[form] = ticks;
 						form.BeginInvoke(new Action(() => answer(form)));
 					}
 				};
