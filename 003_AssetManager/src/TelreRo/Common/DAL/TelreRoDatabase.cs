@@ -50,6 +50,12 @@ namespace TelreRo.Common.DAL
                 builder.ClientLibrary = "libfbclient.so.2";
                 builder.UserID = "SYSDBA";
                 builder.Charset = "UTF8";
+                // No pool: each connection is detached by the thread that closes it. Pooled ones
+                // were detached at exit by the client's handler on thread-pool threads, where the
+                // embedded engine (3.0.11) can loop for ever opening its shared files (it retries
+                // while errno, left at EINTR by the runtime's signals, says "interrupted"), so the
+                // program often never ended after its window closed.
+                builder.Pooling = false;
                 return builder.ToString();
             }
         }
