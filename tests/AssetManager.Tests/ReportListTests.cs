@@ -167,8 +167,10 @@ namespace AssetManager.Tests
 		public void ServiceLogReportShowsTheAssetsCompletedEntries()
 		{
 			AssetManager.Interfaces.IFormPresenter presenter = new AssetManager.Factories.AssetFormPresenterFactory().CreateFormPresenter(this.laptopId);
+			// Another class's test may have left an asset form open; this test's form is the new one.
+			var before = Application.OpenForms.OfType<AssetManager.Forms.AssetForm>().ToList();
 			presenter.OpenForm(null);
-			var assetForm = Application.OpenForms.OfType<AssetManager.Forms.AssetForm>().Single();
+			var assetForm = Application.OpenForms.OfType<AssetManager.Forms.AssetForm>().Except(before).Single();
 			try
 			{
 				FindItem(assetForm, "toolStripButtonServiceReport").PerformClick();
