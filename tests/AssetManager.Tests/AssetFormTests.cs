@@ -140,28 +140,31 @@ namespace AssetManager.Tests
 		public void ServiceTabCountsTheEntriesAndDeleteRemovesTheSelectedOne()
 		{
 			Assets asset = SaveAsset("Printer", saved => { saved.AssetGroup_ID = typeId; saved.Location_ID = locationId; });
-			var service = new Service();
-			service.AddNew();
-			service.Asset_ID = asset.AssetID;
-			service.Description = "Replace toner";
-			service.Save();
+			foreach (string description in new[] { "Replace toner", "Clean rollers" })
+			{
+				var service = new Service();
+				service.AddNew();
+				service.Asset_ID = asset.AssetID;
+				service.Description = description;
+				service.Save();
+			}
 			var form = new AssetForm();
-			// The test host's path lacks "Manager", so the grid is set up here as ServiceLog sets it
-			// up in the program.
-			var grid = (UserControls.GridBase)((Control)form.AssetControl.ServiceLogControl).Controls.Find("gridBase1", true).Single();
-			grid.GridId = 4;
-			grid.SetColumns();
+			UserControls.GridBase grid = PersonFormTests.SetUpGrid((Control)form.AssetControl.ServiceLogControl, 4);
 			grid.IncludeDefaultContextMenu = true;
 			var messages = new RecordedMessages { Answer = DialogResult.Yes };
 			open(asset.AssetID, messages, form);
-			Assert.Equal("Service (1)", form.AssetControl.ServiceTab.Text);
+			Assert.Equal("Service (2)", form.AssetControl.ServiceTab.Text);
+			// Mono's grid binds its rows again when its tab is first shown.
+			form.AssetControl.TabControlAssetForm.SelectedTab = form.AssetControl.ServiceTab;
+			Assert.Equal("Service (2)", form.AssetControl.ServiceTab.Text);
 
 			grid.GridView.Rows[0].Selected = true;
+			int deletedId = System.Convert.ToInt32(((System.Data.DataRowView)grid.GridView.Rows[0].DataBoundItem)["ServiceID"]);
 			grid.GridView.ContextMenuStrip.Items["deleteItemToolStripMenuItem"].PerformClick();
 
 			Assert.Equal("Delete service entries", messages.Question);
-			Assert.False(new Service().LoadByPrimaryKey(service.ServiceID));
-			Assert.Equal("Service (0)", form.AssetControl.ServiceTab.Text);
+			Assert.False(new Service().LoadByPrimaryKey(deletedId));
+			Assert.Equal("Service (1)", form.AssetControl.ServiceTab.Text);
 		}
 
 		[Fact]

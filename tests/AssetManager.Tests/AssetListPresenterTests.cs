@@ -117,6 +117,9 @@ namespace AssetManager.Tests
 				}
 				Assert.Equal("", System.Convert.ToString(((System.Data.DataRowView)view.Grid.GridView.Rows[0].DataBoundItem)["CUSTODIAN"]));
 			}
+			// The receipts of the two dialogs.
+			foreach (Form preview in Application.OpenForms.OfType<DevExpress.XtraPrinting.Preview.PrintPreviewFormEx>().ToList())
+				preview.Dispose();
 		}
 
 		[Fact]

@@ -183,17 +183,19 @@ namespace AssetManager.Tests
 		}
 
 		/// <summary>
-		/// The receipt held by the preview window opened last.
+		/// The receipt held by the preview window opened last, which is closed.
 		/// </summary>
 		private static CheckInOutReceipt ShownReceipt()
 		{
-			Form preview = Application.OpenForms.OfType<Form>().Last();
-			for (Type type = preview.GetType(); type != null; type = type.BaseType)
+			using (Form preview = Application.OpenForms.OfType<Form>().Last())
 			{
-				foreach (FieldInfo field in type.GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public))
+				for (Type type = preview.GetType(); type != null; type = type.BaseType)
 				{
-					if (field.GetValue(preview) is CheckInOutReceipt receipt)
-						return receipt;
+					foreach (FieldInfo field in type.GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public))
+					{
+						if (field.GetValue(preview) is CheckInOutReceipt receipt)
+							return receipt;
+					}
 				}
 			}
 			return null;

@@ -90,23 +90,33 @@ namespace AssetManager.Tests
 			history.DateCreated = DateTime.Now;
 			history.Save();
 			var form = new PersonForm();
-			// The test host's path lacks "Manager", so the grids are set up here as the two tab
-			// controls set them up in the program.
-			setUpGrid(form.AssetsCheckedOutControl, 6);
-			setUpGrid(form.PersonnelHistoryControl, 11);
+			SetUpGrid(form.AssetsCheckedOutControl, 6);
+			SetUpGrid(form.PersonnelHistoryControl, 11);
 			new PersonFormPresenter(person.PersonnelID, form, new HelpServiceFactory().CreateAssetManagerHelpService(), new CursorService(), new MessageBoxService(),
 				new DefaultBrowserService(), new LicenseManagerFactory().GetLicenseManagerService(), new TrialManagerServiceFactory().GetTrialManagerService(),
 				new PersonnelManager(), new Services.MainFormService()).OpenForm(null);
 
 			Assert.Equal("Checked Out (1)", Find(form, "tabPageCheckedOut").Text);
 			Assert.Equal("History (1)", Find(form, "tabPageHistory").Text);
+			// Mono's grid binds its rows again when its tab is first shown.
+			foreach (string tab in new[] { "tabPageCheckedOut", "tabPageHistory" })
+				((TabControl)Find(form, "tabControlPerson")).SelectedTab = (TabPage)Find(form, tab);
+			Assert.Equal("Checked Out (1)", Find(form, "tabPageCheckedOut").Text);
+			Assert.Equal("History (1)", Find(form, "tabPageHistory").Text);
 		}
 
-		private static void setUpGrid(Control tabControl, int gridId)
+		/// <summary>
+		/// Sets up the grid of a record form's tab control and counts its rows on the tab, as the
+		/// control's constructor does inside the program only (the test host's path lacks "Manager").
+		/// </summary>
+		internal static GridBase SetUpGrid(Control tabControl, int gridId)
 		{
 			var grid = (GridBase)tabControl.Controls.Find("gridBase1", true).Single();
 			grid.GridId = gridId;
 			grid.SetColumns();
+			grid.GridView.RowsAdded += (DataGridViewRowsAddedEventHandler)Delegate.CreateDelegate(typeof(DataGridViewRowsAddedEventHandler), tabControl, "GridView_RowsAdded");
+			grid.GridView.RowsRemoved += (DataGridViewRowsRemovedEventHandler)Delegate.CreateDelegate(typeof(DataGridViewRowsRemovedEventHandler), tabControl, "GridView_RowsRemoved");
+			return grid;
 		}
 
 		private static Control Find(Form form, string name)

@@ -171,10 +171,11 @@ namespace AssetManager.Tests
 			var before = Application.OpenForms.OfType<AssetManager.Forms.AssetForm>().ToList();
 			presenter.OpenForm(null);
 			var assetForm = Application.OpenForms.OfType<AssetManager.Forms.AssetForm>().Except(before).Single();
+			var previewsBefore = Application.OpenForms.OfType<PrintPreviewFormEx>().ToList();
 			try
 			{
 				FindItem(assetForm, "toolStripButtonServiceReport").PerformClick();
-				Form preview = Application.OpenForms.OfType<PrintPreviewFormEx>().Single();
+				Form preview = Application.OpenForms.OfType<PrintPreviewFormEx>().Except(previewsBefore).Single();
 				Assert.Contains(preview.Controls.OfType<ToolStrip>().Single().Items.Cast<ToolStripItem>(), item => item.Text == "1 page");
 				preview.Dispose();
 			}

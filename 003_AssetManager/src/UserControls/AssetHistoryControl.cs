@@ -58,11 +58,15 @@ namespace AssetManager.UserControls
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         public TabPage TabPageControl { get; set; }
 
+        /// <summary>
+        /// Counts the rows of the bound view: when the tab is first shown, Mono's grid empties
+        /// itself with RowsRemoved and binds the rows again without RowsAdded.
+        /// </summary>
         private void GridView_RowsChanged(object sender, EventArgs e)
         {
             if (TabPageControl != null)
             {
-                Utilities.AddNumberToTabPageText(TabPageControl, gridBase1.GridView.Rows.Count);
+                Utilities.AddNumberToTabPageText(TabPageControl, (gridBase1.GridView.DataSource as DataView)?.Count ?? 0);
             }
         }
 

@@ -93,7 +93,9 @@ namespace AssetManager.UserControls
 
         private void GridView_RowsRemoved(object sender, DataGridViewRowsRemovedEventArgs e)
         {
-            Utilities.AddNumberToTabPageText(TabPageControl, gridBase1.GridView.Rows.Count);
+            // The rows of the bound view are counted: when the tab is first shown, Mono's grid
+            // empties itself with this event and binds the rows again without RowsAdded.
+            Utilities.AddNumberToTabPageText(TabPageControl, (gridBase1.GridView.DataSource as DataView)?.Count ?? 0);
         }
 
 

@@ -98,8 +98,10 @@ namespace AssetManager.UserControls
 
 		void GridView_RowsRemoved(object sender, DataGridViewRowsRemovedEventArgs e)
 		{
-			// The tab caption shows the row count as it is after the removal.
-			Utilities.AddNumberToTabPageText(TabPageControl, ((DataGridView)gridBase1.GridView).Rows.Count);
+			// The tab caption shows the row count as it is after the removal. The rows of the bound
+			// view are counted: when the tab is first shown, Mono's grid empties itself with this
+			// event and binds the rows again without RowsAdded.
+			Utilities.AddNumberToTabPageText(TabPageControl, (gridBase1.DataSource as DataView)?.Count ?? 0);
 		}
 
 		void GridView_RowsAdded(object sender, DataGridViewRowsAddedEventArgs e)
