@@ -159,7 +159,7 @@ namespace AssetManager.Tests
 			Assert.Equal("Service (2)", form.AssetControl.ServiceTab.Text);
 
 			grid.GridView.Rows[0].Selected = true;
-			int deletedId = System.Convert.ToInt32(((System.Data.DataRowView)grid.GridView.Rows[0].DataBoundItem)["ServiceID"]);
+			int deletedId = Convert.ToInt32(((System.Data.DataRowView)grid.GridView.Rows[0].DataBoundItem)["ServiceID"]);
 			grid.GridView.ContextMenuStrip.Items["deleteItemToolStripMenuItem"].PerformClick();
 
 			Assert.Equal("Delete service entries", messages.Question);

@@ -6,6 +6,7 @@ using AssetManager.Presenters;
 using AssetManager.Services;
 using AssetManager.UserControls;
 using BLL.Entities;
+using DevExpress.XtraPrinting.Preview;
 using TelreRo.Common.Services;
 using Xunit;
 
@@ -118,7 +119,7 @@ namespace AssetManager.Tests
 				Assert.Equal("", System.Convert.ToString(((System.Data.DataRowView)view.Grid.GridView.Rows[0].DataBoundItem)["CUSTODIAN"]));
 			}
 			// The receipts of the two dialogs.
-			foreach (Form preview in Application.OpenForms.OfType<DevExpress.XtraPrinting.Preview.PrintPreviewFormEx>().ToList())
+			foreach (Form preview in Application.OpenForms.OfType<PrintPreviewFormEx>().ToList())
 				preview.Dispose();
 		}
 
