@@ -233,7 +233,8 @@ namespace AssetManager.BLL
             ugcfv.Where.GRIDNAME.Value = "AssetsListView";
             ugcfv.Where.GRIDNAME.Operator = WhereParameter.Operand.Equal;
             ugcfv.Query.Load();
-            // Runs the body once even when no saved grid columns come back.
+            // Skips the loop when no saved grid columns come back.
+            if (ugcfv.RowCount > 0)
             do
             {
                 base.Query.AddResultColumn(ugcfv.FIELDNAME);
