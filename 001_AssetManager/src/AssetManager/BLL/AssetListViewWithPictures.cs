@@ -80,11 +80,15 @@ namespace AssetManager.BLL
 						if (row["FileData"] != DBNull.Value && row["FileData"] != null)
 						{
 
-							System.Drawing.Image image = ResizeImage(System.Drawing.Image.FromStream(new System.IO.MemoryStream((byte[])row["FileData"])));
-							System.IO.MemoryStream ms = new System.IO.MemoryStream();
-							// Re-encoded as JPEG whatever the source format was.
-							image.Save(ms, System.Drawing.Imaging.ImageFormat.Jpeg);
-							row["FileData"] = ms.ToArray();
+							using (System.IO.MemoryStream source = new System.IO.MemoryStream((byte[])row["FileData"]))
+							using (System.Drawing.Image original = System.Drawing.Image.FromStream(source))
+							using (System.Drawing.Image image = ResizeImage(original))
+							using (System.IO.MemoryStream ms = new System.IO.MemoryStream())
+							{
+								// Re-encoded as JPEG whatever the source format was.
+								image.Save(ms, System.Drawing.Imaging.ImageFormat.Jpeg);
+								row["FileData"] = ms.ToArray();
+							}
 
 						}
 					}
