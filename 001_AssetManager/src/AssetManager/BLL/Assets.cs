@@ -164,7 +164,14 @@ namespace AssetManager.BLL
 			}
 			set
 			{
-				base.Condition_ID = Convert.ToInt32(value);
+				if (value == null)
+				{
+					this.SetColumnNull("Condition_ID");
+				}
+				else
+				{
+					base.Condition_ID = Convert.ToInt32(value);
+				}
 			}
 		}
 
@@ -230,7 +237,14 @@ namespace AssetManager.BLL
 			}
 			set
 			{
-				base.Status_ID = Convert.ToInt32(value);
+				if (value == null)
+				{
+					this.SetColumnNull("Status_ID");
+				}
+				else
+				{
+					base.Status_ID = Convert.ToInt32(value);
+				}
 			}
 		}
 
@@ -918,11 +932,12 @@ namespace AssetManager.BLL
 			} 
 			catch (Exception ex) {
 				// Only foreign key failures are turned into specific missing-record exceptions.
-				// Every other exception is swallowed, and the save silently does nothing.
+				// Any other exception, or a key failure with no missing record found, is rethrown.
 				if (ex.Message.Contains("violation of FOREIGN KEY constraint"))
 				{
 					this.throwForeignKeyException();
 				}
+				throw;
 			}
 		}
 
