@@ -325,6 +325,7 @@ namespace AssetManager.BLL
                             // that would have crossed salvage.
                             DateTime lastPeriodEndBookValue = periodEndDate;
                             endDepreciationPeriodDate = lastPeriodEndBookValue;
+                            accumulatedDepreciation -= periodDepreciation;
                             break;
                         }
 
@@ -344,7 +345,7 @@ namespace AssetManager.BLL
                         // EndBookValue always equals SalvageValue.
                         periodDepreciation = innerDepreciableBasisOfAsset - salvageValue;
                         accumulatedDepreciation += periodDepreciation;
-                        monthDifference = Convert.ToDecimal(getMonthDifference(periodBeginDate, DepreciationPeriodEndDate));
+                        monthDifference = Convert.ToDecimal(getMonthDifference(periodBeginDate, endDepreciationPeriodDate));
 
                         newDepreciationRow = AnnualDepreciationTable.NewRow();
                         newDepreciationRow["AssetID"] = AssetID;
@@ -677,9 +678,9 @@ namespace AssetManager.BLL
                     decimal beginBookValue = Convert.ToDecimal(newRow["BeginBookValue"]);
                     decimal monthlyDepreciation = Convert.ToDecimal(newRow["MonthlyDepreciation"]);
 
-                    // The comparison is strict here, unlike the single-asset loop, so a month
-                    // starting exactly on the annual end date is not produced.
-                    while (fromDate < annualizedToDate)
+                    // The loop is inclusive of the annual end date, as in the single-asset loop,
+                    // so a month starting exactly on the annual end date is produced.
+                    while (fromDate <= annualizedToDate)
                     {
                         accumulatedDepreciation += monthlyDepreciation;
                         toDate = FiscalYearManager.GetEndDate(fromDate);
