@@ -42,7 +42,7 @@ namespace AssetManager.BLL
 
         /// <summary>
         /// Only updates an existing row. If the "FiscalYearEnd" parameter is missing, nothing is
-        /// written and the reload below stores the default instead.
+        /// written and nothing is reloaded.
         /// </summary>
         public static void SaveToDatabase(String FiscalYearDescription)
         {
@@ -52,8 +52,8 @@ namespace AssetManager.BLL
             {
                 param.ParameterValue = FiscalYearDescription;
                 param.Save();
+                LoadFromDatabase();
             }
-            LoadFromDatabase();
             
         }
         #endregion Methods
@@ -152,12 +152,16 @@ namespace AssetManager.BLL
 
                     break;
                 case DepreciationPeriodUnit.Monthly:
-                    // This overwrites the shared month parsed from Description. A later Yearly
-                    // call then uses this month until Description is set again.
-                    month = System.Globalization.CultureInfo.CurrentUICulture.Calendar.GetMonth(date);
+                    // Uses the date's own month and leaves the shared month parsed from
+                    // Description untouched.
+                    Int32 periodMonth = System.Globalization.CultureInfo.CurrentUICulture.Calendar.GetMonth(date);
                     day =
-                        System.Globalization.CultureInfo.CurrentUICulture.Calendar.GetDaysInMonth(year, month);
-                    break;
+                        System.Globalization.CultureInfo.CurrentUICulture.Calendar.GetDaysInMonth(year, periodMonth);
+                    return new DateTime(
+                            year, //Year
+                            periodMonth, //Month
+                            day, //Day
+                            System.Globalization.CultureInfo.CurrentUICulture.Calendar);
 
                     
             }
