@@ -81,7 +81,7 @@ namespace DevExpress.XtraReports.Web {
 		/// Items are cast to IStateManager, so anything else throws InvalidCastException.
 		/// </summary>
 		object IList.this[int index] { get { return objects[index]; } set { objects[index] = (IStateManager)value; } }
-		int IList.Add(object item) { return objects.Add((IStateManager)item); }
+		int IList.Add(object item) { return Add((IStateManager)item); }
 		bool IList.Contains(object item) { return objects.Contains((IStateManager)item); }
 		int IList.IndexOf(object item) { return objects.IndexOf((IStateManager)item); }
 		void IList.Insert(int index, object item) { objects.Insert(index, (IStateManager)item); }
