@@ -564,7 +564,7 @@ namespace AssetManager
         private void Application_Idle(object sender, EventArgs e)
         {
             // OK is enabled whenever the application goes idle and the list is not empty. The
-            // handler is attached in the constructor but detached nowhere in this class.
+            // handler is attached in the constructor and detached in FormClosed.
             buttonOk.Enabled = listViewAssets.Items.Count > 0;
         }
 
@@ -595,10 +595,9 @@ namespace AssetManager
                 TelreRo.Common.Utilities.OpenHelp(Application.StartupPath + "\\AssetManagerUserGuide.chm" , "Check_In.htm");
             }
 
-            if (e.KeyData == Keys.Delete)
+            if (e.KeyData == Keys.Delete && !textBoxComments.Focused && !textBoxAddItem.Focused)
             {
-                // The form-level Delete key raises RemoveItems whatever control has focus,
-                // including the comments box.
+                // The form-level Delete key raises RemoveItems unless a text box has focus.
                 if (RemoveItems != null)
                 {
                     this.RemoveItems(null, EventArgs.Empty);
@@ -621,6 +620,7 @@ namespace AssetManager
         private void CheckInForm_FormClosed(object sender, FormClosedEventArgs e)
         {
             PressedKeyQueue.ItemScanned -= new EventHandler(this.PressedKeyQueue_ItemScanned);
+            Application.Idle -= new EventHandler(Application_Idle);
         }
 
         private void kryptonButtonStatusSearch_Click(object sender, EventArgs e)
