@@ -310,6 +310,7 @@ namespace AssetManager.Forms
             if (disposing)
             {
                 components?.Dispose();
+                Application.Idle -= Application_Idle;
             }
             base.Dispose(disposing);
         }
