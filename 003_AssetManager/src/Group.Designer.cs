@@ -79,7 +79,6 @@ namespace AssetManager
 			this.textBoxCostCenter.Name = "textBoxCostCenter";
 			this.textBoxCostCenter.Size = new System.Drawing.Size(208, 20);
 			this.textBoxCostCenter.TabIndex = 2;
-			this.textBoxCostCenter.KeyUp += new System.Windows.Forms.KeyEventHandler(this.textBoxCostCenter_KeyUp);
 			// 
 			// label3
 			// 
@@ -116,7 +115,6 @@ namespace AssetManager
 			this.textBoxPersonnelGroupName.Name = "textBoxPersonnelGroupName";
 			this.textBoxPersonnelGroupName.Size = new System.Drawing.Size(208, 20);
 			this.textBoxPersonnelGroupName.TabIndex = 0;
-			this.textBoxPersonnelGroupName.KeyUp += new System.Windows.Forms.KeyEventHandler(this.textBoxPersonnelGroupName_KeyUp);
 			// 
 			// label1
 			// 

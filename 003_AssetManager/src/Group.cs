@@ -175,28 +175,5 @@ namespace AssetManager
 			}
 		}
 
-		
-
-		/// <summary>
-		/// Return in either text box saves just as OK does, and sets DialogResult to OK.
-		/// </summary>
-		private void textBoxPersonnelGroupName_KeyUp(object sender, KeyEventArgs e)
-		{
-			if (e.KeyCode == Keys.Return)
-			{
-				addPersonnelGroup();
-				this.DialogResult = DialogResult.OK;
-			}
-		}
-
-		private void textBoxCostCenter_KeyUp(object sender, KeyEventArgs e)
-		{
-			if (e.KeyCode == Keys.Return)
-			{
-				addPersonnelGroup();
-				this.DialogResult = DialogResult.OK;
-			}
-		}
-
 	}
 }
