@@ -225,9 +225,11 @@ namespace AssetManager
             if (label != null)
             {
                 // Reconverts the stored twips into the newly chosen units. Passing false, false
-                // leaves the name untouched and avoids setting the index again from inside its own
-                // event.
+                // avoids setting the index again from inside its own event, and the typed name is
+                // put back afterwards.
+                string typedName = textBoxLabelName.Text;
                 loadLabelDisplayValues(label, false, false);
+                textBoxLabelName.Text = typedName;
             }
         }
 
@@ -666,6 +668,7 @@ namespace AssetManager
             this.numericUpDownLabelWidth.Name = "numericUpDownLabelWidth";
             this.numericUpDownLabelWidth.Size = new System.Drawing.Size(60, 20);
             this.numericUpDownLabelWidth.TabIndex = 4;
+            this.numericUpDownLabelWidth.ValueChanged += new System.EventHandler(this.numericUpDownLabelWidth_ValueChanged);
             // 
             // kryptonLabel4
             // 
@@ -689,6 +692,7 @@ namespace AssetManager
             this.numericUpDownVerticalSpace.Name = "numericUpDownVerticalSpace";
             this.numericUpDownVerticalSpace.Size = new System.Drawing.Size(65, 20);
             this.numericUpDownVerticalSpace.TabIndex = 2;
+            this.numericUpDownVerticalSpace.ValueChanged += new System.EventHandler(this.numericUpDownVerticalSpace_ValueChanged);
             // 
             // numericUpDownHorizontalSpace
             // 
@@ -702,6 +706,7 @@ namespace AssetManager
             this.numericUpDownHorizontalSpace.Name = "numericUpDownHorizontalSpace";
             this.numericUpDownHorizontalSpace.Size = new System.Drawing.Size(75, 20);
             this.numericUpDownHorizontalSpace.TabIndex = 5;
+            this.numericUpDownHorizontalSpace.ValueChanged += new System.EventHandler(this.numericUpDownHorizontalSpace_ValueChanged);
             // 
             // kryptonLabel2
             // 
@@ -725,6 +730,7 @@ namespace AssetManager
             this.numericUpDownLeftMargin.Name = "numericUpDownLeftMargin";
             this.numericUpDownLeftMargin.Size = new System.Drawing.Size(63, 20);
             this.numericUpDownLeftMargin.TabIndex = 3;
+            this.numericUpDownLeftMargin.ValueChanged += new System.EventHandler(this.numericUpDownLeftMargin_ValueChanged);
             // 
             // kryptonLabel3
             // 
@@ -748,6 +754,7 @@ namespace AssetManager
             this.numericUpDownLabelHeight.Name = "numericUpDownLabelHeight";
             this.numericUpDownLabelHeight.Size = new System.Drawing.Size(65, 20);
             this.numericUpDownLabelHeight.TabIndex = 1;
+            this.numericUpDownLabelHeight.ValueChanged += new System.EventHandler(this.numericUpDownLabelHeight_ValueChanged);
             // 
             // numericUpDownTopMargin
             // 
@@ -761,6 +768,7 @@ namespace AssetManager
             this.numericUpDownTopMargin.Name = "numericUpDownTopMargin";
             this.numericUpDownTopMargin.Size = new System.Drawing.Size(65, 20);
             this.numericUpDownTopMargin.TabIndex = 0;
+            this.numericUpDownTopMargin.ValueChanged += new System.EventHandler(this.numericUpDownTopMargin_ValueChanged);
             // 
             // kryptonLabel5
             // 
