@@ -110,7 +110,6 @@ namespace AssetManager
             this.textBoxLocation.Name = "textBoxLocation";
             this.textBoxLocation.Size = new System.Drawing.Size(198, 20);
             this.textBoxLocation.TabIndex = 0;
-            this.textBoxLocation.KeyUp += textBoxLocation_KeyUp;
             // 
             // label1
             // 

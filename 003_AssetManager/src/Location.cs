@@ -154,16 +154,6 @@ namespace AssetManager
             textBoxLocation.Focus();
         }
 
-        private void textBoxLocation_KeyUp(object sender, KeyEventArgs e)
-        {
-            if (e.KeyCode == Keys.Enter)
-            {
-                // Enter sets DialogResult directly, skipping the barcode uniqueness check done in
-                // buttonOk_Click.
-                DialogResult = DialogResult.OK;
-            }
-        }
-
         private void kryptonButtonSubLocationSearch_Click(object sender, EventArgs e)
         {
             SearchSelectionFieldValuesFormPresenter.SearchHierarchicalAssetLocationsPickList(comboBoxParentLocation);
