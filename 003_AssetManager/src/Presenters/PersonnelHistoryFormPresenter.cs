@@ -46,8 +46,8 @@ namespace AssetManager.Presenters
             // Set where parameters
             if (includeall)
             {
-                // Records are filtered by person, so records for several assets can load, but only
-                // the first record's asset is named in the header.
+                // Records are filtered by person, so records for several assets can load; each
+                // asset is named before its records.
                 assetHistory.Where.Personnel_ID.Value = entryID;
                 assetHistory.Where.Personnel_ID.Operator = MyGeneration.dOOdads.WhereParameter.Operand.Equal;
             }
@@ -57,7 +57,8 @@ namespace AssetManager.Presenters
                 assetHistory.Where.AssetHistoryID.Operator = MyGeneration.dOOdads.WhereParameter.Operand.Equal;
             }           
             //Load the history which contains the provided asset
-            assetHistory.Query.Load();
+            if (!assetHistory.Query.Load())
+                return;
 
             //Display the history.
             displayPersonnelHistory(assetHistory);
@@ -73,16 +74,21 @@ namespace AssetManager.Presenters
 
             //Create a AssetsWithOptionalNotes instance so that we can get the related asset information
             var assets = new AssetsWithOptionalNotes();
-            // The asset is looked up only from the current record, which is the first one after
-            // loading.
-            assets.LoadByPrimaryKey(assetHistory.Asset_ID);
-            //Enter the assets name and barcode into the text. We do this because it is possible that this asset was deleted
-            //and but asset history for it cannot. We want the user to know which asset the history belongs to.
-            entryText = "Asset: " + assets.AssetName + " (" + assets.AssetBarcode + ")" + Environment.NewLine + Environment.NewLine;
+            string lastAssetText = null;
             // A do-while prints the current record before moving on, so the first record is always
-            // shown. This assumes the load returned at least one row.
+            // shown. It is only reached when the load returned at least one row.
             do
             {
+                // The asset is looked up from each record and named again whenever it changes.
+                assets.LoadByPrimaryKey(assetHistory.Asset_ID);
+                //Enter the assets name and barcode into the text. We do this because it is possible that this asset was deleted
+                //and but asset history for it cannot. We want the user to know which asset the history belongs to.
+                string assetText = "Asset: " + assets.AssetName + " (" + assets.AssetBarcode + ")" + Environment.NewLine + Environment.NewLine;
+                if (assetText != lastAssetText)
+                {
+                    entryText += assetText;
+                    lastAssetText = assetText;
+                }
                 entryText += "Date: " + assetHistory.DateCreated + Environment.NewLine;
                 entryText += "Description: " + assetHistory.s_Description + Environment.NewLine;
                 entryText += "Comments: " + assetHistory.Comments + Environment.NewLine;
