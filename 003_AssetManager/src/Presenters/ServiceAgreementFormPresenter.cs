@@ -16,10 +16,9 @@ namespace AssetManager.Presenters
     {
         #region private fields
         /// <summary>
-        /// Static, so all presenter instances share one form, and opening a new one replaces the
-        /// form the others refer to.
+        /// Per instance, so each presenter works only with the form it opened.
         /// </summary>
-        private static ServiceAgreement ServiceAgreementForm;  // Form which the service agreement information is filled out in.
+        private ServiceAgreement ServiceAgreementForm;  // Form which the service agreement information is filled out in.
         private ServiceAgreements serviceagreements;           // ServiceAgreement instance that is being control.
         #endregion
 
@@ -80,7 +79,7 @@ namespace AssetManager.Presenters
         /// Fills a ServiceAgreements with values from the form.
         /// </summary>
         /// <param name="serviceagreements">The ServiceAgreements instance</param>
-        private static void fillPropertiesFromForm(ref ServiceAgreements serviceagreements)
+        private void fillPropertiesFromForm(ref ServiceAgreements serviceagreements)
         {
             serviceagreements.Description = ServiceAgreementForm.ServiceAgreementDescription;
             serviceagreements.ServiceAgreementNumber = ServiceAgreementForm.ServiceAgreementNumber;
@@ -92,7 +91,7 @@ namespace AssetManager.Presenters
         /// Displays the passed ServiceAgreements on the form.
         /// </summary>
         /// <param name="serviceagreements">The ServiceAgreements instance</param>
-        private static void fillFormFromserviceagreements(ref ServiceAgreements serviceagreements)
+        private void fillFormFromserviceagreements(ref ServiceAgreements serviceagreements)
         {
             ServiceAgreementForm.ServiceAgreementDescription = serviceagreements.Description;
             ServiceAgreementForm.ServiceAgreementNumber = serviceagreements.ServiceAgreementNumber;
