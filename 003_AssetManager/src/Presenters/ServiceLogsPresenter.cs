@@ -140,7 +140,7 @@ namespace AssetManager.Presenters
 		/// </summary>
 		private void editServiceLog(object sender)
 		{
-			ServiceEntryFormPresenter servicelogFormPresenter = new ServiceEntryFormPresenter(Convert.ToInt32(sender));
+			ServiceEntryFormPresenter servicelogFormPresenter = new ServiceEntryFormPresenter(assetid);
 			servicelogFormPresenter.OpenEdit(Convert.ToInt32(sender));
 			servicelogFormPresenter.ServiceEntrySaved += new EventHandler(servicelogFormPresenter_ServiceLogEdited);
 		}
@@ -179,7 +179,7 @@ namespace AssetManager.Presenters
 		}
 
 		/// <summary>
-		/// The form presenter gets the asset ID here, but edit passes the ServiceID to the same
+		/// The form presenter gets the asset ID here, and edit passes the asset ID to the same
 		/// constructor.
 		/// </summary>
 		private void addServiceLog()
