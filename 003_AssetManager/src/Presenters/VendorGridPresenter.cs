@@ -355,13 +355,14 @@ namespace AssetManager.Presenters
             {
                 global::BLL.TimeStamps.UpdateTimeStamp(AppDataChangeType.Vendors);
 
-                // Columns are copied only when the found row is the binding's current position.
-                // Otherwise the row is left unchanged, although the timestamp has already been
-                // updated.
-                foreach (DataColumn dc in ((DataRowView)((BindingSource)vendorsView.Grid.GridView.DataSource)[rowIndex]).Row.Table.Columns)
+                // Columns are copied into the found row, whether or not it is the binding's
+                // current position. The row is taken once, as a sorted view moves it when a
+                // written column changes its place.
+                DataRow gridRow = ((DataRowView)((BindingSource)vendorsView.Grid.GridView.DataSource)[rowIndex]).Row;
+                foreach (DataColumn dc in gridRow.Table.Columns)
                 {
                     //update column values
-                    if (bindingSource.Position == rowIndex) ((DataRowView)((BindingSource)vendorsView.Grid.GridView.DataSource)[rowIndex])[dc.ColumnName] = row[dc.ColumnName];
+                    gridRow[dc.ColumnName] = row[dc.ColumnName];
                 }
 
                 ((BindingSource)vendorsView.Grid.GridView.DataSource).EndEdit();
