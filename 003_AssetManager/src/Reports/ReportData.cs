@@ -56,6 +56,7 @@ namespace AssetManager.Reports
                     // days including today.
                     case "Last30Days": beginDate = DateTime.Today.AddDays(-30); break;
                     case "Last90Days": beginDate = DateTime.Today.AddDays(-90); break;
+                    case "Next90Days": beginDate = DateTime.Today; break;
                     // AddMonths clamps to the month's length, so 31 May minus 3 months gives the
                     // 28th or 29th of February.
                     case "Last3Months": beginDate = DateTime.Today.AddMonths(-3); break;
@@ -88,6 +89,11 @@ namespace AssetManager.Reports
                         break;
 
                     case "Last30Days":
+                    case "Last90Days":
+                    case "Last3Months":
+                    case "Last6Months":
+                    case "Last1Year":
+                    case "Last10Years":
                         // Keeps the current time of day, but the end-of-day step below moves it to
                         // the end of today.
                         endDate = DateTime.Now;
