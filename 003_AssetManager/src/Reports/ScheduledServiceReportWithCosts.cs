@@ -855,7 +855,7 @@ namespace AssetManager.Reports
             xrTableCellReportLaborTotal.Padding = new PaddingInfo(2F, 2F, 0F, 0F, 100F);
             xrSummary6.FormatString = "{0:C2}";
             xrSummary6.IgnoreNullValues = true;
-            xrSummary6.Running = SummaryRunning.Page;
+            xrSummary6.Running = SummaryRunning.Report;
             xrTableCellReportLaborTotal.Summary = xrSummary6;
             xrTableCellReportLaborTotal.Text = "xrTableCellGroupLaborTotal";
             xrTableCellReportLaborTotal.TextAlignment = TextAlignment.TopLeft;
@@ -868,7 +868,7 @@ namespace AssetManager.Reports
             xrTableCellReportPartsTotal.Padding = new PaddingInfo(2F, 2F, 0F, 0F, 100F);
             xrSummary7.FormatString = "{0:C2}";
             xrSummary7.IgnoreNullValues = true;
-            xrSummary7.Running = SummaryRunning.Page;
+            xrSummary7.Running = SummaryRunning.Report;
             xrTableCellReportPartsTotal.Summary = xrSummary7;
             xrTableCellReportPartsTotal.Text = "xrTableCellGroupPartsTotal";
             xrTableCellReportPartsTotal.TextAlignment = TextAlignment.TopLeft;
@@ -881,7 +881,7 @@ namespace AssetManager.Reports
             xrTableCellReportTaxTotal.Padding = new PaddingInfo(2F, 2F, 0F, 0F, 100F);
             xrSummary8.FormatString = "{0:C2}";
             xrSummary8.IgnoreNullValues = true;
-            xrSummary8.Running = SummaryRunning.Page;
+            xrSummary8.Running = SummaryRunning.Report;
             xrTableCellReportTaxTotal.Summary = xrSummary8;
             xrTableCellReportTaxTotal.Text = "xrTableCellGroupTaxTotal";
             xrTableCellReportTaxTotal.TextAlignment = TextAlignment.TopLeft;
