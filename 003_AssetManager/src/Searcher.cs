@@ -206,7 +206,7 @@ namespace AssetManager
                                "%' OR Country LIKE '%" + Utilities.EscapeSpecialCharactersFilter(searchText) +
                                "%' OR Email LIKE '%" + Utilities.EscapeSpecialCharactersFilter(searchText) +
                                "%' OR State LIKE '%" + Utilities.EscapeSpecialCharactersFilter(searchText) +
-                               "%' OR NotesText LIKE '%" + Utilities.EscapeSpecialCharactersFilter(RtfFormat(searchText)) +
+                               "%' OR NotesText LIKE '%" + Utilities.EscapeSpecialCharactersFilter(searchText) +
                                "%' OR Address1 LIKE '%" + Utilities.EscapeSpecialCharactersFilter(searchText) +
                                "%' OR Address2 LIKE '%" + Utilities.EscapeSpecialCharactersFilter(searchText) + "%'";
             return searchFilter;
@@ -223,7 +223,7 @@ namespace AssetManager
                                "%' OR EMAILADDRESS LIKE '%" + Utilities.EscapeSpecialCharactersFilter(searchText) +
                                "%' OR JOBTITLE LIKE '%" + Utilities.EscapeSpecialCharactersFilter(searchText) +
                                "%' OR PERSONNELGROUP LIKE '%" + Utilities.EscapeSpecialCharactersFilter(searchText) +
-                               "%' OR NOTESTEXT LIKE '%" + Utilities.EscapeSpecialCharactersFilter(RtfFormat(searchText)) +
+                               "%' OR NOTESTEXT LIKE '%" + Utilities.EscapeSpecialCharactersFilter(searchText) +
                                "%' OR PERSONNELBARCODE LIKE '%" + Utilities.EscapeSpecialCharactersFilter(searchText) +
                                "%' ";
             return searchFilter;
@@ -354,8 +354,9 @@ namespace AssetManager
 		}
 
 		/// <summary>
-		/// Builds a pattern for notes columns so a plain search still matches text stored with one
-		/// extra character between letters.
+		/// Builds a pattern for the asset notes columns, which cast the stored UTF-16 bytes to text,
+		/// so a plain search still matches text stored with one extra character between letters.
+		/// Vendor and personnel notes hold plain text and are searched with the text itself.
 		/// </summary>
 		private static string RtfFormat(string text)
 		{
@@ -364,8 +365,8 @@ namespace AssetManager
 			for (int i = 0; i < textLenth; i++ )
 			{
 				// Each pass inserts a dot after the next original character, so "abc" becomes
-				// "a.b.c." and every source character is followed by any one character in the LIKE
-				// pattern.
+				// "a.b.c.", as each zero byte of the stored text reads as a dot (a RowFilter LIKE has
+				// no one-character wildcard).
 				rtfTxt = rtfTxt.Insert((i * 2) + 1, ".");
 			}
 			return rtfTxt;
