@@ -29,11 +29,12 @@ namespace TelreRo.UI.Controls
                 case EnforcedDataType.Number:
                     // Backspace must pass explicitly, because Char.IsNumber rejects control
                     // characters and the user could not delete otherwise.
-                    if (e.KeyChar == 8) break;					// Backspace?
+                    if (e.KeyChar == 8) { base.OnKeyPress(e); break; }		// Backspace?
                     // Char.IsNumber also accepts Unicode numerals beyond 0-9, such as superscript
                     // digits.
                     if (!Char.IsNumber(e.KeyChar))
                         e.Handled = true;
+                    base.OnKeyPress(e);
                     break;
 
                 case EnforcedDataType.Decimal:
@@ -50,6 +51,7 @@ namespace TelreRo.UI.Controls
                         // Nothing resets Handled, so a rejection above still stands.
                         if (e.KeyChar != 8 && e.KeyChar != '.' && e.KeyChar != ',' && e.KeyChar != '-' && !Char.IsNumber(e.KeyChar))
                             e.Handled = true;
+                        base.OnKeyPress(e);
                         break;
                     }
 
