@@ -270,9 +270,10 @@ namespace TelreRo.UI.Controls
 		/// <returns></returns>
 		private DateTime getDate(string x) {
 			DateTime dt;
+			float sm;
 			// Parsing uses the current culture, so which strings count as dates depends on
-			// regional settings.
-			if (DateTime.TryParse(x.ToString(), out dt)) {
+			// regional settings. Text that parses as a number is not treated as a date.
+			if (!float.TryParse(x.ToString(), out sm) && DateTime.TryParse(x.ToString(), out dt)) {
 				return dt;
 			}
 			else {
