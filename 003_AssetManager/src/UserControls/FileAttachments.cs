@@ -137,6 +137,10 @@ namespace AssetManager.UserControls
         /// <summary>Clean up any resources being used.</summary>
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                Application.Idle -= new EventHandler(Application_Idle);
+            }
             if (disposing && components != null)
             {
                 components.Dispose();
@@ -441,6 +445,10 @@ namespace AssetManager.UserControls
                     // SubItems[1] is the hidden ID column. Its width is 0, and it holds the
                     // database id or "NotSaved" plus TemporaryID.
                     removeFileFromMetaData(lvi.SubItems[1].Text);
+                    if (lvi.SubItems[1].Text.Contains("NotSaved"))
+                    {
+                        openedFiles.Remove(new TemporaryFile(-getSelectedFileID(lvi) - 2));
+                    }
                     // Rows that were never saved are recorded here too. Save skips them by their
                     // "NotSaved" prefix.
                     removedFiles.Add(lvi.SubItems[1].Text);
@@ -469,6 +477,8 @@ namespace AssetManager.UserControls
                     byte[] fileData = getSelectedFileData(lvi);
                     // Id is -1 when the ID text does not parse.
                     int Id = getSelectedFileID(lvi);
+                    // Rows not yet saved get a key below -1, kept apart from database ids.
+                    if (lvi.SubItems[1].Text.Contains("NotSaved")) { Id = -Id - 2; }
 
                     TemporaryFile newTempFile = new TemporaryFile(Id);
                     if (openedFiles.Contains(newTempFile))
@@ -668,24 +678,24 @@ namespace AssetManager.UserControls
             {
                 MessageBoxService messageBoxService = new MessageBoxService();
                 messageBoxService.ShowInformation(Application.ProductName + " is unable to attach the file because is is in use by another process.  If the file is open in another window, please close the file and try again.", "Cannot attach file");
-                // Both collections are rolled back, so a failed read leaves no half-added row in
-                // the list or in the next save.
-                dataFiles.RejectChanges();
-                metaDataFiles.RejectChanges();
+                // The new row is removed from both collections, so a failed read leaves no
+                // half-added row in the list or in the next save.
+                dataFiles.MarkAsDeleted();
+                metaDataFiles.MarkAsDeleted();
             }
             catch (System.IO.IOException)
             {
                 MessageBoxService messageBoxService = new MessageBoxService();
                 messageBoxService.ShowInformation(Application.ProductName + " is unable to attach the file due to an IO Error attempting to read the file.  Please confirm that the file name is correct and that you have exclusive access to the file.", "Cannot attach file");
-                dataFiles.RejectChanges();
-                metaDataFiles.RejectChanges();
+                dataFiles.MarkAsDeleted();
+                metaDataFiles.MarkAsDeleted();
             }
             catch (UnauthorizedAccessException)
             {
                 MessageBoxService messageBoxService = new MessageBoxService();
                 messageBoxService.ShowInformation(Application.ProductName + " is unable to attach the file due to an Unauthorized Access Error when attempting to read the file. Please confirm that you have read permission for the file.", "Cannot attach file");
-                dataFiles.RejectChanges();
-                metaDataFiles.RejectChanges();
+                dataFiles.MarkAsDeleted();
+                metaDataFiles.MarkAsDeleted();
             }
 
             // FileAdded is raised even when the read failed and the row was rolled back.
@@ -933,10 +943,10 @@ namespace AssetManager.UserControls
                         dataFiles.Rewind();
                         do
                         {
-                            // Rows are looked up in openedFiles by TemporaryID. Rows are removed
+                            // Rows are looked up in openedFiles by a key built from TemporaryID. Rows are removed
                             // from openedFiles once handled, so saveUpdatedFiles does not write
                             // them a second time.
-                            TemporaryFile checkFileIsOpen = new TemporaryFile(dataFiles.TemporaryID);
+                            TemporaryFile checkFileIsOpen = new TemporaryFile(-dataFiles.TemporaryID - 2);
                             if (openedFiles.Contains(checkFileIsOpen))
                             {
                                 TemporaryFile retrievedTemporaryFile = (TemporaryFile)openedFiles[openedFiles.IndexOf(checkFileIsOpen)];
