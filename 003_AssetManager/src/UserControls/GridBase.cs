@@ -588,6 +588,10 @@ namespace AssetManager.UserControls
 		/// </summary>
 		protected override void Dispose(bool disposing)
 		{
+			if (disposing)
+			{
+				Application.Idle -= Application_Idle;
+			}
 			if (disposing && (components != null))
 			{
 				components.Dispose();
