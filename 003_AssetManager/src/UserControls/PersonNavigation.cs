@@ -306,6 +306,10 @@ namespace AssetManager.UserControls
                         Point locationInTreeView = this.SelectedGroup.PointToClient(new Point(e.X, e.Y));
 
                         object g = this.SelectedGroup.GetNodeAt(locationInTreeView.X, locationInTreeView.Y);
+                        if (g == null)
+                        {
+                            break;
+                        }
                         string destinationNodeName = ((TreeNode)g).Name;
 
                         foreach (ListViewItem item in lv.SelectedItems)
@@ -343,6 +347,14 @@ namespace AssetManager.UserControls
                 if (nodeToMove == newParentNode)
                 {
                     return;
+                }
+                // Dropping a group onto one of its own descendants does nothing.
+                for (TreeNode p = newParentNode.Parent; p != null; p = p.Parent)
+                {
+                    if (p == nodeToMove)
+                    {
+                        return;
+                    }
                 }
 
                 // The database is updated before the tree. If Save throws, the tree is left
