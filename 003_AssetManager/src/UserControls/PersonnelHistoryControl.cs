@@ -34,6 +34,7 @@ namespace AssetManager.UserControls
                 // Button state is re-evaluated on every idle cycle, so both buttons turn off
                 // whenever no row is selected, including after the data is reloaded.
                 Application.Idle += new EventHandler(Application_Idle);
+                this.Disposed += delegate { Application.Idle -= new EventHandler(Application_Idle); };
             }
         }
 
