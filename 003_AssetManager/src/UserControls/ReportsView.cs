@@ -1053,7 +1053,6 @@ namespace AssetManager.UserControls
                 Cursor.Current = Cursors.WaitCursor;
 
                 bool showDialog = !openInNewWindow;
-                report.CreateDocument(showDialog);
 
                 // The embedded viewer always gets the default paper, page size and fit-to-width
                 // layout. A new window gets them only when the embedded viewer is still empty.
@@ -1067,6 +1066,8 @@ namespace AssetManager.UserControls
                     report.SizeControlsToFitWidth();
                     report.PrintingSystem.ShowMarginsWarning = false;
                 }
+
+                report.CreateDocument(showDialog);
 
                 documentViewer1.DocumentSource = report;
                 documentViewer1.Zoom = 1;
