@@ -212,9 +212,9 @@ namespace TelreRo.UI.Controls
                     // back to text comparison.
                     floatX = float.Parse(xstring, System.Globalization.CultureInfo.InvariantCulture);
                     floatY = float.Parse(ystring, System.Globalization.CultureInfo.InvariantCulture);
-                    // The difference is taken as Y minus X, so 2 against 5 gives 3 and returns 1,
-                    // placing larger numbers first in ascending order.
-                    tempcompareval = floatY - floatX;
+                    // The difference is taken as X minus Y, so 2 against 5 gives -3 and returns -1,
+                    // placing smaller numbers first in ascending order.
+                    tempcompareval = floatX - floatY;
                     returnVal = 0;
                     if (tempcompareval > 0) returnVal = 1;
                     if (tempcompareval < 0) returnVal = -1;
