@@ -26,8 +26,9 @@ namespace AssetManager.BLL
                 {
                     do
                     {
-                        DataRow["RTFNotes"] =
-                            Utilities.ConvertByteArrayToString((byte[])DataRow["NOTES"]);
+                        if (DataRow["NOTES"] != DBNull.Value)
+                            DataRow["RTFNotes"] =
+                                Utilities.ConvertByteArrayToString((byte[])DataRow["NOTES"]);
                     } while (this.MoveNext());
                 }
             }

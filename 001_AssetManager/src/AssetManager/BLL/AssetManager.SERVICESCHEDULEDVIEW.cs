@@ -27,8 +27,9 @@ namespace AssetManager.BLL
                 {
                     do
                     {
-                        DataRow["RTFNotes"] =
-                            Utilities.ConvertByteArrayToString((byte[])DataRow["NOTES"]);
+                        if (DataRow["NOTES"] != DBNull.Value)
+                            DataRow["RTFNotes"] =
+                                Utilities.ConvertByteArrayToString((byte[])DataRow["NOTES"]);
                     } while (this.MoveNext());
                 }
             }
