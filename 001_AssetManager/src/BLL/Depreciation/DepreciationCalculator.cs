@@ -570,9 +570,9 @@ namespace BLL.Depreciation
                         currentAssetId = assetId;
                     }
 
-                    // Uses < where the single-asset version uses <=, so a row whose begin and end
-                    // dates match yields no monthly row.
-                    while (beginDate < endDate)
+                    // Uses <= as the single-asset version does, so a row whose begin and end dates
+                    // match yields its monthly row.
+                    while (beginDate <= endDate)
                     {
                         accumulatedDepreciation = accumulatedDepreciation + monthlyAmount;
                         var tempEndDate = FiscalYearManager.GetEndDate(beginDate);
