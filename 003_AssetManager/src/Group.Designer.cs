@@ -6,6 +6,10 @@ namespace AssetManager
 
 		protected override void Dispose(bool disposing)
 		{
+			if (disposing)
+			{
+				System.Windows.Forms.Application.Idle -= Application_Idle;
+			}
 			if (disposing && (components != null))
 			{
 				components.Dispose();

@@ -40,8 +40,6 @@ namespace AssetManager.UserControls
                 gridBase1.ItemClicked += new EventHandler(openToolStripButton_Click);
                 gridBase1.GridView.RowsRemoved += new DataGridViewRowsRemovedEventHandler(GridView_RowsRemoved);
                 gridBase1.GridView.RowsAdded += new DataGridViewRowsAddedEventHandler(GridView_RowsAdded);
-                // Application.Idle is a static event, so this subscription keeps the control
-                // reachable after it is disposed.
                 Application.Idle += new EventHandler(Application_Idle);
             }
         }

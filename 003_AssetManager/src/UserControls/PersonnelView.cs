@@ -136,8 +136,8 @@ namespace AssetManager.UserControls
 
 		/// <summary>
 		/// Idle runs whenever the message queue empties, so the row-dependent buttons follow the
-		/// grid selection without hooking every selection change. The handler is never removed from
-		/// Application.Idle, which keeps a reference to this control.
+		/// grid selection without hooking every selection change. The handler is removed from
+		/// Application.Idle at Dispose.
 		/// </summary>
 		private void Application_Idle(object sender, EventArgs e)
 		{
@@ -340,6 +340,10 @@ namespace AssetManager.UserControls
 		/// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
 		protected override void Dispose(bool disposing)
 		{
+			if (disposing)
+			{
+				System.Windows.Forms.Application.Idle -= Application_Idle;
+			}
 			if (disposing && (components != null))
 			{
 				components.Dispose();

@@ -13,6 +13,10 @@ namespace AssetManager.UserControls
 		/// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
 		protected override void Dispose(bool disposing)
 		{
+			if (disposing)
+			{
+				System.Windows.Forms.Application.Idle -= Application_Idle;
+			}
 			if (disposing && (components != null))
 			{
 				components.Dispose();
