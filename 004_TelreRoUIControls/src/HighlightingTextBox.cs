@@ -34,6 +34,7 @@ namespace TelreRo.UI.Controls
                     // Character 8 is Backspace, which must pass so digits can still be deleted.
                     if ((e.KeyChar != 8) && !char.IsNumber(e.KeyChar))
                         e.Handled = true;
+                    base.OnKeyPress(e);
                     break;
                 case EnforcedDataType.Decimal:
                     // Only one '.' is allowed, but it may be typed at any position, and pasted
@@ -51,6 +52,7 @@ namespace TelreRo.UI.Controls
                     // parse.
                     if ((e.KeyChar != 8) && (e.KeyChar != '.') && (e.KeyChar != ',') && !char.IsNumber(e.KeyChar))
                         e.Handled = true;
+                    base.OnKeyPress(e);
                     break;
                 case EnforcedDataType.Any:
                     base.OnKeyPress(e);
