@@ -148,6 +148,33 @@ namespace AssetManager.Tests
 		}
 
 		[Fact]
+		public void WarrantyPresetsOfTheNext90DaysBeginTodayAndOfTheLast90DaysEndToday()
+		{
+			this.Open("Warranty Expiration");
+			var presets = (ComboBox)Find("kryptonComboBoxWarrantyDate");
+			presets.SelectedIndex = presets.FindStringExact("Next 90 Days");
+			Assert.Contains("Warranties expiring from " + today.ToShortDateString() + " to " + today.AddDays(90).ToShortDateString() + ".", Texts(this.Report, null));
+
+			presets.SelectedIndex = presets.FindStringExact("Last 90 Days");
+			Assert.Contains("Warranties expiring from " + today.AddDays(-90).ToShortDateString() + " to " + today.ToShortDateString() + ".", Texts(this.Report, null));
+		}
+
+		[Fact]
+		public void ServiceReportsShowAnEntryWithNoNotes()
+		{
+			var service = new Service();
+			service.AddNew();
+			service.Asset_ID = this.laptopId;
+			service.Description = "Fan cleaning";
+			service.CompletionDate = today;
+			service.NextDueDate = today.AddDays(10);
+			service.Save();
+
+			Assert.Contains("Fan cleaning", Texts(this.Open("Scheduled Service"), "DESCRIPTION"));
+			Assert.Contains("Fan cleaning", Texts(this.Open("Completed Service"), "DESCRIPTION"));
+		}
+
+		[Fact]
 		public void CompletedServiceWithCostsSumsTheCostsOfTheEntriesCompletedInTheRange()
 		{
 			TelreRoReport report = this.Open("Completed Service With Costs");

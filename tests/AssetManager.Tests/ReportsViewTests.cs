@@ -124,6 +124,13 @@ namespace AssetManager.Tests
 			Assert.Equal(Money(46.5m), Texts(report, "xrTableCellReportTotal").Single());
 			// The notes column is RTFNotes; the report binds RTFNOTES.
 			Assert.Contains("Toner from the usual vendor", Texts(report, "xrRichText1"));
+
+			// With a page break after each location, the report totals still sum every page.
+			report = Run("Scheduled Service With Costs", pageBreak: true);
+			Assert.True(report.Pages.Count > 1);
+			Assert.Equal(Money(37), Texts(report, "xrTableCellReportLaborTotal").Single());
+			Assert.Equal(Money(8), Texts(report, "xrTableCellReportPartsTotal").Single());
+			Assert.Equal(Money(1.5m), Texts(report, "xrTableCellReportTaxTotal").Single());
 		}
 
 		private static void AddService(Assets asset, string description, float labor, float parts, float tax, string notes)
