@@ -5,6 +5,8 @@ using AssetManager.BLL;
 using AssetManager.Factories;
 using AssetManager.UserControls;
 using BLL.Entities;
+using FirebirdSql.Data.FirebirdClient;
+using TelreRo.Common.DAL;
 using Xunit;
 
 namespace AssetManager.Tests
@@ -54,6 +56,21 @@ namespace AssetManager.Tests
 
 			Assert.Equal(1, Assets.TotalRecordCount);
 			Assert.Equal(new[] { "Other" }, manager.GetDataInDataView().Cast<DataRowView>().Select(r => (string)r["AssetGroupName"]));
+		}
+
+		[Fact]
+		public void TheAssetListLoadsWithNoSavedGridColumns()
+		{
+			int id = AddAsset("Laptop", AddFolder(FolderType.Type, "Laptops").Id, AddFolder(FolderType.Location, "Office").Id);
+			using (var connection = new FbConnection(TelreRoDatabase.ConnectionString))
+			using (var command = new FbCommand("DELETE FROM \"UserGridColumns\" WHERE \"UserGrid_ID\" = 1", connection))
+			{
+				connection.Open();
+				command.ExecuteNonQuery();
+			}
+
+			DataView assets = new AssetsListViewManager().GetGridViewData();
+			Assert.Equal(new[] { id }, assets.Cast<DataRowView>().Select(row => (int)row["ASSETID"]));
 		}
 
 		[Fact]

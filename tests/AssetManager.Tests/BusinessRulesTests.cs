@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Data;
+using System.Data.Common;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -34,6 +35,29 @@ namespace AssetManager.Tests
 			history.Query.Load();
 			Assert.Equal(1, history.RowCount);
 			Assert.Equal(new[] { "Move", "Store", "Office" }, new[] { history.EntryType, history.OldValue, history.NewValue });
+		}
+
+		[Fact]
+		public void AFailedUpdateOfAnAssetIsReportedAndNotSilentlyDropped()
+		{
+			Assets asset = SaveAsset("Laptop");
+			asset.AssetName = new string('x', 300);
+			Assert.ThrowsAny<DbException>(() => asset.Save());
+		}
+
+		[Fact]
+		public void ClearingAnAssetsConditionAndStatusStoresNull()
+		{
+			int condition = PickListValues.PickListDataSource((int)PickList.IDs.AssetCondition, false).PickListValueID;
+			int status = PickListValues.PickListDataSource((int)PickList.IDs.AssetStatus, false).PickListValueID;
+			Assets asset = SaveAsset("Laptop", a => { a.Condition_ID = condition; a.Status_ID = status; });
+			asset.Condition_ID = null;
+			asset.Status_ID = null;
+			asset.Save();
+
+			asset.LoadByPrimaryKey(asset.AssetID);
+			Assert.Null(asset.Condition_ID);
+			Assert.Null(asset.Status_ID);
 		}
 
 		[Fact]

@@ -69,6 +69,16 @@ namespace AssetManager.Tests
 			Assert.Equal(416.67m, Math.Round((decimal)vanMarch["AccumulatedDepreciation"], 2));
 		}
 
+		[Fact]
+		public void AnAssetPutInServiceOnTheFiscalYearEndKeepsThatMonthInTheAllAssetsSchedule()
+		{
+			saveDepreciatedAsset("Van", "Straight Line", new DateTime(2020, 6, 30));
+
+			DataTable monthly = DepreciationCalculator.GetAllMonthlyDepreciationSchedules(string.Empty, DateTime.MinValue, DateTime.MaxValue);
+			Assert.Equal(new DateTime(2020, 6, 30), monthly.Rows[0]["EndDate"]);
+			Assert.Equal(new[] { 200m, 1000m }, closingValues(monthly));
+		}
+
 		/// <summary>
 		/// The book value and the accumulated depreciation at the end of the schedule.
 		/// </summary>
@@ -78,12 +88,12 @@ namespace AssetManager.Tests
 			return new[] { Math.Round((decimal)last["EndBookValue"], 2), Math.Round((decimal)last["AccumulatedDepreciation"], 2) };
 		}
 
-		private static void saveDepreciatedAsset(string name, string method)
+		private static void saveDepreciatedAsset(string name, string method, DateTime? inServiceDate = null)
 		{
 			SaveAsset(name, asset =>
 			{
 				asset.NULLABLEDEPRECIATIONMETHOD_ID = new DepreciationMethodManager(method).ID;
-				asset.NULLABLEDATEINSERVICE = inService;
+				asset.NULLABLEDATEINSERVICE = inServiceDate ?? inService;
 				asset.PurchasePrice = 1200;
 				asset.ScrapValue = 200;
 				asset.RECOVERYPERIOD = 5;
