@@ -1,5 +1,6 @@
 using System.Data;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using AssetManager.BLL;
 using AssetManager.Factories;
@@ -160,6 +161,23 @@ namespace AssetManager.Tests
 			Assert.True(locationForm.Controls.Find("buttonOk", true)[0].Enabled);
 			Assert.Equal(0, typeForm.AssetGroup.ParentAssetGroup_ID);
 			Assert.Equal(0, locationForm.AssetLocation.ParentLocation_ID);
+		}
+
+		[Fact]
+		public void EnterInTheLocationNameDoesNotAcceptABarcodeAnotherLocationHas()
+		{
+			var store = new Locations();
+			store.AddNew();
+			store.LocationName = "Store room";
+			store.LocationBarcode = "LOC1";
+			store.Save();
+			using (var form = new Location(new AssetLocation { LocationName = "Annex", LocationBarcode = "LOC1" }))
+			{
+				form.Show();
+				typeof(Control).GetMethod("OnKeyUp", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form.Controls.Find("textBoxLocation", true)[0], new object[] { new KeyEventArgs(Keys.Enter) });
+
+				Assert.NotEqual(DialogResult.OK, form.DialogResult);
+			}
 		}
 	}
 }

@@ -124,6 +124,22 @@ namespace AssetManager.Tests
 			Assert.Equal(new PointF(25f, 250f), labels[across].Bounds.Location);
 		}
 
+		[Fact]
+		public void ATemplateKeepsTheTypedNameAndSizeWhenTheUnitsAreSwitched()
+		{
+			var template = new Labels();
+			template.LoadByPrimaryKey(701);
+			using (var form = new LabelTemplateForm(template, false))
+			{
+				Find(form, "textBoxLabelName").Text = "Mine";
+				((NumericUpDown)Find(form, "numericUpDownLabelWidth")).Value = 3m;
+				((ComboBox)Find(form, "comboBoxUnits")).SelectedIndex = 1;
+
+				Assert.Equal("Mine", Find(form, "textBoxLabelName").Text);
+				Assert.Equal(76.2m, ((NumericUpDown)Find(form, "numericUpDownLabelWidth")).Value);
+			}
+		}
+
 		private static Control Find(Form form, string name)
 		{
 			return form.Controls.Find(name, true).Single();

@@ -167,6 +167,21 @@ namespace AssetManager.Tests
 			Assert.Equal("Screen cracked", ShownReceipt().Comments);
 		}
 
+		[Fact]
+		public void DeleteTypedInTheCheckInCommentsLeavesTheSelectedAssetListed()
+		{
+			Assets laptop = AddAsset("Laptop");
+			var presenter = new CheckInFormPresenter(new[] { laptop.AssetID });
+			presenter.OpenNew();
+			CheckInForm form = presenter.CheckInForm;
+			((ListView)Find(form, "listViewAssets")).Items[0].Selected = true;
+			form.PrepareToAddComments();
+
+			typeof(Form).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { new KeyEventArgs(Keys.Delete) });
+
+			Assert.Equal(new[] { laptop.AssetID }, form.AssetIDs);
+		}
+
 		/// <summary>
 		/// The check-out dialog with the asset listed for the person, the comments typed and the
 		/// receipt asked for.
