@@ -61,6 +61,23 @@ namespace AssetManager.Tests
 		}
 
 		[Fact]
+		public void SearchBoxFindsAnAssetByAWordInItsNotes()
+		{
+			AddAsset("ThinkPad", AddFolder(new AssetGroupsManager(), "Laptops"), AddFolder(new AssetLocationsManager(), "Office"));
+			var truck = new Assets();
+			truck.AddNew();
+			truck.AssetName = "Pallet truck";
+			truck.Notes = "Goes with the forklift";
+			truck.Save();
+			using (var form = new Form())
+			{
+				AssetsView view = ShowPresentedView(form, new NoMainForm());
+				view.SearchBox.Text = "forklift";
+				Assert.Equal(new[] { "Pallet truck" }, AssetNames(view));
+			}
+		}
+
+		[Fact]
 		public void NewAssetTypeFromTheTreeIsSavedAndShownUnderTheSelectedType()
 		{
 			int computers = AddFolder(new AssetGroupsManager(), "Computers");

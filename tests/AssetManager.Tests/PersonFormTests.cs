@@ -105,6 +105,61 @@ namespace AssetManager.Tests
 			Assert.Equal("History (1)", Find(form, "tabPageHistory").Text);
 		}
 
+		[Fact]
+		public void CompleteHistoryNamesEachAssetBeforeItsRecordsAndShowsNothingOnceTheRecordsAreGone()
+		{
+			var person = new PersonnelManager().CreateNewPerson(0);
+			person.LastName = "Lee";
+			person.Save();
+			var history = new AssetHistory();
+			foreach (string name in new[] { "Laptop", "Phone" })
+			{
+				var asset = new Assets();
+				asset.AddNew();
+				asset.AssetName = name;
+				asset.Save();
+				history.AddNew();
+				history.Asset_ID = asset.AssetID;
+				history.Personnel_ID = person.PersonnelID;
+				history.EntryType = "CheckOut";
+				history.DateCreated = DateTime.Now;
+			}
+			history.Save();
+			var form = new PersonForm();
+			GridBase grid = SetUpGrid(form.PersonnelHistoryControl, 11);
+			new PersonFormPresenter(person.PersonnelID, form, new HelpServiceFactory().CreateAssetManagerHelpService(), new CursorService(), new MessageBoxService(),
+				new DefaultBrowserService(), new LicenseManagerFactory().GetLicenseManagerService(), new TrialManagerServiceFactory().GetTrialManagerService(),
+				new PersonnelManager(), new Services.MainFormService()).OpenForm(null);
+			((TabControl)Find(form, "tabControlPerson")).SelectedTab = (TabPage)Find(form, "tabPageHistory");
+			grid.GridView.Rows[0].Selected = true;
+			ToolStripItem completeHistory = form.PersonnelHistoryControl.Controls.OfType<ToolStrip>().Single().Items["toolStripButtonCompleteHistory"];
+			string shown = null;
+			using (var timer = new Timer { Interval = 200 })
+			{
+				timer.Tick += (sender, e) =>
+				{
+					foreach (DisplayTextForm dialog in Application.OpenForms.OfType<DisplayTextForm>().ToList())
+					{
+						shown = dialog.DisplayText;
+						dialog.Close();
+					}
+				};
+				timer.Start();
+				completeHistory.PerformClick();
+				Assert.Contains("Asset: Laptop", shown);
+				Assert.Contains("Asset: Phone", shown);
+
+				// Deleting the assets takes their history with them.
+				history.Rewind();
+				do
+					AssetsManager.DeleteAsset(history.Asset_ID);
+				while (history.MoveNext());
+				shown = null;
+				completeHistory.PerformClick();
+				Assert.Null(shown);
+			}
+		}
+
 		/// <summary>
 		/// Sets up the grid of a record form's tab control and counts its rows on the tab, as the
 		/// control's constructor does inside the program only (the test host's path lacks "Manager").

@@ -49,6 +49,36 @@ namespace AssetManager.Tests
 			}
 		}
 
+		[Fact]
+		public void SavingOneOfTwoOpenAgreementsSavesItsOwnFieldsAndLeavesTheOtherOpen()
+		{
+			foreach (string[] fields in new[] { new[] { "A-1", "Alpha" }, new[] { "B-1", "Beta" } })
+			{
+				var agreement = new ServiceAgreements();
+				agreement.AddNew();
+				agreement.AutoBarcode = false;
+				agreement.ServiceAgreementNumber = fields[0];
+				agreement.Description = fields[1];
+				agreement.Save();
+			}
+
+			using (var mainForm = new MainForm())
+			{
+				var searchBox = (TextBox)mainForm.Controls.Find("textBoxSearch", true).Single();
+				Search(searchBox, "A-1");
+				Search(searchBox, "B-1");
+				ServiceAgreement formA = Application.OpenForms.OfType<ServiceAgreement>().Single(form => form.ServiceAgreementNumber == "A-1");
+				formA.ServiceAgreementDescription = "Alpha yearly";
+				((Button)formA.Controls.Find("buttonSaveAndClose", true).Single()).PerformClick();
+
+				var saved = new ServiceAgreements();
+				saved.LoadAll();
+				Assert.Equal(new[] { "A-1 Alpha yearly", "B-1 Beta" },
+					saved.DefaultView.Cast<System.Data.DataRowView>().Select(row => row["ServiceAgreementNumber"] + " " + row["Description"]).OrderBy(text => text));
+				Assert.Equal("B-1", Application.OpenForms.OfType<ServiceAgreement>().Single().ServiceAgreementNumber);
+			}
+		}
+
 		/// <summary>
 		/// Types the text in the main window's search box and presses Enter there.
 		/// </summary>

@@ -110,6 +110,21 @@ namespace AssetManager.Tests
 		}
 
 		[Fact]
+		public void SearchBoxFindsAVendorByAWordInItsNotes()
+		{
+			var vendor = new Vendors();
+			vendor.AddNew();
+			vendor.VendorName = "Lift Hire";
+			// The RTF the vendor form's notes box gives.
+			vendor.Notes = new RichTextBox { Text = "Hires out a forklift" }.Rtf;
+			vendor.Save();
+			OpenVendorsTab();
+
+			view.SearchBox.Text = "forklift";
+			Assert.Equal(new[] { "Lift Hire" }, CellsOf("Vendor Name"));
+		}
+
+		[Fact]
 		public void EditOpensTheSelectedVendorAndItsSaveUpdatesTheRow()
 		{
 			OpenVendorsTab("VendorName ASC");
