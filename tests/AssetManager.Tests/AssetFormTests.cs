@@ -1,5 +1,7 @@
 using System;
+using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using AssetManager.BLL;
 using AssetManager.Factories;
@@ -191,6 +193,74 @@ namespace AssetManager.Tests
 			Assert.Equal(10, Assets.TotalRecordCount);
 		}
 
+		[Fact]
+		public void NewFileOpenedEditedAndDeletedBeforeSavingLeavesTheSavedAttachmentAsItWas()
+		{
+			Assets asset = SaveAsset("Laptop", saved => { saved.AssetGroup_ID = typeId; saved.Location_ID = locationId; });
+			var manual = new BLL.FileAttachments();
+			manual.AddNew();
+			manual.RecordType = "Asset";
+			manual.Record_ID = asset.AssetID;
+			manual.FileName = "manual.txt";
+			manual.FileData = new byte[] { 1, 2, 3 };
+			manual.IsPicture = false;
+			manual.Save();
+			AssetForm form = open(asset.AssetID, new RecordedMessages());
+			form.AssetControl.TabControlAssetForm.SelectedTab = form.AssetControl.FileAttachmentsTab;
+			UserControls.FileAttachments files = form.AssetControl.FileAttachmentControl;
+			// The second added file has temporary id 1, the database id of the saved manual.
+			foreach (string name in new[] { "a.txt", "b.txt" })
+			{
+				File.WriteAllText(Path.Combine(this.Folder, name), name);
+				attach(files, Path.Combine(this.Folder, name));
+			}
+			var list = (ListView)files.Controls["listViewFileAttachments"];
+			ToolStripItemCollection tools = ((ToolStrip)files.Controls["toolStripFileAttachment"]).Items;
+			list.Items.Cast<ListViewItem>().Single(item => item.SubItems[2].Text == "b.txt").Selected = true;
+			string log = Path.Combine(this.Folder, "opener.log");
+			string stubs = AppDomain.CurrentDomain.BaseDirectory;
+			while (!Directory.Exists(Path.Combine(stubs, "stubs", "opener")))
+				stubs = Path.GetDirectoryName(stubs);
+			string path = Environment.GetEnvironmentVariable("PATH");
+			Environment.SetEnvironmentVariable("OPENER_LOG", log);
+			Environment.SetEnvironmentVariable("PATH", Path.Combine(stubs, "stubs", "opener") + ":" + path);
+			tools["openToolStripButton"].PerformClick();
+			Environment.SetEnvironmentVariable("PATH", path);
+			for (int wait = 0; wait < 50 && !(File.Exists(log) && File.ReadAllText(log).EndsWith("\n")); wait++)
+				System.Threading.Thread.Sleep(100);
+			File.WriteAllText(File.ReadAllText(log).TrimEnd('\n'), "edited b");
+			var timer = new Timer { Interval = 200 };
+			timer.Tick += (sender, e) =>
+			{
+				foreach (Form question in Application.OpenForms.Cast<Form>().Where(box => box.Modal).ToList())
+					question.DialogResult = DialogResult.Yes;
+			};
+			timer.Start();
+			tools["toolStripButtonDelete"].PerformClick();
+			timer.Stop();
+			((Button)Find(form, "buttonSave")).PerformClick();
+
+			Assert.True(manual.LoadByPrimaryKey(1));
+			Assert.Equal(new byte[] { 1, 2, 3 }, manual.FileData);
+		}
+
+		[Fact]
+		public void FileThatCannotBeReadLeavesTheFileAddedBeforeItToBeSaved()
+		{
+			Assets asset = SaveAsset("Laptop", saved => { saved.AssetGroup_ID = typeId; saved.Location_ID = locationId; });
+			AssetForm form = open(asset.AssetID, new RecordedMessages());
+			UserControls.FileAttachments files = form.AssetControl.FileAttachmentControl;
+			File.WriteAllText(Path.Combine(this.Folder, "d.txt"), "d");
+			attach(files, Path.Combine(this.Folder, "d.txt"));
+			AnsweringNo(() => attach(files, Path.Combine(this.Folder, "missing.txt")));
+			((Button)Find(form, "buttonSave")).PerformClick();
+
+			var attached = new BLL.FileAttachments();
+			attached.LoadAll();
+			Assert.Equal(1, attached.RowCount);
+			Assert.Equal("d.txt", attached.FileName);
+		}
+
 		/// <summary>
 		/// Opens the asset (-1 for a new one) in the form as the list does, with the messages
 		/// recorded.
@@ -213,6 +283,14 @@ namespace AssetManager.Tests
 			Control control = Find(form, name);
 			control.GetType().GetProperty(property).SetValue(control, value);
 			control.DataBindings[property].WriteValue();
+		}
+
+		/// <summary>
+		/// Adds the file as the control's add button does with a file picked in its dialog.
+		/// </summary>
+		private static void attach(UserControls.FileAttachments files, string path)
+		{
+			typeof(UserControls.FileAttachments).GetMethod("addFile", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(files, new object[] { path });
 		}
 
 		private static Control Find(Form form, string name)
