@@ -1,10 +1,13 @@
 using System.Data;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using AssetManager.BLL;
 using AssetManager.Factories;
 using AssetManager.UserControls;
 using BLL.Entities;
+using FirebirdSql.Data.FirebirdClient;
+using TelreRo.Common.DAL;
 using Xunit;
 
 namespace AssetManager.Tests
@@ -54,6 +57,21 @@ namespace AssetManager.Tests
 
 			Assert.Equal(1, Assets.TotalRecordCount);
 			Assert.Equal(new[] { "Other" }, manager.GetDataInDataView().Cast<DataRowView>().Select(r => (string)r["AssetGroupName"]));
+		}
+
+		[Fact]
+		public void TheAssetListLoadsWithNoSavedGridColumns()
+		{
+			int id = AddAsset("Laptop", AddFolder(FolderType.Type, "Laptops").Id, AddFolder(FolderType.Location, "Office").Id);
+			using (var connection = new FbConnection(TelreRoDatabase.ConnectionString))
+			using (var command = new FbCommand("DELETE FROM \"UserGridColumns\" WHERE \"UserGrid_ID\" = 1", connection))
+			{
+				connection.Open();
+				command.ExecuteNonQuery();
+			}
+
+			DataView assets = new AssetsListViewManager().GetGridViewData();
+			Assert.Equal(new[] { id }, assets.Cast<DataRowView>().Select(row => (int)row["ASSETID"]));
 		}
 
 		[Fact]
@@ -143,6 +161,23 @@ namespace AssetManager.Tests
 			Assert.True(locationForm.Controls.Find("buttonOk", true)[0].Enabled);
 			Assert.Equal(0, typeForm.AssetGroup.ParentAssetGroup_ID);
 			Assert.Equal(0, locationForm.AssetLocation.ParentLocation_ID);
+		}
+
+		[Fact]
+		public void EnterInTheLocationNameDoesNotAcceptABarcodeAnotherLocationHas()
+		{
+			var store = new Locations();
+			store.AddNew();
+			store.LocationName = "Store room";
+			store.LocationBarcode = "LOC1";
+			store.Save();
+			using (var form = new Location(new AssetLocation { LocationName = "Annex", LocationBarcode = "LOC1" }))
+			{
+				form.Show();
+				typeof(Control).GetMethod("OnKeyUp", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form.Controls.Find("textBoxLocation", true)[0], new object[] { new KeyEventArgs(Keys.Enter) });
+
+				Assert.NotEqual(DialogResult.OK, form.DialogResult);
+			}
 		}
 	}
 }
