@@ -58,14 +58,14 @@ namespace AssetManager
         public static string[] ConvertDataGridViewSelectedRowCollectionToStringArray(System.Windows.Forms.DataGridViewSelectedRowCollection collection, string columnName)
         {
 
-            var intArray = new string[collection.Count];
+            var stringArray = new string[collection.Count];
             var index = 0;
             foreach (System.Windows.Forms.DataGridViewRow row in collection)
             {
-                intArray[index] = Convert.ToString(((DataRowView)row.DataBoundItem)[columnName]);
+                stringArray[index] = Convert.ToString(((DataRowView)row.DataBoundItem)[columnName]);
                 index++;
             }
-            return intArray;
+            return stringArray;
         }
 
         /// <summary>

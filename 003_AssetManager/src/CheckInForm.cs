@@ -661,13 +661,13 @@ namespace AssetManager
                 item.SubItems.Add(_assets.s_CheckOutDate);
                 item.SubItems.Add(_assets.s_DueDate);
 
-                AssetManager.BLL.Personnel presentParty = _assets.CustodianForDisplayNameOnly;
+                AssetManager.BLL.Personnel custodian = _assets.CustodianForDisplayNameOnly;
 
                 // When there is no custodian, the row has one fewer sub-item and the Custodian
                 // cell stays blank.
-                if (presentParty != null)
+                if (custodian != null)
                 {
-                    item.SubItems.Add(presentParty.DisplayName);
+                    item.SubItems.Add(custodian.DisplayName);
                 }
 
                 // The row is built before the duplicate check but is only added when its ID is not

@@ -95,19 +95,19 @@ namespace AssetManager
 
         private void BindParentGroups()
         {
-            var bus = new BLL.PersonnelGroupsRepository();
-            bus.LoadAll();
+            var groups = new BLL.PersonnelGroupsRepository();
+            groups.LoadAll();
             // A group at the top of the tree has parent 0; this row offers that place.
-            System.Data.DataRow top = bus.DefaultView.Table.NewRow();
+            System.Data.DataRow top = groups.DefaultView.Table.NewRow();
             top["PersonnelGroupID"] = 0;
             top["PersonnelGroupName"] = "(Top level)";
-            bus.DefaultView.Table.Rows.Add(top);
+            groups.DefaultView.Table.Rows.Add(top);
             // Sorting is applied to the view that becomes the data source, so the drop-down lists
             // groups alphabetically by name.
-            bus.Sort = "PersonnelGroupName ASC";
+            groups.Sort = "PersonnelGroupName ASC";
             comboBoxParentGroup.DisplayMember = "PersonnelGroupName";
             comboBoxParentGroup.ValueMember = "PersonnelGroupID";
-            comboBoxParentGroup.DataSource = bus.DefaultView;
+            comboBoxParentGroup.DataSource = groups.DefaultView;
         }
 
         // Clean up any resources being used.

@@ -502,15 +502,15 @@ namespace AssetManager
             }
 
             // find out if there is selection in the selection value view
-            bool SelectItem = this.listViewSelectionValues.SelectedItems.Count == 1;
-            bool MultipleSelectItemsPickList = this.listViewSelectionValues.SelectedItems.Count > 1;
+            bool oneValueSelected = this.listViewSelectionValues.SelectedItems.Count == 1;
+            bool severalValuesSelected = this.listViewSelectionValues.SelectedItems.Count > 1;
 
             // if selection set to deletable or not depending on whether it can be deleted
-            this.buttonDeleteSelectionValue.Enabled = SelectItem || MultipleSelectItemsPickList;
+            this.buttonDeleteSelectionValue.Enabled = oneValueSelected || severalValuesSelected;
 
-            this.buttonEditSelectionValue.Enabled = SelectItem;
-            this.buttonMoveSelectionValueDown.Enabled = SelectItem;
-            this.buttonMoveSelectionValueUp.Enabled = SelectItem;
+            this.buttonEditSelectionValue.Enabled = oneValueSelected;
+            this.buttonMoveSelectionValueDown.Enabled = oneValueSelected;
+            this.buttonMoveSelectionValueUp.Enabled = oneValueSelected;
         }
 
         /// <summary>

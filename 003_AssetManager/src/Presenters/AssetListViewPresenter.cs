@@ -797,13 +797,13 @@ namespace AssetManager.Presenters
             // grid row.
             int rowDbKey = Convert.ToInt32(row[0]);
 
-            int rowIndex = RowGridManager.FindRowIndexInGridView(ListViewEntity.KeyFieldName, rowDbKey);
+            int rowIndex = GridRowManager.FindRowIndexInGridView(ListViewEntity.KeyFieldName, rowDbKey);
 
             // Rows that are not in the current grid, for example because they are hidden by the
             // selected node, are left alone and not added.
             if (rowIndex != -1)
             {
-                RowGridManager.UpdateGridRow(rowIndex, row);
+                GridRowManager.UpdateGridRow(rowIndex, row);
             }
         }
         #endregion

@@ -31,7 +31,7 @@ namespace AssetManager.Presenters {
 		protected readonly IListView ListViewPage;
 		protected string SortExpression;
 		protected readonly ListViewManagerBase ListViewEntity;
-		protected GridRowManager RowGridManager;
+		protected GridRowManager GridRowManager;
 		protected readonly ICursorService CursorService;
 		protected readonly IMessageBoxService MessageBoxService;
 		protected readonly IHelpService HelpService;
@@ -53,7 +53,7 @@ namespace AssetManager.Presenters {
 			FormPresenterFactory = formPresenterFactory;
 			HierarchicalEntityManagerFactory = hierarchicalEntityManagerFactory;
 			BindingSource = new BindingSource();
-			RowGridManager = new GridRowManager(BindingSource);
+			GridRowManager = new GridRowManager(BindingSource);
 			// The view is cast to ViewBase for the item, refresh and grid events, so the IListView
 			// passed in must also derive from ViewBase or construction throws.
 			ListViewPage.OpenHelpClicked += OpenHelp;
@@ -413,13 +413,13 @@ namespace AssetManager.Presenters {
 			if (updatedRecordEntity == null) {
 				return;
 			}
-			int rowToUpdate = RowGridManager.FindRowIndexInGridView(ListViewEntity.KeyFieldName, recordId);
+			int rowToUpdate = GridRowManager.FindRowIndexInGridView(ListViewEntity.KeyFieldName, recordId);
 			// -1 means no grid row holds this key yet, so the record is added as a new row.
 			if (rowToUpdate != -1) {
-				RowGridManager.UpdateGridRow(rowToUpdate, updatedRecordEntity);
+				GridRowManager.UpdateGridRow(rowToUpdate, updatedRecordEntity);
 			}
 			else {
-				RowGridManager.AddNewRowToGrid(updatedRecordEntity);
+				GridRowManager.AddNewRowToGrid(updatedRecordEntity);
 			}
 		}
 

@@ -7,9 +7,6 @@ using AssetManager.BLL;
 using AssetManager.DAL;
 using AssetManager.Presenters;
 using BLL.Entities;
-using KrField = global::Krypton.Toolkit.KryptonComboBox;
-using KrLabel = global::Krypton.Toolkit.KryptonLabel;
-using KrTextBox = global::Krypton.Toolkit.KryptonTextBox;
 
 using MyGeneration.dOOdads;
 using TelreRo.Common;
@@ -357,7 +354,7 @@ namespace AssetManager.UserControls
 
         private void comboBoxAssetType_Validated(object sender, EventArgs e)
         {
-            var s = (KrField)sender;
+            var s = (KryptonComboBox)sender;
 
             // Text with no matching list item means the user typed a new asset type. Listeners get
             // the parent form as sender and null event args.
@@ -374,7 +371,7 @@ namespace AssetManager.UserControls
 
         private void comboBoxLocation_Validated(object sender, EventArgs e)
         {
-            var s = (KrField)sender;
+            var s = (KryptonComboBox)sender;
 
             // Typed text with no matching item means a new location. The event arguments follow
             // the same convention as the asset type combo.
@@ -406,26 +403,26 @@ namespace AssetManager.UserControls
 
         private void kryptonButtonManageComments_Click(object sender, EventArgs e)
         {
-            var LocationForm = new Forms.LoanAgreementForm();
+            var loanAgreementForm = new Forms.LoanAgreementForm();
 
             var loansCommects = new LoanAgreements();
             loansCommects.LoadAll();
             // Sorting by name makes the dialog list agreements alphabetically.
             loansCommects.Sort = "AgreementName";
 
-            LocationForm.DataSource = loansCommects;
-            LocationForm.SelectedValue = kzComboBoxLoanAgreements.SelectedValue;
+            loanAgreementForm.DataSource = loansCommects;
+            loanAgreementForm.SelectedValue = kzComboBoxLoanAgreements.SelectedValue;
 
-            if (LocationForm.ShowDialog() == DialogResult.OK)
+            if (loanAgreementForm.ShowDialog() == DialogResult.OK)
             {
                 //--Save
-                if (LocationForm.DataSource.DefaultView.Table.GetChanges() != null)
+                if (loanAgreementForm.DataSource.DefaultView.Table.GetChanges() != null)
                 {
-                    LocationForm.DataSource.Save();
+                    loanAgreementForm.DataSource.Save();
 
                     if (this.LoanAgreementsUpdated != null)
                     {
-                        this.LoanAgreementsUpdated(LocationForm.SelectedValue, null);
+                        this.LoanAgreementsUpdated(loanAgreementForm.SelectedValue, null);
                     }
                 }
             }

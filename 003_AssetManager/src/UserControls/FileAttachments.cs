@@ -555,16 +555,16 @@ namespace AssetManager.UserControls
 
         private void FileAttachments_DragOver(object sender, System.Windows.Forms.DragEventArgs e)
         {
-            // Every drag is accepted here. The files are checked later, in GetFileName.
+            // Every drag is accepted here. The files are checked later, in TryGetDroppedFiles.
             e.Effect = DragDropEffects.Scroll | DragDropEffects.Copy | DragDropEffects.Move;
         }
 
         private void FileAttachments_DragDrop(object sender, System.Windows.Forms.DragEventArgs e)
         {
-            string[] fileName_Array;
-            if (GetFileName(out fileName_Array, e))
+            string[] droppedFiles;
+            if (TryGetDroppedFiles(out droppedFiles, e))
             {
-                foreach (string file_name in fileName_Array)
+                foreach (string file_name in droppedFiles)
                 {
                     // Empty names are skipped. The list is reloaded after each file.
                     if (file_name.Length > 0)
@@ -998,23 +998,22 @@ namespace AssetManager.UserControls
         /// Reads the dropped paths under the "FileDrop" format. Returns false when the data is not
         /// a file list or the source does not allow Copy. The array is returned as given.
         /// </summary>
-        protected bool GetFileName(out string[] filename, DragEventArgs e)
+        protected bool TryGetDroppedFiles(out string[] filename, DragEventArgs e)
         {
-            bool get_it = false;
-            int count_dragd_num = 0;
-            string[] file_arry = (string[])e.Data.GetData("FileDrop");
+            bool accepted = false;
+            int index = 0;
+            string[] droppedFiles = (string[])e.Data.GetData("FileDrop");
 
             if (((e.AllowedEffect & DragDropEffects.Copy) == DragDropEffects.Copy)
-                && file_arry != null)
+                && droppedFiles != null)
             {
-                foreach (string fileName in file_arry)
+                foreach (string fileName in droppedFiles)
                 {
-                    string drgExtension = Path.GetExtension(fileName).ToLower();
                     try
                     {
-                        file_arry[count_dragd_num] = fileName;
-                        count_dragd_num += 1;
-                        get_it = true;
+                        droppedFiles[index] = fileName;
+                        index += 1;
+                        accepted = true;
                     }
                     catch (Exception error)
                     {
@@ -1022,8 +1021,8 @@ namespace AssetManager.UserControls
                     }
                 }
             }
-            filename = file_arry;
-            return get_it;
+            filename = droppedFiles;
+            return accepted;
         }
         #endregion
     }

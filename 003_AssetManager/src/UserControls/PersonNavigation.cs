@@ -14,8 +14,8 @@ namespace AssetManager.UserControls
 
         private List<TreeView> navigationgroups = new List<TreeView>();
         private PersonnelGroups persongroups;
-        private TreeNode OldNode;
-        private TreeNode OriginalNode;
+        private TreeNode highlightedNode;
+        private TreeNode defaultColoursNode;
         private TreeNode DraggingNode;
 
         #endregion Private Fields
@@ -28,7 +28,7 @@ namespace AssetManager.UserControls
             InitializeComponent();
             // This clone keeps the tree's default node colours, so any node highlighted during a
             // drag can have its BackColor and ForeColor restored later.
-            OriginalNode = (TreeNode)treeViewGroups.Nodes[0].Clone();
+            defaultColoursNode = (TreeNode)treeViewGroups.Nodes[0].Clone();
         }
         public void FillRecursiveTreeView(TreeNode node, int Id)
         {
@@ -285,15 +285,15 @@ namespace AssetManager.UserControls
                 switch (e.Data.GetFormats()[1])
                 {
                     case "System.Windows.Forms.TreeNode":
-                        TreeNode NewNode;
-                        NewNode = FindTreeNode(e.X, e.Y);
-                        if (NewNode != null)
+                        TreeNode dropTarget;
+                        dropTarget = FindTreeNode(e.X, e.Y);
+                        if (dropTarget != null)
                         {
-                            treeViewGroups.SelectedNode = NewNode;
+                            treeViewGroups.SelectedNode = dropTarget;
                             // Clears the drop-target highlight left by DragOver before the move.
-                            NewNode.BackColor = OriginalNode.BackColor;
-                            NewNode.ForeColor = OriginalNode.ForeColor;
-                            MoveNode(DraggingNode, NewNode);
+                            dropTarget.BackColor = defaultColoursNode.BackColor;
+                            dropTarget.ForeColor = defaultColoursNode.ForeColor;
+                            MoveNode(DraggingNode, dropTarget);
                         }
                         break;
 
@@ -321,12 +321,12 @@ namespace AssetManager.UserControls
                             person.Save();
                         }
 
-                        NewNode = FindTreeNode(e.X, e.Y);
-                        if (NewNode != null)
+                        dropTarget = FindTreeNode(e.X, e.Y);
+                        if (dropTarget != null)
                         {
-                            treeViewGroups.SelectedNode = NewNode;
-                            NewNode.BackColor = OriginalNode.BackColor;
-                            NewNode.ForeColor = OriginalNode.ForeColor;
+                            treeViewGroups.SelectedNode = dropTarget;
+                            dropTarget.BackColor = defaultColoursNode.BackColor;
+                            dropTarget.ForeColor = defaultColoursNode.ForeColor;
                         }
                         break;
                     default:
@@ -376,20 +376,20 @@ namespace AssetManager.UserControls
         {
             // Every drag over the tree is offered as a move, wherever the pointer is.
             e.Effect = DragDropEffects.Move;
-            TreeNode NewNode;
-            NewNode = FindTreeNode(e.X, e.Y);
-            if (NewNode != null)
+            TreeNode dropTarget;
+            dropTarget = FindTreeNode(e.X, e.Y);
+            if (dropTarget != null)
             {
-                NewNode.BackColor = Color.DarkBlue;
-                NewNode.ForeColor = Color.White;
+                dropTarget.BackColor = Color.DarkBlue;
+                dropTarget.ForeColor = Color.White;
                 // When the pointer moves to a different node, the previous node loses its
                 // highlight.
-                if (OldNode != null && OldNode != NewNode)
+                if (highlightedNode != null && highlightedNode != dropTarget)
                 {
-                    OldNode.BackColor = OriginalNode.BackColor;
-                    OldNode.ForeColor = OriginalNode.ForeColor;
+                    highlightedNode.BackColor = defaultColoursNode.BackColor;
+                    highlightedNode.ForeColor = defaultColoursNode.ForeColor;
                 }
-                OldNode = NewNode;
+                highlightedNode = dropTarget;
             }
         }
         protected TreeNode FindTreeNode(int horizontalCoordinate, int verticalCoordinate)
@@ -561,12 +561,12 @@ namespace AssetManager.UserControls
 
         private void treeViewGroups_DragLeave(object sender, EventArgs e)
         {
-            if (OldNode == null)
+            if (highlightedNode == null)
             {
                 return;
             }
-            OldNode.BackColor = OriginalNode.BackColor;
-            OldNode.ForeColor = OriginalNode.ForeColor;
+            highlightedNode.BackColor = defaultColoursNode.BackColor;
+            highlightedNode.ForeColor = defaultColoursNode.ForeColor;
         }
 
         private void propertiesToolStripMenuItem_Click(object sender, EventArgs e)

@@ -347,7 +347,7 @@ namespace AssetManager.UserControls
         /// <param name="filename">An assignable array of filenames, passed into the method</param>
         /// <param name="e">Standard Drag event arguments</param>
         /// <returns>A boolean true if it is a valid filename for download.</returns>
-        protected Boolean GetFileName([Out()] out string[] filename, DragEventArgs e)
+        protected Boolean TryGetDroppedFiles([Out()] out string[] filename, DragEventArgs e)
         {
             Boolean ret = false;
 
@@ -395,8 +395,8 @@ namespace AssetManager.UserControls
 
         private void PictureNavigator_DragEnter(object sender, DragEventArgs e)
         {
-            // Every effect is offered on enter and over; the real filtering happens in GetFileName
-            // on drop.
+            // Every effect is offered on enter and over; the real filtering happens in
+            // TryGetDroppedFiles on drop.
             e.Effect = DragDropEffects.All;
         }
 
@@ -409,7 +409,7 @@ namespace AssetManager.UserControls
         {
             string[] fileName;
 
-            if (GetFileName(out fileName, e))
+            if (TryGetDroppedFiles(out fileName, e))
             {
                 foreach (string file in fileName)
                 {

@@ -49,7 +49,7 @@ namespace AssetManager.UserControls
                SetPaperSize();
                // Preview windows save their layout only if the DevExpress registry key can be
                // written.
-               _saveReportState = RegistryWritePermissions();
+               _saveReportState = CanWritePreviewLayoutKey();
             }
             catch (Exception err)
             {
@@ -245,8 +245,8 @@ namespace AssetManager.UserControls
             BarcodeReport.SelectedLabel = labels;
 
             // CreateDocument gets true only when the labels go to the embedded viewer.
-            bool showDialog = !openInNewWindow;
-            BarcodeReport.CreateDocument(showDialog);
+            bool buildPagesInBackground = !openInNewWindow;
+            BarcodeReport.CreateDocument(buildPagesInBackground);
             // The embedded viewer is also loaded when a new window is opened, so both show the
             // same labels.
             documentViewer1.DocumentSource = BarcodeReport;
@@ -304,8 +304,8 @@ namespace AssetManager.UserControls
             labels.LoadByPrimaryKey(AppSettings.Default.DefaultLabelID);
             BarcodeReport.SelectedLabel = labels;
 
-            bool showDialog = !openInNewWindow;
-            BarcodeReport.CreateDocument(showDialog);
+            bool buildPagesInBackground = !openInNewWindow;
+            BarcodeReport.CreateDocument(buildPagesInBackground);
 
             documentViewer1.DocumentSource = BarcodeReport;
 
@@ -1052,7 +1052,7 @@ namespace AssetManager.UserControls
             {
                 Cursor.Current = Cursors.WaitCursor;
 
-                bool showDialog = !openInNewWindow;
+                bool buildPagesInBackground = !openInNewWindow;
 
                 // The embedded viewer always gets the default paper, page size and fit-to-width
                 // layout. A new window gets them only when the embedded viewer is still empty.
@@ -1067,7 +1067,7 @@ namespace AssetManager.UserControls
                     report.PrintingSystem.ShowMarginsWarning = false;
                 }
 
-                report.CreateDocument(showDialog);
+                report.CreateDocument(buildPagesInBackground);
 
                 documentViewer1.DocumentSource = report;
                 documentViewer1.Zoom = 1;
@@ -1478,7 +1478,7 @@ namespace AssetManager.UserControls
         /// Returns whether the preview-layout registry key can be written. Any exception is logged
         /// and counts as no.
         /// </summary>
-        public static bool RegistryWritePermissions()
+        public static bool CanWritePreviewLayoutKey()
         {
             try
             {

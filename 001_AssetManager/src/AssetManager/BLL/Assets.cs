@@ -258,16 +258,16 @@ namespace AssetManager.BLL
 			{
 				if (!this.IsColumnNull("AssetID"))
 				{
-					AssetHistory testedTable = new AssetHistory();
-					testedTable.Where.Asset_ID.Operator = WhereParameter.Operand.Equal;
-					testedTable.Where.Asset_ID.Value = this.AssetID;
-					testedTable.Where.Asset_ID.Conjuction = WhereParameter.Conj.And;
-					testedTable.Where.EntryType.Operator = WhereParameter.Operand.Equal;
-					testedTable.Where.EntryType.Value = "Audit";
-					testedTable.Query.AddOrderBy("DateCreated", WhereParameter.Dir.DESC);
-					if (testedTable.Query.Load())
+					AssetHistory lastAudit = new AssetHistory();
+					lastAudit.Where.Asset_ID.Operator = WhereParameter.Operand.Equal;
+					lastAudit.Where.Asset_ID.Value = this.AssetID;
+					lastAudit.Where.Asset_ID.Conjuction = WhereParameter.Conj.And;
+					lastAudit.Where.EntryType.Operator = WhereParameter.Operand.Equal;
+					lastAudit.Where.EntryType.Value = "Audit";
+					lastAudit.Query.AddOrderBy("DateCreated", WhereParameter.Dir.DESC);
+					if (lastAudit.Query.Load())
 					{
-						return testedTable.DateCreated;
+						return lastAudit.DateCreated;
 					}	
 				}
 				return DateTime.MinValue;
@@ -738,17 +738,17 @@ namespace AssetManager.BLL
 		/// </summary>
 		public void UpdateNextServiceDueDate()
 		{
-			Service DueDateInfo = new Service();
-			DueDateInfo.Where.Asset_ID.Value = this.AssetID;
-			DueDateInfo.Where.Asset_ID.Operator = WhereParameter.Operand.Equal;
-			DueDateInfo.Where.Asset_ID.Conjuction = WhereParameter.Conj.And;
-			DueDateInfo.Where.NextDueDate.Operator = WhereParameter.Operand.IsNotNull;
-			DueDateInfo.Query.AddResultColumn("Asset_ID");
-			DueDateInfo.Query.AddResultColumn("NextDueDate");
-			DueDateInfo.Query.AddOrderBy("NextDueDate", WhereParameter.Dir.ASC);
-			DueDateInfo.Query.Top = 1;
-			DueDateInfo.Query.Load();
-			if (DueDateInfo.RowCount == 0)
+			Service earliestDueService = new Service();
+			earliestDueService.Where.Asset_ID.Value = this.AssetID;
+			earliestDueService.Where.Asset_ID.Operator = WhereParameter.Operand.Equal;
+			earliestDueService.Where.Asset_ID.Conjuction = WhereParameter.Conj.And;
+			earliestDueService.Where.NextDueDate.Operator = WhereParameter.Operand.IsNotNull;
+			earliestDueService.Query.AddResultColumn("Asset_ID");
+			earliestDueService.Query.AddResultColumn("NextDueDate");
+			earliestDueService.Query.AddOrderBy("NextDueDate", WhereParameter.Dir.ASC);
+			earliestDueService.Query.Top = 1;
+			earliestDueService.Query.Load();
+			if (earliestDueService.RowCount == 0)
 			{
 				this.SetColumnNull("NextServiceDueDate");
 				// This save goes through the authorization check, so read-only users get an
@@ -766,9 +766,9 @@ namespace AssetManager.BLL
 				{
 					NextDueDate = this.NextServiceDueDate;
 				}
-				if (NextDueDate != DueDateInfo.NextDueDate)
+				if (NextDueDate != earliestDueService.NextDueDate)
 				{
-					this.NextServiceDueDate = DueDateInfo.NextDueDate;
+					this.NextServiceDueDate = earliestDueService.NextDueDate;
 					this.Save();
 					if (NextServiceDueDateUpdated != null)
 					{

@@ -116,16 +116,16 @@ namespace AssetManager.BLL
 
         private static bool PasswordRequired()
         {
-            SystemParams digitalSignatureRequired = new SystemParams();
-            digitalSignatureRequired.Where.ParameterKey.Value = "PasswordToModify";
-            digitalSignatureRequired.Where.ParameterKey.Operator = WhereParameter.Operand.Equal;
-            digitalSignatureRequired.Query.Load();
+            SystemParams passwordParameter = new SystemParams();
+            passwordParameter.Where.ParameterKey.Value = "PasswordToModify";
+            passwordParameter.Where.ParameterKey.Operator = WhereParameter.Operand.Equal;
+            passwordParameter.Query.Load();
 
             // A missing row and a row with a null value both mean no password is required.
-            if (digitalSignatureRequired.RowCount == 0)
+            if (passwordParameter.RowCount == 0)
                 return false;
             else
-                return !digitalSignatureRequired.IsColumnNull("ParameterValue");
+                return !passwordParameter.IsColumnNull("ParameterValue");
         }
 
         /// <summary>

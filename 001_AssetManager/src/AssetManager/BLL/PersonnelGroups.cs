@@ -63,28 +63,28 @@ namespace AssetManager.BLL
             base.Save();
         }
 
-        public bool ContainsGroup(int deleteGroupId, int childGroupId)
+        public bool ContainsGroup(int ancestorGroupId, int groupId)
         {
-            // True when childGroupId is deleteGroupId or lies beneath it, found by walking the
+            // True when groupId is ancestorGroupId or lies beneath it, found by walking the
             // parent chain up to the root, ID 0.
-            if (childGroupId == deleteGroupId)
+            if (groupId == ancestorGroupId)
                 return true;
 
-            int nextPId = childGroupId;
-            while (nextPId != 0)
+            int currentGroupId = groupId;
+            while (currentGroupId != 0)
             {
-                PersonnelGroups check_loop_pg = new PersonnelGroups();
-                check_loop_pg.LoadByPrimaryKey(nextPId);
+                PersonnelGroups currentGroup = new PersonnelGroups();
+                currentGroup.LoadByPrimaryKey(currentGroupId);
 
-                PersonnelGroups c_loop_pg = new PersonnelGroups();
+                PersonnelGroups parentGroup = new PersonnelGroups();
                 // The loop ends when the parent lookup gives PersonnelGroupID 0. A parent cycle in
                 // stored data would keep this loop running.
-                c_loop_pg.LoadByPrimaryKey(check_loop_pg.ParentPersonnelGroup_ID);
+                parentGroup.LoadByPrimaryKey(currentGroup.ParentPersonnelGroup_ID);
 
-                if (c_loop_pg.PersonnelGroupID == deleteGroupId)
+                if (parentGroup.PersonnelGroupID == ancestorGroupId)
                     return true;
 
-                nextPId = c_loop_pg.PersonnelGroupID;
+                currentGroupId = parentGroup.PersonnelGroupID;
             }
 
             return false;
