@@ -362,10 +362,10 @@ namespace AssetManager
         {
             get
             {
-                string rFilter = string.Empty;
+                string filter = string.Empty;
                 // Apostrophes are escaped because the fallback clause below puts this text inside
                 // single quotes.
-                string fValue = TelreRo.Common.Utilities.EscapeApostrophes(this.comboBoxFilterValue.Text.ToString());
+                string filterValue = TelreRo.Common.Utilities.EscapeApostrophes(this.comboBoxFilterValue.Text.ToString());
                 if (NextDueVisible == false)
                 {
                     // This early exit applies only when the next-due option is hidden. When it is
@@ -373,13 +373,13 @@ namespace AssetManager
                     // with no field filter.
                     if (comboBoxFilterValue.SelectedIndex <= -1 || this.FilterFieldName == "NONE")
                     {
-                        return rFilter;
+                        return filter;
                     }
                 }
 
                 // The text shown in the value combo, not SelectedValue, decides whether any field
                 // clause is built.
-                if (!string.IsNullOrEmpty(fValue))
+                if (!string.IsNullOrEmpty(filterValue))
                 {
                     if (this.FilterFieldName == "ASSETTYPE")
                     {
@@ -408,7 +408,7 @@ namespace AssetManager
                         // next-due clause applies to the whole set.
                         assetTypeClause += ")";
 
-                        rFilter = assetTypeClause;
+                        filter = assetTypeClause;
                     }
                     else if (this.FilterFieldName == "LOCATION")
                     {
@@ -429,13 +429,13 @@ namespace AssetManager
                         }
 
                         locationClause += ")";
-                        rFilter = locationClause;
+                        filter = locationClause;
                     }
                     else if (this.FilterFieldName == "CUSTODIAN")
                     {
                         // Custodians match on the personnel ID bound as the combo's ValueMember,
                         // not on the display name.
-                        rFilter = string.Concat(
+                        filter = string.Concat(
                             "(CUSTODIAN_PERSONNEL_ID = ", 
                             this.comboBoxFilterValue.SelectedValue != null ? 
                             this.comboBoxFilterValue.SelectedValue.ToString() : null,
@@ -444,9 +444,9 @@ namespace AssetManager
                     }
 
                     // if the filter field is not 'NONE' then apply the filter.
-                    if ((fValue != "NONE") && (string.IsNullOrEmpty(rFilter)))
+                    if ((filterValue != "NONE") && (string.IsNullOrEmpty(filter)))
                     {
-                        rFilter = FilterFieldName + " = '" + fValue + "'";
+                        filter = FilterFieldName + " = '" + filterValue + "'";
                     }
 
                 }
@@ -454,18 +454,18 @@ namespace AssetManager
                 // Include the next due filter if it is visible.
                 if (NextDueVisible && kryptonCheckBoxNextDue.Checked)
                 {
-                    if (!string.IsNullOrEmpty(rFilter))
+                    if (!string.IsNullOrEmpty(filter))
                     {
-                        rFilter = rFilter + " AND ";
+                        filter = filter + " AND ";
                     }
                     // The cut-off is today plus the chosen number of days, written as a
                     // culture-dependent short date. For example, 30 days from 1 March becomes a
                     // date of 31 March in the local format.
-                    rFilter = rFilter + "(NEXTDUEDATE <= '" + DateTime.Today.AddDays(Convert.ToDouble(kryptonNumericUpDownNextDueDays.Value)).ToShortDateString() + "')";
+                    filter = filter + "(NEXTDUEDATE <= '" + DateTime.Today.AddDays(Convert.ToDouble(kryptonNumericUpDownNextDueDays.Value)).ToShortDateString() + "')";
 
                 }
 
-                return rFilter;
+                return filter;
             }
         }
 

@@ -78,19 +78,19 @@ namespace AssetManager
                 // A cancelled dialog or empty text saves nothing.
                 if (selectionFieldValueForm.DialogResult == DialogResult.OK && selectionFieldValueForm.SelectionFieldValueText.Length > 0)
                 {
-                    AssetManager.BLL.PickListValues plv = new AssetManager.BLL.PickListValues();
-                    plv.AddNew();
+                    AssetManager.BLL.PickListValues pickListValue = new AssetManager.BLL.PickListValues();
+                    pickListValue.AddNew();
 
-                    plv.DisplayText = selectionFieldValueForm.SelectionFieldValueText;
+                    pickListValue.DisplayText = selectionFieldValueForm.SelectionFieldValueText;
                     // A new value gets the current row count as its sort value, so with 4 rows it
                     // gets 4 and loads after them. The selection on the next line lands on the new
                     // row only if the existing sort values run 0 to n-1.
-                    plv.SortValue = listViewSelectionValues.Items.Count;
-                    plv.PickList_ID = selectedPickListID;
-                    plv.Save();
+                    pickListValue.SortValue = listViewSelectionValues.Items.Count;
+                    pickListValue.PickList_ID = selectedPickListID;
+                    pickListValue.Save();
 
                     loadSelectionValues(selectedPickListID);
-                    selectSelectionValueByIndex(plv.SortValue, listViewSelectionValues);
+                    selectSelectionValueByIndex(pickListValue.SortValue, listViewSelectionValues);
                 }
             }
         }
@@ -104,23 +104,23 @@ namespace AssetManager
                 // A rate of zero or less saves nothing.
                 if (dbRateSelectionFieldValueForm.DialogResult == DialogResult.OK && dbRateSelectionFieldValueForm.DBRateFieldValue > 0)
                 {
-                    AssetManager.BLL.PickListValues plv = new AssetManager.BLL.PickListValues();
-                    plv.AddNew();
+                    AssetManager.BLL.PickListValues pickListValue = new AssetManager.BLL.PickListValues();
+                    pickListValue.AddNew();
 
                     // The rate becomes the display text with this suffix, so 12.5 gives "12.5%
                     // Reducing Balance". Edit and delete look for this suffix to tell rates from
                     // built-in methods.
-                    plv.DisplayText = dbRateSelectionFieldValueForm.DBRateFieldValue + "% Reducing Balance";
+                    pickListValue.DisplayText = dbRateSelectionFieldValueForm.DBRateFieldValue + "% Reducing Balance";
                     // Every rate is saved with sort value 30, so all rates share it and load after
                     // entries with lower sort values.
-                    plv.SortValue = 30;
-                    plv.PickList_ID = 9;
-                    plv.Save();
+                    pickListValue.SortValue = 30;
+                    pickListValue.PickList_ID = 9;
+                    pickListValue.Save();
 
                     loadSelectionValues(selectedPickListID);
                     // Index 30 is only a row position. If the list has 30 rows or fewer, nothing
                     // gets selected here and the idle handler then selects the first row.
-                    selectSelectionValueByIndex(plv.SortValue, this.listViewSelectionValues);
+                    selectSelectionValueByIndex(pickListValue.SortValue, this.listViewSelectionValues);
                     // This is reached only when Save did not throw.
                     global::BLL.Depreciation.DepreciationMethodManager.Methods = null;
                 }
@@ -139,30 +139,30 @@ namespace AssetManager
             listViewSelectionValues.BeginUpdate();
 
             // Load the selection values for the specified picklist
-            AssetManager.BLL.PickListValues pL = new AssetManager.BLL.PickListValues();
+            AssetManager.BLL.PickListValues pickListValues = new AssetManager.BLL.PickListValues();
 
-            pL.Where.PickList_ID.Value = pickListID;
-            pL.Where.PickList_ID.Operator = MyGeneration.dOOdads.WhereParameter.Operand.Equal;
-            pL.Query.Load();
+            pickListValues.Where.PickList_ID.Value = pickListID;
+            pickListValues.Where.PickList_ID.Operator = MyGeneration.dOOdads.WhereParameter.Operand.Equal;
+            pickListValues.Query.Load();
 
             // The sort is applied to the rows already loaded, and the do/while walk below follows
             // that order.
-            pL.Sort = "SortValue ASC";
+            pickListValues.Sort = "SortValue ASC";
 
             // The do/while reads the current row before MoveNext, so it needs at least one row. An
             // empty list leaves the view cleared.
-            if (pL.RowCount > 0)
+            if (pickListValues.RowCount > 0)
             {
                 do
                 {
                     // Add item to list
-                    ListViewItem item = new ListViewItem(pL.PickListValueID.ToString());
+                    ListViewItem item = new ListViewItem(pickListValues.PickListValueID.ToString());
                     // The sort value goes into the Sort column, which has zero width. It is kept
                     // only as data.
-                    item.SubItems.Add(pL.s_SortValue);
-                    item.SubItems.Add(pL.DisplayText);
+                    item.SubItems.Add(pickListValues.s_SortValue);
+                    item.SubItems.Add(pickListValues.DisplayText);
                     listViewSelectionValues.Items.Add(item);
-                } while (pL.MoveNext());
+                } while (pickListValues.MoveNext());
             }
 
             listViewSelectionValues.EndUpdate();
@@ -226,10 +226,10 @@ namespace AssetManager
 
                 if (selectionFieldValueForm.DialogResult == DialogResult.OK && selectionFieldValueForm.SelectionFieldValueText.Length > 0)
                 {
-                    AssetManager.BLL.PickListValues plv = new AssetManager.BLL.PickListValues();
-                    plv.LoadByPrimaryKey(this.selectedPickListValueID);
-                    plv.DisplayText = selectionFieldValueForm.SelectionFieldValueText;
-                    plv.Save();
+                    AssetManager.BLL.PickListValues pickListValue = new AssetManager.BLL.PickListValues();
+                    pickListValue.LoadByPrimaryKey(this.selectedPickListValueID);
+                    pickListValue.DisplayText = selectionFieldValueForm.SelectionFieldValueText;
+                    pickListValue.Save();
                     loadSelectionValues(selectedPickListID);
                 }
             }
@@ -243,13 +243,13 @@ namespace AssetManager
 
                 if (dbRateSelectionFieldValueForm.DialogResult == DialogResult.OK && dbRateSelectionFieldValueForm.DBRateFieldValue > 0)
                 {
-                    AssetManager.BLL.PickListValues plv = new AssetManager.BLL.PickListValues();
-                    plv.LoadByPrimaryKey(this.selectedPickListValueID);
-                    plv.DisplayText = dbRateSelectionFieldValueForm.DBRateFieldValue + "% Reducing Balance";
+                    AssetManager.BLL.PickListValues pickListValue = new AssetManager.BLL.PickListValues();
+                    pickListValue.LoadByPrimaryKey(this.selectedPickListValueID);
+                    pickListValue.DisplayText = dbRateSelectionFieldValueForm.DBRateFieldValue + "% Reducing Balance";
                     // Saving an edited rate also puts its sort value back to 30, the same as a
                     // newly added rate.
-                    plv.SortValue = 30;
-                    plv.Save();
+                    pickListValue.SortValue = 30;
+                    pickListValue.Save();
                     loadSelectionValues(selectedPickListID);
                 }
             }
@@ -288,16 +288,16 @@ namespace AssetManager
             try
             {
                 // Create a new PickList object
-                AssetManager.BLL.PickListValues plv = new AssetManager.BLL.PickListValues();
+                AssetManager.BLL.PickListValues pickListValue = new AssetManager.BLL.PickListValues();
 
                 // Delete each item in the selected items listview
                 foreach (ListViewItem item in this.listViewSelectionValues.SelectedItems)
                 {
                     // One business object is reused, reloaded by primary key for each selected row
                     // and saved before the next.
-                    plv.LoadByPrimaryKey(Convert.ToInt32(item.Text));
-                    plv.MarkAsDeleted();
-                    plv.Save();
+                    pickListValue.LoadByPrimaryKey(Convert.ToInt32(item.Text));
+                    pickListValue.MarkAsDeleted();
+                    pickListValue.Save();
                 }
 
                 // Reload the selection values
@@ -373,10 +373,10 @@ namespace AssetManager
 
 		private static void setSortValue(int pickListValueID, int sortValue)
         {
-            AssetManager.BLL.PickListValues pL = new AssetManager.BLL.PickListValues();
-            pL.LoadByPrimaryKey(pickListValueID);
-            pL.SortValue = sortValue;
-            pL.Save();
+            AssetManager.BLL.PickListValues pickListValue = new AssetManager.BLL.PickListValues();
+            pickListValue.LoadByPrimaryKey(pickListValueID);
+            pickListValue.SortValue = sortValue;
+            pickListValue.Save();
         }
 
 
@@ -431,12 +431,12 @@ namespace AssetManager
 
                     if (selectionFieldForm.DialogResult == DialogResult.OK && selectionFieldForm.SelectionFieldText.Length > 0)
                     {
-                        AssetManager.BLL.PickList plv = new AssetManager.BLL.PickList();
+                        AssetManager.BLL.PickList pickList = new AssetManager.BLL.PickList();
                         // The pick list is loaded by the selected ID before the list view is
                         // rebuilt by loadPickLists.
-                        plv.LoadByPrimaryKey(this.selectedPickListID);
-                        plv.PickListName = selectionFieldForm.SelectionFieldText;
-                        plv.Save();
+                        pickList.LoadByPrimaryKey(this.selectedPickListID);
+                        pickList.PickListName = selectionFieldForm.SelectionFieldText;
+                        pickList.Save();
                         loadPickLists();
                     }
                 }
@@ -459,10 +459,10 @@ namespace AssetManager
 
                     if (selectionFieldForm.DialogResult == DialogResult.OK && selectionFieldForm.SelectionFieldText.Length > 0)
                     {
-                        AssetManager.BLL.PickList plv = new AssetManager.BLL.PickList();
-                        plv.AddNew();
-                        plv.PickListName = selectionFieldForm.SelectionFieldText;
-                        plv.Save();
+                        AssetManager.BLL.PickList pickList = new AssetManager.BLL.PickList();
+                        pickList.AddNew();
+                        pickList.PickListName = selectionFieldForm.SelectionFieldText;
+                        pickList.Save();
                         loadPickLists();
                         // The new pick list is assumed to appear last after reloading.
                         selectSelectionValueByIndex(this.listViewPickLists.Items.Count - 1, this.listViewPickLists);

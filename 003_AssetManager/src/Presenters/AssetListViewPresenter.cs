@@ -163,8 +163,8 @@ namespace AssetManager.Presenters
             var treeNode = e.TreeNodeToEdit;
             var treeNodeID = (int)e.TreeNodeToEdit.Tag;
 
-            var hem = HierarchicalEntityManagerFactory.CreateHierarchicalEntityManager(FolderType.Type);
-            var assetGroup = (AssetGroup)hem.GetEntity(treeNodeID);
+            var entityManager = HierarchicalEntityManagerFactory.CreateHierarchicalEntityManager(FolderType.Type);
+            var assetGroup = (AssetGroup)entityManager.GetEntity(treeNodeID);
 
             // A null result means the dialog was cancelled; both the database and the tree node
             // are then left as they were.
@@ -173,7 +173,7 @@ namespace AssetManager.Presenters
             // The tree node is only changed once the database update succeeds, so the tree never
             // shows a name that was not saved.
             if (editedEntity != null &&
-                UpdateHierarchicalEntityInDatabase(hem, editedEntity))
+                UpdateHierarchicalEntityInDatabase(entityManager, editedEntity))
             {
                 UpdateHierarchicalEntityInTreeView(treeNode, editedEntity);
             }
@@ -206,13 +206,13 @@ namespace AssetManager.Presenters
             var treeNode = e.TreeNodeToEdit;
             var treeNodeID = (int)e.TreeNodeToEdit.Tag;
 
-            var hem = HierarchicalEntityManagerFactory.CreateHierarchicalEntityManager(FolderType.Location);
-            var assetLocation = (AssetLocation)hem.GetEntity(treeNodeID);
+            var entityManager = HierarchicalEntityManagerFactory.CreateHierarchicalEntityManager(FolderType.Location);
+            var assetLocation = (AssetLocation)entityManager.GetEntity(treeNodeID);
 
             var editedEntity = GetAssetLocationFromUser(assetLocation);
 
             if (editedEntity != null &&
-                UpdateHierarchicalEntityInDatabase(hem, editedEntity))
+                UpdateHierarchicalEntityInDatabase(entityManager, editedEntity))
             {
                 UpdateHierarchicalEntityInTreeView(treeNode, editedEntity);
             }

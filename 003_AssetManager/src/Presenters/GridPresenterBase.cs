@@ -17,28 +17,28 @@ namespace AssetManager.Presenters
         /// </summary>
         protected static void loadColumnHeaders(int GridID, IView uc)
         {
-            BLL.SystemGridColumns sgc = new BLL.SystemGridColumns();
-            BLL.Fields fld = new BLL.Fields();
+            BLL.SystemGridColumns systemColumns = new BLL.SystemGridColumns();
+            BLL.Fields field = new BLL.Fields();
 
-            sgc.Where.Grid_ID.Value = GridID;
-            sgc.Where.Grid_ID.Operator = MyGeneration.dOOdads.WhereParameter.Operand.Equal;
-            sgc.Query.Load();
+            systemColumns.Where.Grid_ID.Value = GridID;
+            systemColumns.Where.Grid_ID.Operator = MyGeneration.dOOdads.WhereParameter.Operand.Equal;
+            systemColumns.Query.Load();
             // The sort is set after Load, so it orders the loaded rows. Without it, columns would
             // be added in whatever order the query returned.
-            sgc.Sort = "ColumnOrder";
+            systemColumns.Sort = "ColumnOrder";
 
             // With no stored columns nothing is added and column widths are not filled.
-            if (sgc.RowCount > 0)
+            if (systemColumns.RowCount > 0)
             {
                 do
                 {
-                    fld.LoadByPrimaryKey(sgc.Field_ID);
-                    if (fld.RowCount > 0)
+                    field.LoadByPrimaryKey(systemColumns.Field_ID);
+                    if (field.RowCount > 0)
                     {
-                        uc.AddGridViewColumn(fld.FieldName, fld.FieldLabel, sgc.ColumnWidth);
+                        uc.AddGridViewColumn(field.FieldName, field.FieldLabel, systemColumns.ColumnWidth);
                     }
                 }
-                while (sgc.MoveNext());
+                while (systemColumns.MoveNext());
 
                 // Runs once, after all columns have been added.
                 uc.GridView.FillColumnWidths();
@@ -79,34 +79,34 @@ namespace AssetManager.Presenters
         /// </summary>
         protected static void saveGridColumnWidths(int GridID, IView uc)
         {
-            BLL.SystemGridColumns sgc = new BLL.SystemGridColumns();
-            BLL.Fields fld = new BLL.Fields();
+            BLL.SystemGridColumns systemColumns = new BLL.SystemGridColumns();
+            BLL.Fields field = new BLL.Fields();
 
-            sgc.Where.Grid_ID.Value = GridID;
-            sgc.Where.Grid_ID.Operator = MyGeneration.dOOdads.WhereParameter.Operand.Equal;
-            sgc.Query.Load();
+            systemColumns.Where.Grid_ID.Value = GridID;
+            systemColumns.Where.Grid_ID.Operator = MyGeneration.dOOdads.WhereParameter.Operand.Equal;
+            systemColumns.Query.Load();
 
-            if (sgc.RowCount > 0)
+            if (systemColumns.RowCount > 0)
             {
                 do
                 {
-                    fld.LoadByPrimaryKey(sgc.Field_ID);
-                    if (fld.RowCount > 0)
+                    field.LoadByPrimaryKey(systemColumns.Field_ID);
+                    if (field.RowCount > 0)
                     {
                         foreach (ColumnHeader ch in uc.GridView.Columns)
                         {
-                            if (ch.Text == fld.FieldLabel)
+                            if (ch.Text == field.FieldLabel)
                             {
-                                sgc.ColumnWidth = ch.Width;
+                                systemColumns.ColumnWidth = ch.Width;
                             }
                         }
                     }
                 }
-                while (sgc.MoveNext());
+                while (systemColumns.MoveNext());
 
                 // Saves all rows in one call after the loop, so widths change only once every row
                 // has been visited.
-                sgc.Save();
+                systemColumns.Save();
             }
         }
     }

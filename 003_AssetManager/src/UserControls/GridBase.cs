@@ -131,15 +131,15 @@ namespace AssetManager.UserControls
 			else
 			{
 				((DataGridView)this.GridView).Columns.Clear();
-				UserGridColumnFieldsView ugc = new UserGridColumnFieldsView();
-				ugc.Where.GRIDID.Value = GridId;
-				ugc.Where.GRIDID.Operator = MyGeneration.dOOdads.WhereParameter.Operand.Equal;
-				ugc.Query.Load();
+				UserGridColumnFieldsView userColumns = new UserGridColumnFieldsView();
+				userColumns.Where.GRIDID.Value = GridId;
+				userColumns.Where.GRIDID.Operator = MyGeneration.dOOdads.WhereParameter.Operand.Equal;
+				userColumns.Query.Load();
 				// Sort is applied after Load so rows are walked in COLUMNORDER order, which makes
 				// the Add order below the initial display order of the columns.
-				ugc.Sort = "COLUMNORDER ASC";
+				userColumns.Sort = "COLUMNORDER ASC";
 
-				if (ugc.RowCount > 0)
+				if (userColumns.RowCount > 0)
 				{
 					// The do/while reads the current row before advancing, so the RowCount check
 					// above is required; on an empty result the loop body would otherwise run
@@ -147,18 +147,18 @@ namespace AssetManager.UserControls
 					do
 					{
 						DataGridViewColumn gridColumn = new DataGridViewColumn();
-						gridColumn.DataPropertyName = ugc.FIELDNAME;
+						gridColumn.DataPropertyName = userColumns.FIELDNAME;
 						// FIELDTYPE holds either a full type name or a format keyword; for
 						// keywords such as "Currency" Type.GetType returns null, and the switch
 						// below then sets the real type.
-						gridColumn.ValueType = Type.GetType(ugc.FIELDTYPE);
-						gridColumn.HeaderText = ugc.COLUMNNAME;
+						gridColumn.ValueType = Type.GetType(userColumns.FIELDTYPE);
+						gridColumn.HeaderText = userColumns.COLUMNNAME;
 						gridColumn.CellTemplate = new DataGridViewTextBoxCell();
 
 						#region Formatting
 						// Only "Currency" and "ShortDate" get special formatting; any other
 						// FIELDTYPE keeps the type resolved above and the default cell style.
-						switch (ugc.FIELDTYPE)
+						switch (userColumns.FIELDTYPE)
 						{
 							case "Currency":
 								gridColumn.ValueType = Type.GetType("System.Decimal");
@@ -176,7 +176,7 @@ namespace AssetManager.UserControls
 
 						gridColumn.SortMode = DataGridViewColumnSortMode.Automatic;
 						((DataGridView)this.GridView).Columns.Add(gridColumn);
-					} while (ugc.MoveNext());
+					} while (userColumns.MoveNext());
 				}
 			}
 		}
@@ -186,30 +186,30 @@ namespace AssetManager.UserControls
 		/// </summary>
 		public void SaveColumnOrder()
 		{
-			UserGridColumns ugc = new UserGridColumns();
+			UserGridColumns userColumns = new UserGridColumns();
 
 			// If no rows load at all, nothing is saved and column order changes are dropped.
-			if (ugc.LoadAll())
+			if (userColumns.LoadAll())
 			{
 				foreach (DataGridViewColumn gridColumn in this.GridView.Columns)
 				{
 					// The header text is used as the lookup key, with single quotes doubled so a
 					// header such as O'Brien stays a valid filter literal. Two columns with the
 					// same header would match the same row.
-					ugc.Filter = "UserGrid_ID = " + this.GridId + " AND ColumnName = '" + (gridColumn.HeaderText ?? string.Empty).Replace("'", "''") + "'";
+					userColumns.Filter = "UserGrid_ID = " + this.GridId + " AND ColumnName = '" + (gridColumn.HeaderText ?? string.Empty).Replace("'", "''") + "'";
 					
-					if (ugc.RowCount > 0)
+					if (userColumns.RowCount > 0)
 					{
 						// The filter moves the current row to the matching record, so this assigns
 						// only to that row; DisplayIndex is cast to short to fit the stored
 						// column.
-						ugc.ColumnOrder = ((short)gridColumn.DisplayIndex);
+						userColumns.ColumnOrder = ((short)gridColumn.DisplayIndex);
 					}
 				}
 
 				// One Save after the loop writes every changed order in a single pass instead of
 				// once per column.
-				ugc.Save();
+				userColumns.Save();
 			}
 		}
 

@@ -557,9 +557,9 @@ namespace AssetManager.UserControls
             assets.Where.INCLUDEINAUDIT.Conjuction = MyGeneration.dOOdads.WhereParameter.Conj.OR;
 
             // An asset whose include-in-audit value was never set is treated as included.
-            var incUnknowntearOff = assets.Where.TearOff.INCLUDEINAUDIT;
-            incUnknowntearOff.Operator = MyGeneration.dOOdads.WhereParameter.Operand.IsNull;
-            incUnknowntearOff.Conjuction = MyGeneration.dOOdads.WhereParameter.Conj.OR;
+            var includeInAuditNull = assets.Where.TearOff.INCLUDEINAUDIT;
+            includeInAuditNull.Operator = MyGeneration.dOOdads.WhereParameter.Operand.IsNull;
+            includeInAuditNull.Conjuction = MyGeneration.dOOdads.WhereParameter.Conj.OR;
             assets.Query.CloseParenthesis();
 
             assets.LoadReportColumnsOnly(SelectedReportName, GroupByFieldName, FilterFieldName);
@@ -612,9 +612,9 @@ namespace AssetManager.UserControls
             assets.Where.INCLUDEINAUDIT.Operator = MyGeneration.dOOdads.WhereParameter.Operand.Equal;
             assets.Where.INCLUDEINAUDIT.Conjuction = MyGeneration.dOOdads.WhereParameter.Conj.OR;
 
-            var incUnknowntearOff = assets.Where.TearOff.INCLUDEINAUDIT;
-            incUnknowntearOff.Operator = MyGeneration.dOOdads.WhereParameter.Operand.IsNull;
-            incUnknowntearOff.Conjuction = MyGeneration.dOOdads.WhereParameter.Conj.OR;
+            var includeInAuditNull = assets.Where.TearOff.INCLUDEINAUDIT;
+            includeInAuditNull.Operator = MyGeneration.dOOdads.WhereParameter.Operand.IsNull;
+            includeInAuditNull.Conjuction = MyGeneration.dOOdads.WhereParameter.Conj.OR;
             assets.Query.CloseParenthesis();
 
             assets.LoadReportColumnsOnly(SelectedReportName, GroupByFieldName, FilterFieldName);

@@ -240,7 +240,7 @@ namespace AssetManager.UserControls
          gridView.BeginUpdate();
          gridView.Items.Clear();
          //create a new item collection object
-         ListView.ListViewItemCollection lvic = new ListView.ListViewItemCollection(gridView);
+         ListView.ListViewItemCollection items = new ListView.ListViewItemCollection(gridView);
 
          int rowCounter = 0;
          int columnCounter = 0;
@@ -255,10 +255,10 @@ namespace AssetManager.UserControls
             {
                currentRowItemId = sqlDataReader[primaryKey].ToString();
                //create and add the items
-               lvic.Add(currentRowItemId);
+               items.Add(currentRowItemId);
                //fill in item details
-               lvic[rowCounter].Text = currentRowItemId;
-               lvic[rowCounter].Name = currentRowItemId;
+               items[rowCounter].Text = currentRowItemId;
+               items[rowCounter].Name = currentRowItemId;
 
                foreach (ColumnHeader ch in gridView.Columns)
                {
@@ -273,7 +273,7 @@ namespace AssetManager.UserControls
                      columnCounter += 1;
                   }
                }
-               lvic[rowCounter].SubItems.AddRange(subItems);
+               items[rowCounter].SubItems.AddRange(subItems);
 
                subItems = new string[gridView.Columns.Count];
                columnCounter = 0;
@@ -307,7 +307,7 @@ namespace AssetManager.UserControls
          gridView.Items.Clear();
          gridView.BeginUpdate();
          //create a new item collection object
-         ListView.ListViewItemCollection lvic = new ListView.ListViewItemCollection(gridView);
+         ListView.ListViewItemCollection items = new ListView.ListViewItemCollection(gridView);
 
          int rowCounter = 0;
          int columnCounter = 0;
@@ -325,10 +325,10 @@ namespace AssetManager.UserControls
             {
                currentRowItemId = dr[primaryKey].ToString();
                //create and add the items
-               lvic.Add(currentRowItemId);
+               items.Add(currentRowItemId);
                //fill in item details
-               lvic[rowCounter].Text = currentRowItemId;
-               lvic[rowCounter].Name = currentRowItemId;
+               items[rowCounter].Text = currentRowItemId;
+               items[rowCounter].Name = currentRowItemId;
 
                foreach (ColumnHeader ch in gridView.Columns)
                {
@@ -344,7 +344,7 @@ namespace AssetManager.UserControls
                      columnCounter += 1;
                   }
                }
-               lvic[rowCounter].SubItems.AddRange(subItems);
+               items[rowCounter].SubItems.AddRange(subItems);
 
                subItems = new string[gridView.Columns.Count];
                columnCounter = 0;

@@ -227,19 +227,19 @@ namespace AssetManager.BLL
             base.Query.AddResultColumn(AllAssetsFieldsView.ColumnNames.LASTNAME);
             base.Query.AddResultColumn(AllAssetsFieldsView.ColumnNames.PERSONNELBARCODE);
 
-            UserGridColumnFieldsView ugcfv = new UserGridColumnFieldsView();
-            ugcfv.Query.AddResultColumn( UserGridColumnFieldsView.ColumnNames.FIELDNAME);
-            ugcfv.Query.AddResultColumn( UserGridColumnFieldsView.ColumnNames.GRIDNAME);
-            ugcfv.Where.GRIDNAME.Value = "AssetsListView";
-            ugcfv.Where.GRIDNAME.Operator = WhereParameter.Operand.Equal;
-            ugcfv.Query.Load();
+            UserGridColumnFieldsView savedColumns = new UserGridColumnFieldsView();
+            savedColumns.Query.AddResultColumn( UserGridColumnFieldsView.ColumnNames.FIELDNAME);
+            savedColumns.Query.AddResultColumn( UserGridColumnFieldsView.ColumnNames.GRIDNAME);
+            savedColumns.Where.GRIDNAME.Value = "AssetsListView";
+            savedColumns.Where.GRIDNAME.Operator = WhereParameter.Operand.Equal;
+            savedColumns.Query.Load();
             // Skips the loop when no saved grid columns come back.
-            if (ugcfv.RowCount > 0)
+            if (savedColumns.RowCount > 0)
             do
             {
-                base.Query.AddResultColumn(ugcfv.FIELDNAME);
+                base.Query.AddResultColumn(savedColumns.FIELDNAME);
 
-            } while (ugcfv.MoveNext());
+            } while (savedColumns.MoveNext());
 
             base.Query.Load();
             // Must follow the load, since it rewrites loaded rows.

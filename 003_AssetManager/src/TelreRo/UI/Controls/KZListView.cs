@@ -307,34 +307,34 @@ namespace TelreRo.UI.Controls
 		public int Compare(Object x, Object y) {
 			// Sets int ret to a default return of 99.
 			int ret = 99;
-			string innerx, innery;
+			string textX, textY;
 			try {
-				// Sets the inner x and y strings to the subitem text of the sorted column.
-				innerx = ((ListViewItem)x).SubItems[col].Text;
-				innery = ((ListViewItem)y).SubItems[col].Text;
+				// Sets textX and textY to the subitem text of the sorted column.
+				textX = ((ListViewItem)x).SubItems[col].Text;
+				textY = ((ListViewItem)y).SubItems[col].Text;
 			}
 			catch {
 				// A missing subitem in either item makes the pair compare equal rather than throw.
 				return 0;
 			}
-			// Gets the dates for the inner x and y values.
-			DateTime dx = getDate(innerx);
-			DateTime dy = getDate(innery);
+			// Gets the dates for textX and textY.
+			DateTime dx = getDate(textX);
+			DateTime dy = getDate(textY);
 			// Checks to see if the dates are valid, if they are, compares the dates directly.
 			if (dx != DateTime.MinValue && dy != DateTime.MinValue) {
 				ret = DateTime.Compare(dx, dy);
 			}
 			// Otherwise, it checks for a number or float.
 			else {
-				float sx = getSingle(innerx);
-				float sy = getSingle(innery);
+				float sx = getSingle(textX);
+				float sy = getSingle(textY);
 				// If the float values are valid, it compares those, otherwise it compares them directly as a string.
 				if (sx != float.MinValue && sy != float.MinValue) {
 					ret = compareAsSingle(sx, sy);
 				}
 				else {
 					// Culture-sensitive text comparison; null text sorts first.
-					ret = String.Compare(innerx, innery);
+					ret = String.Compare(textX, textY);
 				}
 			}
 			// Reverses the result when the order is descending.
