@@ -360,9 +360,9 @@ namespace AssetManager
 		/// </summary>
 		private static string RtfFormat(string text)
 		{
-			int textLenth = text.Length;
+			int textLength = text.Length;
 			string rtfTxt = text;
-			for (int i = 0; i < textLenth; i++ )
+			for (int i = 0; i < textLength; i++ )
 			{
 				// Each pass inserts a dot after the next original character, so "abc" becomes
 				// "a.b.c.", as each zero byte of the stored text reads as a dot (a RowFilter LIKE has

@@ -622,25 +622,25 @@ namespace AssetManager.Presenters
 
             // Show the ConfirmCopyToNew children editor in order to prompt the user to specify
             // the optional picture and number of copies
-            using (ConfirmCopyToNew confirmCopyToNeweDialog = new ConfirmCopyToNew())
+            using (ConfirmCopyToNew confirmCopyToNewDialog = new ConfirmCopyToNew())
             {
-                confirmCopyToNeweDialog.Caption = title;
-                confirmCopyToNeweDialog.Message = text;
-                confirmCopyToNeweDialog.IncludePicture = includePicture;
-                confirmCopyToNeweDialog.IncludeFiles = includeFiles;
+                confirmCopyToNewDialog.Caption = title;
+                confirmCopyToNewDialog.Message = text;
+                confirmCopyToNewDialog.IncludePicture = includePicture;
+                confirmCopyToNewDialog.IncludeFiles = includeFiles;
 
                 // Only a Yes result goes ahead; any other result ends the handler and changes no
                 // settings.
-                if (confirmCopyToNeweDialog.ShowDialog() != DialogResult.Yes)
+                if (confirmCopyToNewDialog.ShowDialog() != DialogResult.Yes)
                 {
                     return;
                 }
 
-                AppSettings.Default.IncludePictureWhenCopyingAssets = confirmCopyToNeweDialog.IncludePicture;
-                AppSettings.Default.IncludeFilesWhenCopyingAssets = confirmCopyToNeweDialog.IncludeFiles;
-                includePicture = confirmCopyToNeweDialog.IncludePicture;
-                includeFiles = confirmCopyToNeweDialog.IncludeFiles;
-                numCopies = Convert.ToInt32(confirmCopyToNeweDialog.NumberOfCopies);
+                AppSettings.Default.IncludePictureWhenCopyingAssets = confirmCopyToNewDialog.IncludePicture;
+                AppSettings.Default.IncludeFilesWhenCopyingAssets = confirmCopyToNewDialog.IncludeFiles;
+                includePicture = confirmCopyToNewDialog.IncludePicture;
+                includeFiles = confirmCopyToNewDialog.IncludeFiles;
+                numCopies = Convert.ToInt32(confirmCopyToNewDialog.NumberOfCopies);
             }
 
             int[] rowDbKeys = AMUtilities.ConvertDataGridViewSelectedRowCollectionToIntArray(selectedRows, "AssetID");

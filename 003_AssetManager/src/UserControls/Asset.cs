@@ -405,12 +405,12 @@ namespace AssetManager.UserControls
         {
             var loanAgreementForm = new Forms.LoanAgreementForm();
 
-            var loansCommects = new LoanAgreements();
-            loansCommects.LoadAll();
+            var loanAgreements = new LoanAgreements();
+            loanAgreements.LoadAll();
             // Sorting by name makes the dialog list agreements alphabetically.
-            loansCommects.Sort = "AgreementName";
+            loanAgreements.Sort = "AgreementName";
 
-            loanAgreementForm.DataSource = loansCommects;
+            loanAgreementForm.DataSource = loanAgreements;
             loanAgreementForm.SelectedValue = kzComboBoxLoanAgreements.SelectedValue;
 
             if (loanAgreementForm.ShowDialog() == DialogResult.OK)

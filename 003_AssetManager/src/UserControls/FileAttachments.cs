@@ -672,7 +672,7 @@ namespace AssetManager.UserControls
 
             try
             {
-                dataFiles.FileData = Utilities.ReadFile2ByteArray(fileInfo.FullName);
+                dataFiles.FileData = Utilities.ReadFileToByteArray(fileInfo.FullName);
             }
             catch (FileInUseException)
             {
@@ -828,7 +828,7 @@ namespace AssetManager.UserControls
                     // A copy whose database row no longer loads is skipped.
                     if (files.LoadByPrimaryKey(file.FileID))
                     {
-                        files.FileData = Utilities.ReadFile2ByteArray(file.TempFilePath);
+                        files.FileData = Utilities.ReadFileToByteArray(file.TempFilePath);
                         files.Save();
                     }
                 }
@@ -958,7 +958,7 @@ namespace AssetManager.UserControls
                                         // before dataFiles.Save runs.
                                         throw new System.ApplicationException("Missing temp file.");
                                     }
-                                    dataFiles.FileData = Utilities.ReadFile2ByteArray(retrievedTemporaryFile.TempFilePath);
+                                    dataFiles.FileData = Utilities.ReadFileToByteArray(retrievedTemporaryFile.TempFilePath);
                                 }
 
                                 openedFiles.Remove(checkFileIsOpen);

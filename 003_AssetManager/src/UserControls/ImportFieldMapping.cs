@@ -319,9 +319,9 @@ namespace AssetManager.UserControls
             {
                 if (lvi.SubItems[0].Text.ToLower().Contains(s.ToLower()))
                 {
-                    string fieldLable = getDestinationFieldLabel(s);
-                    if (!string.IsNullOrEmpty(fieldLable))
-                        lvi.SubItems[1].Text = fieldLable;
+                    string fieldLabel = getDestinationFieldLabel(s);
+                    if (!string.IsNullOrEmpty(fieldLabel))
+                        lvi.SubItems[1].Text = fieldLabel;
                 }
             }
         }

@@ -120,11 +120,11 @@ namespace AssetManager.UserControls
             {
                 if (imageFile)
                 {
-                    files.FileData = Utilities.ReadBitmap2ByteArray(myFile.FullName, imageFile);
+                    files.FileData = Utilities.ReadBitmapToByteArray(myFile.FullName, imageFile);
                 }
                 else
                 {
-                    files.FileData = Utilities.ReadFile2ByteArray(myFile.FullName);
+                    files.FileData = Utilities.ReadFileToByteArray(myFile.FullName);
                 }
             }
             catch (InvalidImageException)

@@ -1072,9 +1072,9 @@ namespace AssetManager.BLL
 			}
 			if (!this.IsColumnNull("LoanAgreement_ID"))
 			{
-				LoanAgreements LanAgreementRecord = new LoanAgreements();
-				LanAgreementRecord.LoadByPrimaryKey(this.LoanAgreement_ID);
-				if (LanAgreementRecord.RowCount == 0)
+				LoanAgreements loanAgreementRecord = new LoanAgreements();
+				loanAgreementRecord.LoadByPrimaryKey(this.LoanAgreement_ID);
+				if (loanAgreementRecord.RowCount == 0)
 				{
 					throw new MissingLoanAgreementException("Missing Loan Agreement");
 				}

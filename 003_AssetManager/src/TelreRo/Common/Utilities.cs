@@ -192,7 +192,7 @@ namespace TelreRo.Common
         /// <summary>
         /// Reads the whole file. A file another process holds open raises FileInUseException.
         /// </summary>
-        public static byte[] ReadFile2ByteArray(string path)
+        public static byte[] ReadFileToByteArray(string path)
         {
             try
             {
@@ -220,9 +220,9 @@ namespace TelreRo.Common
         /// Reads an image file. When isImage is set the data must load as a picture, or
         /// InvalidImageException is raised.
         /// </summary>
-        public static byte[] ReadBitmap2ByteArray(string path, bool isImage)
+        public static byte[] ReadBitmapToByteArray(string path, bool isImage)
         {
-            byte[] data = ReadFile2ByteArray(path);
+            byte[] data = ReadFileToByteArray(path);
             if (!isImage)
                 return data;
 
