@@ -608,7 +608,7 @@ namespace AssetManager
             
                 AssetManager.BLL.PickListValues qPickList = new AssetManager.BLL.PickListValues();
                 // Picklist 2 is the source of the Status values.
-                qPickList.Where.PickList_ID.Value = 2;
+                qPickList.Where.PickList_ID.Value = (int)PickList.IDs.AssetStatus;
                 qPickList.Where.PickList_ID.Operator = MyGeneration.dOOdads.WhereParameter.Operand.Equal;
                 qPickList.Query.Load();
                 qPickList.Sort = "DisplayText";
@@ -644,7 +644,7 @@ namespace AssetManager
         {
                 AssetManager.BLL.PickListValues qPickList = new AssetManager.BLL.PickListValues();
                 // Picklist 3 is the source of the Condition values.
-                qPickList.Where.PickList_ID.Value = 3;
+                qPickList.Where.PickList_ID.Value = (int)PickList.IDs.AssetCondition;
                 qPickList.Where.PickList_ID.Operator = MyGeneration.dOOdads.WhereParameter.Operand.Equal;
                 qPickList.Query.Load();
                 qPickList.Sort = "DisplayText";

@@ -54,7 +54,7 @@ namespace AssetManager
             {
                 // Modified 30/9/09 to invoke new method rather than having the Value Add and Rates Add methods inline
                 // Also, simplified if statement using !=
-                if (selectedPickListID != 9)
+                if (selectedPickListID != (int)PickList.IDs.DepreciationMethod)
                     this.addSelectionFieldValueFromUserInput();
                 else
                     this.addDBRateValueFromUserInput();
@@ -114,7 +114,7 @@ namespace AssetManager
                     // Every rate is saved with sort value 30, so all rates share it and load after
                     // entries with lower sort values.
                     pickListValue.SortValue = 30;
-                    pickListValue.PickList_ID = 9;
+                    pickListValue.PickList_ID = (int)PickList.IDs.DepreciationMethod;
                     pickListValue.Save();
 
                     loadSelectionValues(selectedPickListID);
@@ -201,7 +201,7 @@ namespace AssetManager
                 bool valueContainsReducingBalance = listViewSelectionValues.SelectedItems[0].SubItems[2].Text.Contains("Reducing Balance");
 
                 // Modified 30/9/09 to not allow user to change any existing Selectionvalues from the Depreciation Method PickList
-                if (selectedPickListID == 9)
+                if (selectedPickListID == (int)PickList.IDs.DepreciationMethod)
                 {
                     if (valueContainsReducingBalance)
                         this.editDBRateSelectionValue();
@@ -268,7 +268,7 @@ namespace AssetManager
             bool valueContainsReducingBalance = listViewSelectionValues.SelectedItems[0].SubItems[2].Text.Contains("Reducing Balance");
 
             // Modified 30/9/09 to not allow user to delete Selectionvalues from the Depreciation Method PickList
-            if (selectedPickListID == 9 && !valueContainsReducingBalance)
+            if (selectedPickListID == (int)PickList.IDs.DepreciationMethod && !valueContainsReducingBalance)
             {
                 string Title = "Cannot delete";
                 string Message = "Cannot delete system depreciation methods.";

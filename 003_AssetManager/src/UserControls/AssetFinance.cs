@@ -249,11 +249,11 @@ namespace AssetManager.UserControls
 		{
 			get
 			{
-				int selectedUnit = 0;//Annual
+				int selectedUnit = DepreciationPeriodUnit.Annual;
 
 				if(kryptonCheckButtonMonthly.Checked)
 				{
-					selectedUnit = 1;//Monthly
+					selectedUnit = DepreciationPeriodUnit.Monthly;
 				}
 
 				return selectedUnit;
@@ -287,11 +287,11 @@ namespace AssetManager.UserControls
 				// shows no rows.
 				switch (DepreciationCalculator.DepreciationPeriodUnitValue)
 				{
-					case 0: //Annual
+					case DepreciationPeriodUnit.Annual:
 						depSchedule = DepreciationCalculator.GetAnnualDepreciationSchedule(-1);
 						break;
 
-					case 1://Monthly
+					case DepreciationPeriodUnit.Monthly:
 						depSchedule = DepreciationCalculator.GetMonthlyDepreciationSchedule(-1);
 						break;
 				}

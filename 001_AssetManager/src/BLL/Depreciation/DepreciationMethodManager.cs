@@ -44,7 +44,7 @@ namespace BLL.Depreciation
                     methods = new PickListValues();
                     // Loaded once per process and cached; the setter allows the cached list to be
                     // swapped.
-                    methods.Where.PickList_ID.Value = 9;
+                    methods.Where.PickList_ID.Value = (int)PickList.IDs.DepreciationMethod;
                     methods.Query.Load();
                 }
                 return methods;
