@@ -175,7 +175,7 @@ namespace AssetManager
             set
             {
                 // If the value is not in the list, the selection does not change to it.
-                this.comboBoxGroupBy.SelectedItem = (object) value;
+                this.comboBoxGroupBy.SelectedItem = value;
             }
         }
 
@@ -293,7 +293,7 @@ namespace AssetManager
             {
                 // The value should match an item caption; setting it fires the index-change
                 // handler, which reloads the value list.
-                this.comboBoxFilterBy.SelectedItem = (object) value;
+                this.comboBoxFilterBy.SelectedItem = value;
             }
         }
 
@@ -365,7 +365,7 @@ namespace AssetManager
                 string filter = string.Empty;
                 // Apostrophes are escaped because the fallback clause below puts this text inside
                 // single quotes.
-                string filterValue = TelreRo.Common.Utilities.EscapeApostrophes(this.comboBoxFilterValue.Text.ToString());
+                string filterValue = TelreRo.Common.Utilities.EscapeApostrophes(this.comboBoxFilterValue.Text);
                 if (NextDueVisible == false)
                 {
                     // This early exit applies only when the next-due option is hidden. When it is

@@ -197,7 +197,7 @@ namespace AssetManager
 
                 // The position is taken before editing because reloading the list clears the
                 // selection.
-                int index = Convert.ToInt32(listViewSelectionValues.SelectedIndices[0].ToString());
+                int index = listViewSelectionValues.SelectedIndices[0];
                 bool valueContainsReducingBalance = listViewSelectionValues.SelectedItems[0].SubItems[2].Text.Contains("Reducing Balance");
 
                 // Modified 30/9/09 to not allow user to change any existing Selectionvalues from the Depreciation Method PickList
@@ -264,7 +264,7 @@ namespace AssetManager
         private void buttonDeleteSelectionValue_Click(object sender, EventArgs e)
         {
             // Return if cannot delete the selection value if it is one of the 'hard coded' Depreciation Methods
-            int index = Convert.ToInt32(listViewSelectionValues.SelectedIndices[0].ToString());
+            int index = listViewSelectionValues.SelectedIndices[0];
             bool valueContainsReducingBalance = listViewSelectionValues.SelectedItems[0].SubItems[2].Text.Contains("Reducing Balance");
 
             // Modified 30/9/09 to not allow user to delete Selectionvalues from the Depreciation Method PickList
@@ -421,7 +421,7 @@ namespace AssetManager
             if (this.listViewPickLists.SelectedItems.Count < 1)
                 return;
 
-            int index = Convert.ToInt32(listViewPickLists.SelectedIndices[0].ToString());
+            int index = listViewPickLists.SelectedIndices[0];
             
             try
             {
@@ -542,7 +542,7 @@ namespace AssetManager
 
             // The position is read after the confirmation and before the rows are deleted, so the
             // nearby row can be reselected afterwards.
-            int index = Convert.ToInt32(listViewPickLists.SelectedIndices[0].ToString());
+            int index = listViewPickLists.SelectedIndices[0];
 
             try
             {

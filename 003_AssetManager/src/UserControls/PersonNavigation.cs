@@ -55,7 +55,7 @@ namespace AssetManager.UserControls
 
 
                     node.Nodes.Add(child);
-                    childnumber = int.Parse(dr["PersonnelGroupID"].ToString());
+                    childnumber = (int)dr["PersonnelGroupID"];
 
 
                     FillRecursiveTreeView(child, childnumber);
@@ -317,7 +317,7 @@ namespace AssetManager.UserControls
                             Personnel person = new Personnel();
                             // Each list item's Text carries the person's primary key.
                             person.LoadByPrimaryKey(Convert.ToInt32(item.Text));
-                            person.PersonnelGroup_ID = Convert.ToInt32(Convert.ToInt32(destinationNodeName));
+                            person.PersonnelGroup_ID = Convert.ToInt32(destinationNodeName);
                             person.Save();
                         }
 

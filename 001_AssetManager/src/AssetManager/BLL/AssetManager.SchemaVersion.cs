@@ -35,7 +35,7 @@ namespace AssetManager.BLL
             var qry = new SchemaVersion();
             string sqlSelect = "SELECT \"" + quoteIdentifier(returnField) + "\" FROM \"" + quoteIdentifier(tableName) + "\" WHERE " +
                 "LOWER(\"" + quoteIdentifier(fieldName) + "\") = '" + 
-                    Utilities.EscapeApostrophes(fieldValue.ToLower()) + "'"; ;
+                    Utilities.EscapeApostrophes(fieldValue.ToLower()) + "'";
 
             try
             {

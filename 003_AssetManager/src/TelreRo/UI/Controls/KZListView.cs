@@ -243,18 +243,18 @@ namespace TelreRo.UI.Controls
 			try {
 				// Difference of y and x, so a positive result means x is smaller; for 2 and 5 the
 				// result is 3 and the method returns -1.
-				float result = (float)(y - x);
+				float result = y - x;
 				int ret = 0;
 				// Returns -1 if x, the first passed parameter is smaller.
-				if (result > (float)0) {
+				if (result > 0) {
 					ret = -1;
 				}
 				// Returns 1 if y, the second passed parameter is smaller.
-				if (result < (float)0) {
+				if (result < 0) {
 					ret = 1;
 				}
 				// Returns 0 If the parameters are the same.
-				if (result == (float)0) {
+				if (result == 0) {
 					ret = 0;
 				}
 				return ret;
