@@ -56,7 +56,7 @@ namespace AssetManager.BLL
                     // fails, the raw stored value is returned.
                     try
                     {
-                        // filename may contain invalid chars (case 3527)
+                        // filename may contain invalid chars
                         return new FileInfo(Utilities.SanitizeFilename(base.FileName, string.Empty)).Name;// just the filename on its own
                     }
                     catch(Exception)
