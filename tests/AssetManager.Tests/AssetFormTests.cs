@@ -217,18 +217,7 @@ namespace AssetManager.Tests
 			var list = (ListView)files.Controls["listViewFileAttachments"];
 			ToolStripItemCollection tools = ((ToolStrip)files.Controls["toolStripFileAttachment"]).Items;
 			list.Items.Cast<ListViewItem>().Single(item => item.SubItems[2].Text == "b.txt").Selected = true;
-			string log = Path.Combine(this.Folder, "opener.log");
-			string stubs = AppDomain.CurrentDomain.BaseDirectory;
-			while (!Directory.Exists(Path.Combine(stubs, "stubs", "opener")))
-				stubs = Path.GetDirectoryName(stubs);
-			string path = Environment.GetEnvironmentVariable("PATH");
-			Environment.SetEnvironmentVariable("OPENER_LOG", log);
-			Environment.SetEnvironmentVariable("PATH", Path.Combine(stubs, "stubs", "opener") + ":" + path);
-			tools["openToolStripButton"].PerformClick();
-			Environment.SetEnvironmentVariable("PATH", path);
-			for (int wait = 0; wait < 50 && !(File.Exists(log) && File.ReadAllText(log).EndsWith("\n")); wait++)
-				System.Threading.Thread.Sleep(100);
-			File.WriteAllText(File.ReadAllText(log).TrimEnd('\n'), "edited b");
+			File.WriteAllText(this.Opened(tools["openToolStripButton"].PerformClick), "edited b");
 			var timer = new Timer { Interval = 200 };
 			timer.Tick += (sender, e) =>
 			{

@@ -4,7 +4,6 @@ using System.Data;
 using System.Data.Common;
 using System.IO;
 using System.Linq;
-using System.Threading;
 using AssetManager.BLL;
 using BLL;
 using TelreRo.Common.DAL;
@@ -157,41 +156,10 @@ namespace AssetManager.Tests
 			checkOut("Ladder", SavePerson("Early", p => p.EmailAddress = "early@example.com"), DateTime.Today.AddDays(7));
 			checkOut("Tape", SavePerson("NoMail"), DateTime.Today.AddDays(-3));
 
-			string mail = this.opened(new OverdueCheckOutReminder().Send);
+			string mail = this.Opened(new OverdueCheckOutReminder().Send);
 			Assert.StartsWith("mailto:late@example.com?", mail);
 			Assert.Contains("Tape", Uri.UnescapeDataString(mail));
 			Assert.DoesNotContain("early@example.com", mail);
-		}
-
-		/// <summary>
-		/// Runs the action with the opener stand-in (stubs/opener) first on the PATH, and returns the
-		/// link it was handed.
-		/// </summary>
-		private string opened(Action action)
-		{
-			string record = Path.Combine(this.Folder, "opener.log");
-			string stubs = AppDomain.CurrentDomain.BaseDirectory;
-			while (!Directory.Exists(Path.Combine(stubs, "stubs", "opener")))
-			{
-				stubs = Path.GetDirectoryName(stubs);
-			}
-			string path = Environment.GetEnvironmentVariable("PATH");
-			Environment.SetEnvironmentVariable("OPENER_LOG", record);
-			Environment.SetEnvironmentVariable("PATH", Path.Combine(stubs, "stubs", "opener") + ":" + path);
-			try
-			{
-				action();
-			}
-			finally
-			{
-				Environment.SetEnvironmentVariable("PATH", path);
-			}
-			// The stand-in ends its line once the whole link is written.
-			for (int wait = 0; wait < 50 && !(File.Exists(record) && File.ReadAllText(record).EndsWith("\n")); wait++)
-			{
-				Thread.Sleep(100);
-			}
-			return File.ReadAllText(record).TrimEnd('\n');
 		}
 
 		private static Assets checkOut(string name, Personnel custodian, DateTime dueDate)

@@ -47,6 +47,37 @@ namespace AssetManager.Tests
 		}
 
 		/// <summary>
+		/// Runs the action with the opener stand-in (stubs/opener) first on the PATH, and returns the
+		/// link it was handed.
+		/// </summary>
+		protected string Opened(Action action)
+		{
+			string record = Path.Combine(this.Folder, "opener.log");
+			string stubs = AppDomain.CurrentDomain.BaseDirectory;
+			while (!Directory.Exists(Path.Combine(stubs, "stubs", "opener")))
+			{
+				stubs = Path.GetDirectoryName(stubs);
+			}
+			string path = Environment.GetEnvironmentVariable("PATH");
+			Environment.SetEnvironmentVariable("OPENER_LOG", record);
+			Environment.SetEnvironmentVariable("PATH", Path.Combine(stubs, "stubs", "opener") + ":" + path);
+			try
+			{
+				action();
+			}
+			finally
+			{
+				Environment.SetEnvironmentVariable("PATH", path);
+			}
+			// The stand-in ends its line once the whole link is written.
+			for (int wait = 0; wait < 50 && !(File.Exists(record) && File.ReadAllText(record).EndsWith("\n")); wait++)
+			{
+				System.Threading.Thread.Sleep(100);
+			}
+			return File.ReadAllText(record).TrimEnd('\n');
+		}
+
+		/// <summary>
 		/// Runs the action, answering No to every question box it shows.
 		/// </summary>
 		protected static void AnsweringNo(Action action)
