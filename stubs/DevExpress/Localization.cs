@@ -1,5 +1,5 @@
 // Stand-in for the DevExpress reporting suite (no registry serves it): the property categories
-// that the suite's own web list elements (002_DevExpressXtraReports) name, and the attribute that
+// that the suite's own web list elements (DevExpressXtraReports) name, and the attribute that
 // puts a property into one. The stand-in shows the English category names only.
 using System.ComponentModel;
 using DevExpress.XtraReports.Localization;

@@ -1,6 +1,6 @@
 // Stand-in for the DevExpress reporting suite (no registry serves it): the rich text controls'
 // common base and the choice of the engine that draws RTF, as the suite's own
-// XRRichTextTestHelper (002_DevExpressXtraReports) names them. The stand-in has no rich text
+// XRRichTextTestHelper (DevExpressXtraReports) names them. The stand-in has no rich text
 // engine of its own: XRRichText prints the text of its RTF; XRRichTextBoxBase prints as a plain control.
 namespace DevExpress.XtraReports.UI
 {

@@ -1,6 +1,6 @@
 // Stand-in for the DevExpress reporting suite (no registry serves it): the suite's message box,
 // its look-and-feel setting, and the check whether the code runs under ASP.NET, as the suite's
-// own ReportMessageBox (002_DevExpressXtraReports) calls them. The message box is the Windows
+// own ReportMessageBox (DevExpressXtraReports) calls them. The message box is the Windows
 // Forms one; the stand-in has no skins, so a look-and-feel changes nothing.
 using System.Web.Hosting;
 using System.Windows.Forms;

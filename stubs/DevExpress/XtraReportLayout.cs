@@ -1,5 +1,5 @@
 // Stand-in for the DevExpress reporting suite (no registry serves it): loading a saved report
-// layout, as the suite's own ReportHelper (002_DevExpressXtraReports, compiled into this project
+// layout, as the suite's own ReportHelper (DevExpressXtraReports, compiled into this project
 // because the member is internal to the suite) calls it. The suite reads layout files with its
 // serialization engine, which the stand-in does not rebuild; the program saves and loads no
 // layouts, so loading one says that it is not supported.
