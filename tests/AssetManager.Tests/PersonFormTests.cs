@@ -59,9 +59,7 @@ namespace AssetManager.Tests
 			first.Save();
 			var messages = new RecordedMessages();
 			var form = new PersonForm();
-			new PersonFormPresenter(-1, form, new HelpServiceFactory().CreateAssetManagerHelpService(), new CursorService(), messages,
-				new DefaultBrowserService(), new LicenseManagerFactory().GetLicenseManagerService(), new TrialManagerServiceFactory().GetTrialManagerService(),
-				new PersonnelManager(), new Services.MainFormService()).OpenForm(null);
+			openForm(-1, form, messages);
 			((CheckBox)Find(form, "checkBoxAutoNumber")).Checked = false;
 			Find(form, "textBoxPersonnelNumber").Text = first.PersonnelBarcode;
 			((Button)Find(form, "buttonSave")).PerformClick();
@@ -92,9 +90,7 @@ namespace AssetManager.Tests
 			var form = new PersonForm();
 			SetUpGrid(form.AssetsCheckedOutControl, 6);
 			SetUpGrid(form.PersonnelHistoryControl, 11);
-			new PersonFormPresenter(person.PersonnelID, form, new HelpServiceFactory().CreateAssetManagerHelpService(), new CursorService(), new MessageBoxService(),
-				new DefaultBrowserService(), new LicenseManagerFactory().GetLicenseManagerService(), new TrialManagerServiceFactory().GetTrialManagerService(),
-				new PersonnelManager(), new Services.MainFormService()).OpenForm(null);
+			openForm(person.PersonnelID, form, new MessageBoxService());
 
 			Assert.Equal("Checked Out (1)", Find(form, "tabPageCheckedOut").Text);
 			Assert.Equal("History (1)", Find(form, "tabPageHistory").Text);
@@ -127,9 +123,7 @@ namespace AssetManager.Tests
 			history.Save();
 			var form = new PersonForm();
 			GridBase grid = SetUpGrid(form.PersonnelHistoryControl, 11);
-			new PersonFormPresenter(person.PersonnelID, form, new HelpServiceFactory().CreateAssetManagerHelpService(), new CursorService(), new MessageBoxService(),
-				new DefaultBrowserService(), new LicenseManagerFactory().GetLicenseManagerService(), new TrialManagerServiceFactory().GetTrialManagerService(),
-				new PersonnelManager(), new Services.MainFormService()).OpenForm(null);
+			openForm(person.PersonnelID, form, new MessageBoxService());
 			((TabControl)Find(form, "tabControlPerson")).SelectedTab = (TabPage)Find(form, "tabPageHistory");
 			grid.GridView.Rows[0].Selected = true;
 			ToolStripItem completeHistory = form.PersonnelHistoryControl.Controls.OfType<ToolStrip>().Single().Items["toolStripButtonCompleteHistory"];
@@ -158,6 +152,17 @@ namespace AssetManager.Tests
 				completeHistory.PerformClick();
 				Assert.Null(shown);
 			}
+		}
+
+		/// <summary>
+		/// Opens the person form for the person (-1 for a new one) through its presenter, with the
+		/// given message box service.
+		/// </summary>
+		private static void openForm(int personId, PersonForm form, IMessageBoxService messages)
+		{
+			new PersonFormPresenter(personId, form, new HelpServiceFactory().CreateAssetManagerHelpService(), new CursorService(), messages,
+				new DefaultBrowserService(), new LicenseManagerFactory().GetLicenseManagerService(), new TrialManagerServiceFactory().GetTrialManagerService(),
+				new PersonnelManager(), new Services.MainFormService()).OpenForm(null);
 		}
 
 		/// <summary>
