@@ -74,8 +74,6 @@ namespace AssetManager {
       }
       catch {
         new MessageBoxService().ShowInformation( Application.ProductName + " was unable to open the warning log.", "Unable to open log file" );
-        // After the message the exception is rethrown, so a failed open still reaches the caller.
-        throw new Exception( "Unable to open the warning log." );
       }
     }
     #endregion

@@ -2,6 +2,8 @@ using System;
 using System.Collections;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using AssetManager.BLL;
 using AssetManager.Import;
 using TelreRo.Common.Csv;
@@ -94,6 +96,25 @@ namespace AssetManager.Tests
 			Assert.True(importer.CheckSourceFile());
 			Assert.Equal(2, importer.SourceFileWarnings.Count);
 			Assert.Contains("Welder", importer.SourceFileWarningsDetail);
+			// With no opener on the PATH, the link to the warning log says once that it cannot open it.
+			string path = Environment.GetEnvironmentVariable("PATH");
+			Environment.SetEnvironmentVariable("PATH", folder);
+			try
+			{
+				using (var confirmation = new ImportConfirmation(importer))
+				using (var timer = new Timer { Interval = 200 })
+				{
+					timer.Tick += (sender, e) => Application.OpenForms.Cast<Form>().Where(form => form.Modal).ToList().ForEach(box => box.DialogResult = DialogResult.OK);
+					timer.Start();
+					var link = (LinkLabel)confirmation.Controls.Find("kryptonLinkLabelMoreDetails", true).Single();
+					typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(link, new object[] { new LinkLabelLinkClickedEventArgs(null) });
+				}
+			}
+			finally
+			{
+				Environment.SetEnvironmentVariable("PATH", path);
+			}
+			Assert.Contains("Welder", File.ReadAllText(BusinessEntityImporterBase.ImportErrorLog.FullName));
 
 			Assert.Equal(new[] { 2, 0 }, Run(importer));
 			var titles = new PickListValues();
