@@ -251,6 +251,8 @@ namespace AssetManager
                     pickListValue.SortValue = 30;
                     pickListValue.Save();
                     loadSelectionValues(selectedPickListID);
+                    // The cached methods are reloaded, as after an add, so the new rate is used.
+                    global::BLL.Depreciation.DepreciationMethodManager.Methods = null;
                 }
             }
         }

@@ -114,6 +114,29 @@ namespace AssetManager.Tests
 		}
 
 		[Fact]
+		public void AnEditedReducingBalanceRateIsTheRateThatDepreciationUses()
+		{
+			using (var manager = new SelectionFieldsManager())
+			{
+				manager.Show();
+				var pickLists = find<ListView>(manager, "listViewPickLists");
+				pickLists.Items[0].Selected = false;
+				pickLists.Items.Cast<ListViewItem>().Single(item => item.Text == ((int)PickList.IDs.DepreciationMethod).ToString()).Selected = true;
+				Func<decimal, Action<Form>> rate = value => form => { ((DBRateSelectionFieldValue)form).DBRateFieldValue = value; form.DialogResult = DialogResult.OK; };
+				Answering(rate(20), () => find<Button>(manager, "buttonAddSelectionValue").PerformClick());
+				var values = find<ListView>(manager, "listViewSelectionValues");
+				ListViewItem added = values.Items.Cast<ListViewItem>().Single(item => item.SubItems[2].Text == "20% Reducing Balance");
+				int id = Convert.ToInt32(added.Text);
+				Assert.Equal("20% Reducing Balance", new global::BLL.Depreciation.DepreciationMethodManager(id).Description);
+
+				foreach (ListViewItem item in values.Items)
+					item.Selected = item.Text == added.Text;
+				Answering(rate(50), () => find<Button>(manager, "buttonEditSelectionValue").PerformClick());
+				Assert.Equal("50% Reducing Balance", new global::BLL.Depreciation.DepreciationMethodManager(id).Description);
+			}
+		}
+
+		[Fact]
 		public void AWrongPasswordLeavesTheDatabaseReadOnlyAndTheRightOneAllowsTheSave()
 		{
 			setPassword("secret");
