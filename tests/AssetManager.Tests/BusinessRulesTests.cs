@@ -45,18 +45,33 @@ namespace AssetManager.Tests
 		}
 
 		[Fact]
-		public void ClearingAnAssetsConditionAndStatusStoresNull()
+		public void ClearingAnAssetsConditionStatusLoanAgreementAndInServiceDateStoresNull()
 		{
 			int condition = PickListValues.PickListDataSource((int)PickList.IDs.AssetCondition, false).PickListValueID;
 			int status = PickListValues.PickListDataSource((int)PickList.IDs.AssetStatus, false).PickListValueID;
-			Assets asset = SaveAsset("Laptop", a => { a.Condition_ID = condition; a.Status_ID = status; });
+			var agreement = new LoanAgreements();
+			agreement.AddNew();
+			agreement.AgreementText = "Return it within a week.";
+			agreement.Save();
+			Assets asset = SaveAsset("Laptop", a =>
+			{
+				a.Condition_ID = condition;
+				a.Status_ID = status;
+				a.NULLABLELoanAgreement_ID = (int)agreement.DataRow["AgreementID"];
+				a.NULLABLEDATEINSERVICE = DateTime.Today;
+			});
 			asset.Condition_ID = null;
 			asset.Status_ID = null;
+			// The null that the getters return for an empty column, written back as a binding does.
+			asset.NULLABLELoanAgreement_ID = null;
+			asset.NULLABLEDATEINSERVICE = null;
 			asset.Save();
 
 			asset.LoadByPrimaryKey(asset.AssetID);
 			Assert.Null(asset.Condition_ID);
 			Assert.Null(asset.Status_ID);
+			Assert.Null(asset.NULLABLELoanAgreement_ID);
+			Assert.Null(asset.NULLABLEDATEINSERVICE);
 		}
 
 		[Fact]

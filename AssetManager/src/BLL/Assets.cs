@@ -192,8 +192,8 @@ namespace AssetManager.BLL
 		}
 
 		/// <summary>
-		/// Pass DBNull.Value to clear the column. A plain null throws in GetType, and any non-int
-		/// throws on the cast.
+		/// Null or DBNull.Value clears the column, so the null that the getter returns can be
+		/// written back. Any other non-int throws on the cast.
 		/// </summary>
 		public object NULLABLELoanAgreement_ID
 		{
@@ -210,7 +210,7 @@ namespace AssetManager.BLL
 			}
 			set
 			{
-				if (value.GetType() != typeof(DBNull))
+				if (value != null && value.GetType() != typeof(DBNull))
 				{
 					base.LoanAgreement_ID = (int)value;
 				}
@@ -482,7 +482,7 @@ namespace AssetManager.BLL
 			}
 			set
 			{
-				if (value.GetType() != typeof(DBNull)) {
+				if (value != null && value.GetType() != typeof(DBNull)) {
 					base.Vendor_ID = (int)value;
 				}
 				else {
@@ -506,7 +506,7 @@ namespace AssetManager.BLL
 			}
 			set
 			{
-				if (value.GetType() != typeof(DBNull))
+				if (value != null && value.GetType() != typeof(DBNull))
 				{
 					base.DateInService = (DateTime)value;
 				}
@@ -532,7 +532,7 @@ namespace AssetManager.BLL
 			}
 			set
 			{
-				if (value.GetType() != typeof(DBNull))
+				if (value != null && value.GetType() != typeof(DBNull))
 				{
 					base.DatePurchased = (DateTime)value;
 				}
@@ -558,7 +558,7 @@ namespace AssetManager.BLL
 			}
 			set
 			{
-				if (value.GetType() != typeof(DBNull))
+				if (value != null && value.GetType() != typeof(DBNull))
 				{
 					base.DateWarrantyExpires = (DateTime)value;
 				}
@@ -606,7 +606,7 @@ namespace AssetManager.BLL
 			}
 			set
 			{
-				if (value.GetType() != typeof(DBNull))
+				if (value != null && value.GetType() != typeof(DBNull))
 				{
 					base.DEPRECIATIONMETHOD_ID = (int)value;
 				}
