@@ -80,7 +80,7 @@ namespace AssetManager.Tests
 		/// <summary>
 		/// Runs the action, answering No to every question box it shows.
 		/// </summary>
-		protected static void AnsweringNo(Action action)
+		internal static void AnsweringNo(Action action)
 		{
 			using (Timer timer = new Timer { Interval = 200 })
 			{

@@ -102,12 +102,9 @@ namespace AssetManager.Tests
 			try
 			{
 				using (var confirmation = new ImportConfirmation(importer))
-				using (var timer = new Timer { Interval = 200 })
 				{
-					timer.Tick += (sender, e) => Application.OpenForms.Cast<Form>().Where(form => form.Modal).ToList().ForEach(box => box.DialogResult = DialogResult.OK);
-					timer.Start();
 					var link = (LinkLabel)confirmation.Controls.Find("kryptonLinkLabelMoreDetails", true).Single();
-					typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(link, new object[] { new LinkLabelLinkClickedEventArgs(null) });
+					DatabaseTest.AnsweringNo(() => typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(link, new object[] { new LinkLabelLinkClickedEventArgs(null) }));
 				}
 			}
 			finally
